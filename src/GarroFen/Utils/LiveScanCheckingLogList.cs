@@ -1,0 +1,87 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Windows;
+using System.Windows.Controls;
+using System.Runtime.Serialization.Json;
+using Newtonsoft.Json;
+using GarroFen.Business;
+
+namespace GarroFen.Utils
+{
+    class LiveScanCheckingLogList : List<LiveScanCheckingLog>
+    {
+        private const string fileName = "LiveScanCheckingLogs.json";
+        private const int MaxLogCount = 250;     // how many latests in the history file
+
+        private string fullfilePath = Path.Combine(Resoucres.AppResources.gAppLogsPath, fileName);
+
+        public LiveScanCheckingLogList()
+        {
+            try
+            {
+                if (!Directory.Exists(Resoucres.AppResources.gAppLogsPath))
+                {
+                    Directory.CreateDirectory(Resoucres.AppResources.gAppLogsPath);
+                }
+            }
+            catch (Exception ex)
+            {
+                throw new Exception("Erreur : " + Environment.NewLine + ex.Message);
+            }
+        }
+
+        new public void Add(LiveScanCheckingLog aLiveScanCheckingLog, bool reloadingOldLogs = false)
+        {
+            try
+            {
+                base.Add(aLiveScanCheckingLog);
+
+                while (this.Count > MaxLogCount)
+                {
+                    this.RemoveAt(0);
+                }
+
+                if (!reloadingOldLogs) { this.SaveLogs(); }
+            }
+            catch (Exception ex)
+            {
+                throw new Exception("Erreur : " + Environment.NewLine + ex.Message);
+            }
+        }
+
+        public void SaveLogs()
+        {
+            try
+            {
+                string json = JsonConvert.SerializeObject(this, Formatting.Indented);
+
+                File.WriteAllText(fullfilePath, json);
+            }
+            catch (Exception ex)
+            {
+                throw new Exception("Erreur : " + Environment.NewLine + ex.Message);
+            }
+        }
+
+        public void LoadLogs()
+        {
+            try
+            {
+                if (File.Exists(fullfilePath))
+                {
+                    string output = File.ReadAllText(fullfilePath);
+
+                    List<LiveScanCheckingLog> newList = JsonConvert.DeserializeObject<List<LiveScanCheckingLog>>(output);
+                    this.Clear();
+                    this.AddRange(newList);
+                }
+            }
+            catch (Exception ex)
+            {
+                throw new Exception("Erreur : " + Environment.NewLine + ex.Message);
+            }
+        }
+
+    }
+}
