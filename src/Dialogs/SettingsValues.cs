@@ -1,11 +1,11 @@
 /*
  * Holds the application settings in memory, persists them as an XML file and provides static
- * colour helpers. SettingsValues is a plain store of getter and setter method pairs.
+ * default labels. SettingsValues is a plain store of getter and setter method pairs.
  * SettingsManager owns one SettingsValues, forwards each accessor to it, and writes or reads the
  * whole set through SaveSettings and LoadSettings, which map each value to an element named by a
  * table string. Both file paths use one file name, one under the temp folder and one under the
- * settings folder, and only the second is read and written here. ColorPalette keeps an accent and
- * a base colour and lightens or darkens colours by a fraction.
+ * settings folder, and only the second is read and written here. ColorPalette keeps the labels;
+ * its colours moved to GarroFen.Resources.Classes.ThemeColor.
  */
 using System;
 using System.Collections.Generic;
@@ -400,55 +400,8 @@ namespace Dialogs
         }
     }
 
-    /// <summary>
-    /// Colour state and shading shared by all callers in the process; both colours hold
-    /// default(Color) until they are set.
-    /// </summary>
     static class ColorPalette
     {
-        static System.Drawing.Color accentColor;
-        static System.Drawing.Color baseColor;
-
-        public static System.Drawing.Color AccentColor( ) => accentColor;
-        public static void AccentColor( System.Drawing.Color value ) => accentColor = value;
-
-        public static System.Drawing.Color BaseColor( ) => baseColor;
-        public static void BaseColor( System.Drawing.Color value ) => baseColor = value;
-
-        /// <summary>
-        /// A negative percent darkens by scaling each channel by 1 + percent; a positive percent
-        /// moves each channel toward 255 by that fraction. Alpha is kept unchanged.
-        /// </summary>
-        public static System.Drawing.Color Shade(System.Drawing.Color color, double percent)
-        {
-            double red = color.R;
-            double green = color.G;
-            double blue = color.B;
-
-            if (percent < 0)
-            {
-                // For example, R 100 with percent -0.25 gives a factor of 0.75 and R 75, and -1
-                // gives black.
-                percent = 1 + percent;
-
-                red *= percent;
-                green *= percent;
-                blue *= percent;
-            }
-            else
-            {
-                // For example, R 100 with percent 0.5 gives (155 * 0.5) + 100 = 177.5, and percent
-                // 1 gives white.
-                red = ((255 - red) * percent) + red;
-                green = ((255 - green) * percent) + green;
-                blue = ((255 - blue) * percent) + blue;
-            }
-
-            // The byte casts truncate, so 177.5 becomes 177. Any percent from -1 to 1 keeps each
-            // channel within 0 to 255.
-            return System.Drawing.Color.FromArgb((int)color.A, (byte)red, (byte)green, (byte)blue);
-        }
-
         /// <summary>
         /// Seven labels built from the string table when the class is first used. The list is
         /// public and can be changed, and every caller sees those changes.

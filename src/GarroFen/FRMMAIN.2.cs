@@ -9,8 +9,6 @@
  * successful login.
  */
 using GarroFen.Database;
-using GarroFen.Frm_00_Main;
-using GarroFen.Frm_01_Menu_Person;
 using GarroFen.Properties;
 using GarroFen.Resoucres;
 using GarroFen.Resources.Classes;
@@ -665,8 +663,8 @@ namespace GarroFen
                     AppResources.SettingsMgr.Licence = null;
 
                     AppResources.SettingsMgr.saveToXml();
-                    Settings.Default.IsLocked = "Nie";
-                    Settings.Default.Save();
+                    Properties.Settings.Default.IsLocked = "Nie";
+                    Properties.Settings.Default.Save();
 
                     Environment.Exit(0);
                 }

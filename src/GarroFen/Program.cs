@@ -85,7 +85,7 @@ namespace GarroFen
                 if (AppResources.SettingsMgr.EnableLogs)
                 {
                     XmlDocument log4netConfig = new XmlDocument();
-                    log4netConfig.LoadXml(Resources.log4net_Config);
+                    log4netConfig.LoadXml(Properties.Resources.log4net_Config);
 
                     XmlConfigurator.Configure(log4netConfig.DocumentElement);
                 }

@@ -30,11 +30,6 @@ using GarroFen.Forms;
 using System.Data.SqlTypes;
 using System.Diagnostics;
 using GarroFen.Resources.Classes;
-using GarroFen.Resources.DataProvider;
-using GarroFen.Forms.Dockets;
-using GarroFen.Forms.Inventory.Orders;
-using GarroFen.Forms.Inventory;
-using Prerequisites;
 
 namespace GarroFen
 {
@@ -702,7 +697,7 @@ namespace GarroFen
         private void frmMain_Shown(object sender, EventArgs e)
         {
             // The loader is started only when the IsLocked setting equals exactly that string.
-            if (Settings.Default.IsLocked == "Nie")
+            if (Properties.Settings.Default.IsLocked == "Nie")
             {
                 startLoader();
             }

@@ -7,7 +7,6 @@
  * labels and grids are always updated on the UI thread through BeginInvoke, because the loading
  * runs on a worker thread.
  */
-using GarroFen.Apps;
 using GarroFen.Business;
 using GarroFen.Resoucres;
 using GarroFen.Utils;

@@ -15,7 +15,6 @@ using System.Drawing.Imaging;
 using System.Windows.Forms;
 using QRCoder;
 using GarroFen.Database;
-using GarroFen.Structure;
 using GarroFen.Business;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;

@@ -9,8 +9,6 @@
  */
 using GarroFen.Business;
 using GarroFen.Database;
-using GarroFen.OpenXLMLib;
-using GarroFen.Reports;
 using GarroFen.Resoucres;
 using GarroFen.Resources.Classes;
 using System;

@@ -14,7 +14,6 @@ using GarroFen.Database;
 using GarroFen.Resoucres;
 using GarroFen.Resources;
 using GarroFen.Resources.Classes;
-using GarroFen.Securities;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -156,7 +155,7 @@ namespace GarroFen
         /// </summary>
         private void loadFilteredMembers() {
             this.SelectFirstRow = false;
-            this.getAndShowMembers((Filters)null);
+            this.getAndShowMembers((BindingSource)null);
             // With at least one row, the first row's Id cell is passed to SelectPerson. With an
             // empty list, ClearUi empties the details, so no data from the previous member stays
             // on screen.
@@ -351,7 +350,7 @@ namespace GarroFen
             {
                 this.clearFrmSubtitle();
                 this.m_Filter = (Resources.Classes.Filter)null;
-                this.m_Filters = (Securities.Filters)null;
+                this.m_Filters = (List<Filter>)null;
                 this.m_Filter = new Resources.Classes.Filter();
                 this.m_Filter.FilterElement = FilterElement.Members;
                 this.m_Filter.FilterType = FilterType.All;
@@ -820,21 +819,21 @@ namespace GarroFen
         /// direction for menuAnimationTimer, then starts the timer.
         /// </summary>
         private void bntMoreInfoMenu_Click(object sender, EventArgs e) {
-            if (this.pnlMoreInfos.Height == this.m_pnlMoreInfosHeightClosed)
+            if (this.pnlMoreInfos.Height == m_pnlMoreInfosHeightClosed)
             {
                 // When opening, the panel's top goes to m_pnlMoreInfosHeightOpened and it fills
                 // the rest of the form. Example: with a form height of 600 and an opened value of
                 // 150, the target top is 150 and the target height is 450.
-                this.targetMoreInfosHeight = this.Height - this.m_pnlMoreInfosHeightOpened;
-                this.targetMoreInfosTop = this.m_pnlMoreInfosHeightOpened;
+                this.targetMoreInfosHeight = this.Height - m_pnlMoreInfosHeightOpened;
+                this.targetMoreInfosTop = m_pnlMoreInfosHeightOpened;
                 this.isMoreInfoExpanding = true;
             }
             else {
                 // When closing, the panel shrinks to the closed height anchored at the form's
                 // bottom edge. Example: with a form height of 600 and a closed height of 30, the
                 // target top is 570.
-                this.targetMoreInfosHeight = this.m_pnlMoreInfosHeightClosed;
-                this.targetMoreInfosTop = this.Height - this.m_pnlMoreInfosHeightClosed;
+                this.targetMoreInfosHeight = m_pnlMoreInfosHeightClosed;
+                this.targetMoreInfosTop = this.Height - m_pnlMoreInfosHeightClosed;
                 this.isMoreInfoExpanding = false;
             }
             this.menuAnimationTimer.Start();
@@ -845,16 +844,16 @@ namespace GarroFen
         /// animation.
         /// </summary>
         private void reducePnlMoreInfos() {
-            this.pnlMoreInfos.Height = this.m_pnlMoreInfosHeightClosed;
-            this.pnlMoreInfos.Top = this.Height - this.m_pnlMoreInfosHeightClosed;
+            this.pnlMoreInfos.Height = m_pnlMoreInfosHeightClosed;
+            this.pnlMoreInfos.Top = this.Height - m_pnlMoreInfosHeightClosed;
         }
 
         /// <summary>
         /// Same closed position as reducePnlMoreInfos, but also hides the panel.
         /// </summary>
         private void reduceAndHidePnlMoreInfos() {
-            this.pnlMoreInfos.Height = this.m_pnlMoreInfosHeightClosed;
-            this.pnlMoreInfos.Top = this.Height - this.m_pnlMoreInfosHeightClosed;
+            this.pnlMoreInfos.Height = m_pnlMoreInfosHeightClosed;
+            this.pnlMoreInfos.Top = this.Height - m_pnlMoreInfosHeightClosed;
             this.pnlMoreInfos.Visible = false;
         }
 

@@ -20,7 +20,7 @@ namespace App.Text
     /// the process shares the one byte array and the one cache below.
     /// </summary>
     [StructLayout(LayoutKind.Auto, CharSet = CharSet.Auto)]
-    internal class StringTable
+    internal partial class StringTable
     {
 
         /// <summary>
@@ -39,7 +39,7 @@ namespace App.Text
         /// that already holds a string is returned as is, whatever EncodedData contains, and
         /// setting a slot back to null makes the next call decode it again.
         /// </summary>
-        internal static String[] Cache;
+        internal static String[] Cache = System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Repeat("", 1609));
 
         /// <summary>
         /// Decodes one entry and records it. index picks the Cache slot, offset is the first byte

@@ -252,7 +252,7 @@ namespace GarroFen.Business
 
             try
             {
-                DataRow row = m_DBBase.select_where_dr(aFieldName, (object)aValue);
+                DataRow row = m_DBBase.select_where_dr(aFieldName, aValue);
 
                 if (row != null)
                 {
@@ -304,7 +304,7 @@ namespace GarroFen.Business
 
             try
             {
-                DataRow row = m_DBBase.select_where_dr(aFieldName, (object)aValue);
+                DataRow row = m_DBBase.select_where_dr(aFieldName, aValue);
 
                 if (row != null)
                 {
@@ -500,7 +500,7 @@ namespace GarroFen.Business
 
             try
             {
-                DataRow row = m_DBBase.select_where_dr(aFieldName, (object)aValue);
+                DataRow row = m_DBBase.select_where_dr(aFieldName, aValue);
 
                 if (row != null)
                 {
@@ -659,7 +659,7 @@ namespace GarroFen.Business
 
             try
             {
-                DataRow row = m_DBBase.select_where_dr(aFieldName, (object)aValue);
+                DataRow row = m_DBBase.select_where_dr(aFieldName, aValue);
 
                 if (row != null)
                 {

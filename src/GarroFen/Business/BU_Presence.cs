@@ -724,7 +724,7 @@ namespace GarroFen.Business
                 if (AppResources.FrmMain != null)
                     if (AppResources.FrmMain is frmMain)
                     {
-                        ((AppResources.FrmMain as frmMain).ShowLogs("⚠ " + ex.Message + " ⚠", Color.DarkRed));
+                        (AppResources.FrmMain as frmMain).ShowLogs("⚠ " + ex.Message + " ⚠", Color.DarkRed);
                         return false;
                     }
 
@@ -829,7 +829,7 @@ namespace GarroFen.Business
                 if (AppResources.FrmMain != null)
                     if (AppResources.FrmMain is frmMain)
                     {
-                        ((AppResources.FrmMain as frmMain).ShowLogs("⚠ " + ex.Message + " ⚠", Color.DarkRed));
+                        (AppResources.FrmMain as frmMain).ShowLogs("⚠ " + ex.Message + " ⚠", Color.DarkRed);
                         return false;
                     }
 
@@ -901,7 +901,7 @@ namespace GarroFen.Business
             if (AppResources.FrmMain != null)
                 if (AppResources.FrmMain is frmMain)
                 {
-                    ((AppResources.FrmMain as frmMain).ShowLogs(aMsg, TextColor, BackgrouneLineColor));
+                    (AppResources.FrmMain as frmMain).ShowLogs(aMsg, TextColor, BackgrouneLineColor);
                 }
         }
 

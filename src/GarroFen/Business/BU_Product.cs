@@ -10,8 +10,6 @@ using System;
 using System.Data;
 using GarroFen.Business;
 using GarroFen.Database;
-using GarroFen.Database.AccessType;
-using GarroFen.Database.Audit;
 
 namespace GarroFen.Business
 {

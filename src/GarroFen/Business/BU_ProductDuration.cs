@@ -8,7 +8,6 @@ using System;
 using System.Data;
 using GarroFen.Business;
 using GarroFen.Database;
-using GarroFen.Database.Audit;
 
 namespace GarroFen.Business
 {

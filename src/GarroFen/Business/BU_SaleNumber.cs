@@ -6,7 +6,6 @@
 using System;
 using System.Data;
 using GarroFen.Database;
-using GarroFen.Database.Datatransfer;
 
 namespace GarroFen.Business
 {

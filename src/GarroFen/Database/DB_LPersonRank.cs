@@ -8,7 +8,7 @@ using System.Data;
 using System.Data.Common;
 using GarroFen.Resoucres;
 
-using GarroFen._DDLDB;
+using static GarroFen.Database._DDLDB;
 using GarroFen.Business;
 
 namespace GarroFen.Database

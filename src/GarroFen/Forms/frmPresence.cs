@@ -201,11 +201,11 @@ namespace GarroFen.Forms
 
             if (AppResources.ValidityToBool(m_SubValidity))
             {
-                pbSubValid.BackgroundImage = Resources.valid_24;
+                pbSubValid.BackgroundImage = Properties.Resources.valid_24;
             }
             else
             {
-                pbSubValid.BackgroundImage = Resources.cancel_24;
+                pbSubValid.BackgroundImage = Properties.Resources.cancel_24;
             }
 
             // Assigning Value raises dtpSubscriptionEndDate_ValueChanged when the value differs,
@@ -228,11 +228,11 @@ namespace GarroFen.Forms
 
             if (AppResources.ValidityToBool(m_InsurValidity))
             {
-                pbInsuValid.BackgroundImage = Resources.valid_24;
+                pbInsuValid.BackgroundImage = Properties.Resources.valid_24;
             }
             else
             {
-                pbInsuValid.BackgroundImage = Resources.cancel_24;
+                pbInsuValid.BackgroundImage = Properties.Resources.cancel_24;
             }
 
             if (buInsu.EndDate.HasValue)
@@ -296,11 +296,11 @@ namespace GarroFen.Forms
             if (aBU_Presence.IsSubscriptionValid)
             {
                 m_SubValidity = Validity.Valid;
-                pbSubValid.BackgroundImage = Resources.valid_24;
+                pbSubValid.BackgroundImage = Properties.Resources.valid_24;
             }
             else
             {
-                pbSubValid.BackgroundImage = Resources.cancel_24;
+                pbSubValid.BackgroundImage = Properties.Resources.cancel_24;
                 m_SubValidity = Validity.Expired;
             }
 
@@ -320,12 +320,12 @@ namespace GarroFen.Forms
             if (aBU_Presence.IsInsuranceValid)
             {
                 m_InsurValidity = Validity.Valid;
-                pbInsuValid.BackgroundImage = Resources.valid_24;
+                pbInsuValid.BackgroundImage = Properties.Resources.valid_24;
             }
             else
             {
                 m_InsurValidity = Validity.Expired;
-                pbInsuValid.BackgroundImage = Resources.cancel_24;
+                pbInsuValid.BackgroundImage = Properties.Resources.cancel_24;
             }
 
             if (aBU_Presence.InsuranceEndDate.HasValue)
@@ -490,12 +490,12 @@ namespace GarroFen.Forms
                 if (dtpPresenceDate.Value <= dtpSubscriptionEndDate.Value)
                 {
                     m_SubValidity = Validity.Valid;
-                    pbSubValid.BackgroundImage = Resources.valid_24;
+                    pbSubValid.BackgroundImage = Properties.Resources.valid_24;
                 }
                 else
                 {
                     m_SubValidity = Validity.Expired;
-                    pbSubValid.BackgroundImage = Resources.cancel_24;
+                    pbSubValid.BackgroundImage = Properties.Resources.cancel_24;
                 }
             }
             catch (Exception ex)
@@ -520,12 +520,12 @@ namespace GarroFen.Forms
                 if (dtpPresenceDate.Value <= dtpInsuranceEndDate.Value)
                 {
                     m_InsurValidity = Validity.Valid;
-                    pbInsuValid.BackgroundImage = Resources.valid_24;
+                    pbInsuValid.BackgroundImage = Properties.Resources.valid_24;
                 }
                 else
                 {
                     m_InsurValidity = Validity.Expired;
-                    pbInsuValid.BackgroundImage = Resources.cancel_24;
+                    pbInsuValid.BackgroundImage = Properties.Resources.cancel_24;
                 }
             }
             catch (Exception ex)
@@ -813,7 +813,7 @@ namespace GarroFen.Forms
             // 
             // btnNbParticipationsMaxDec
             // 
-            this.btnNbParticipationsMaxDec.BackgroundImage = Resources.minus35;
+            this.btnNbParticipationsMaxDec.BackgroundImage = Properties.Resources.minus35;
             this.btnNbParticipationsMaxDec.BackgroundImageLayout = ImageLayout.Stretch;
             this.btnNbParticipationsMaxDec.Location = new Point(322, 256);
             this.btnNbParticipationsMaxDec.Name = "btnNbParticipationsMaxDec";
@@ -824,7 +824,7 @@ namespace GarroFen.Forms
             // 
             // btnNbParticipationsMaxInc
             // 
-            this.btnNbParticipationsMaxInc.BackgroundImage = Resources.plus35;
+            this.btnNbParticipationsMaxInc.BackgroundImage = Properties.Resources.plus35;
             this.btnNbParticipationsMaxInc.BackgroundImageLayout = ImageLayout.Stretch;
             this.btnNbParticipationsMaxInc.Location = new Point(292, 256);
             this.btnNbParticipationsMaxInc.Name = "btnNbParticipationsMaxInc";
@@ -845,7 +845,7 @@ namespace GarroFen.Forms
             // 
             // pbSubValid
             // 
-            this.pbSubValid.BackgroundImage = Resources.valid_24;
+            this.pbSubValid.BackgroundImage = Properties.Resources.valid_24;
             this.pbSubValid.BackgroundImageLayout = ImageLayout.Stretch;
             this.pbSubValid.Location = new Point(162, 135);
             this.pbSubValid.Name = "pbSubValid";
@@ -855,7 +855,7 @@ namespace GarroFen.Forms
             // 
             // pbInsuValid
             // 
-            this.pbInsuValid.BackgroundImage = Resources.cancel_24;
+            this.pbInsuValid.BackgroundImage = Properties.Resources.cancel_24;
             this.pbInsuValid.BackgroundImageLayout = ImageLayout.Stretch;
             this.pbInsuValid.Location = new Point(162, 193);
             this.pbInsuValid.Name = "pbInsuValid";

@@ -326,24 +326,24 @@ namespace GarroFen.Forms
                             {
                                 case (int)PresenceValidatorEnum.AboCard:
                                     {
-                                        row["PresenceValidatorImg"] = Resources.carte_abonnement_24;
+                                        row["PresenceValidatorImg"] = Properties.Resources.carte_abonnement_24;
                                         break;
                                     }
                                 case (int)PresenceValidatorEnum.PlaceCard:
                                     {
-                                        row["PresenceValidatorImg"] = Resources.carte_a_places_24;
+                                        row["PresenceValidatorImg"] = Properties.Resources.carte_a_places_24;
                                         break;
                                     }
                                 default:
                                     {
-                                        row["PresenceValidatorImg"] = Resources.warning_red_24;
+                                        row["PresenceValidatorImg"] = Properties.Resources.warning_red_24;
                                         break;
                                     }
                             }
                         }
                         else
                         {
-                            row["PresenceValidatorImg"] = Resources.question_blue_24;
+                            row["PresenceValidatorImg"] = Properties.Resources.question_blue_24;
                         }
 
                         // -------- picture --------
@@ -359,11 +359,11 @@ namespace GarroFen.Forms
                             {
                                 if (row[TableFields_Presence.IsSubscriptionValid.ToString()].ToString() == "0")
                                 {
-                                    row["ValidAboImg"] = Resources.cancel_24;
+                                    row["ValidAboImg"] = Properties.Resources.cancel_24;
                                 }
                                 else
                                 {
-                                    row["ValidAboImg"] = Resources.valid_24;
+                                    row["ValidAboImg"] = Properties.Resources.valid_24;
                                 }
                             }
                             else
@@ -372,17 +372,17 @@ namespace GarroFen.Forms
                                 {
                                     if (row[TableFields_Presence.IsSubscriptionValid.ToString()].ToString() == "0")
                                     {
-                                        row["ValidAboImg"] = Resources.cancel_24;
+                                        row["ValidAboImg"] = Properties.Resources.cancel_24;
                                     }
                                     else
                                     {
-                                        row["ValidAboImg"] = Resources.valid_24;
+                                        row["ValidAboImg"] = Properties.Resources.valid_24;
                                     }
                                 }
                                 else
                                 {
                                     // card place 
-                                    row["ValidAboImg"] = Resources.transparent_24;
+                                    row["ValidAboImg"] = Properties.Resources.transparent_24;
                                 }
                             }
                         }
@@ -390,11 +390,11 @@ namespace GarroFen.Forms
                         {
                             if (row[TableFields_Presence.IsSubscriptionValid.ToString()].ToString() == "0")
                             {
-                                row["ValidAboImg"] = Resources.cancel_24;
+                                row["ValidAboImg"] = Properties.Resources.cancel_24;
                             }
                             else
                             {
-                                row["ValidAboImg"] = Resources.valid_24;
+                                row["ValidAboImg"] = Properties.Resources.valid_24;
                             }
                         }
 
@@ -403,11 +403,11 @@ namespace GarroFen.Forms
                         // gives a tick.
                         if (row[TableFields_Presence.IsInsuranceValid.ToString()].ToString() == "0")
                         {
-                            row["ValidInsuImg"] = Resources.cancel_24;
+                            row["ValidInsuImg"] = Properties.Resources.cancel_24;
                         }
                         else
                         {
-                            row["ValidInsuImg"] = Resources.valid_24;
+                            row["ValidInsuImg"] = Properties.Resources.valid_24;
                         }
 
                         // The counter reads count/max and shows ∞ when the maximum is 0. For
@@ -617,24 +617,24 @@ namespace GarroFen.Forms
                                 {
                                     case (int)PresenceValidatorEnum.AboCard:
                                         {
-                                            row["PresenceValidatorImg"] = Resources.carte_abonnement_24;
+                                            row["PresenceValidatorImg"] = Properties.Resources.carte_abonnement_24;
                                             break;
                                         }
                                     case (int)PresenceValidatorEnum.PlaceCard:
                                         {
-                                            row["PresenceValidatorImg"] = Resources.carte_a_places_24;
+                                            row["PresenceValidatorImg"] = Properties.Resources.carte_a_places_24;
                                             break;
                                         }
                                     default:
                                         {
-                                            row["PresenceValidatorImg"] = Resources.warning_red_24;
+                                            row["PresenceValidatorImg"] = Properties.Resources.warning_red_24;
                                             break;
                                         }
                                 }
                             }
                             else
                             {
-                                row["PresenceValidatorImg"] = Resources.question_blue_24;
+                                row["PresenceValidatorImg"] = Properties.Resources.question_blue_24;
                             }
 
                             // -------- picture --------
@@ -644,11 +644,11 @@ namespace GarroFen.Forms
                                 {
                                     if (row[TableFields_Presence.IsSubscriptionValid.ToString()].ToString() == "0")
                                     {
-                                        row["ValidAboImg"] = Resources.cancel_24;
+                                        row["ValidAboImg"] = Properties.Resources.cancel_24;
                                     }
                                     else
                                     {
-                                        row["ValidAboImg"] = Resources.valid_24;
+                                        row["ValidAboImg"] = Properties.Resources.valid_24;
                                     }
                                 }
                                 else
@@ -657,17 +657,17 @@ namespace GarroFen.Forms
                                     {
                                         if (row[TableFields_Presence.IsSubscriptionValid.ToString()].ToString() == "0")
                                         {
-                                            row["ValidAboImg"] = Resources.cancel_24;
+                                            row["ValidAboImg"] = Properties.Resources.cancel_24;
                                         }
                                         else
                                         {
-                                            row["ValidAboImg"] = Resources.valid_24;
+                                            row["ValidAboImg"] = Properties.Resources.valid_24;
                                         }
                                     }
                                     else
                                     {
                                         // card place 
-                                        row["ValidAboImg"] = Resources.transparent_24;
+                                        row["ValidAboImg"] = Properties.Resources.transparent_24;
                                     }
                                 }
                             }
@@ -675,21 +675,21 @@ namespace GarroFen.Forms
                             {
                                 if (row[TableFields_Presence.IsSubscriptionValid.ToString()].ToString() == "0")
                                 {
-                                    row["ValidAboImg"] = Resources.cancel_24;
+                                    row["ValidAboImg"] = Properties.Resources.cancel_24;
                                 }
                                 else
                                 {
-                                    row["ValidAboImg"] = Resources.valid_24;
+                                    row["ValidAboImg"] = Properties.Resources.valid_24;
                                 }
                             }
 
                             if (row[TableFields_Presence.IsInsuranceValid.ToString()].ToString() == "0")
                             {
-                                row["ValidInsuImg"] = Resources.cancel_24;
+                                row["ValidInsuImg"] = Properties.Resources.cancel_24;
                             }
                             else
                             {
-                                row["ValidInsuImg"] = Resources.valid_24;
+                                row["ValidInsuImg"] = Properties.Resources.valid_24;
                             }
                         }
 

@@ -56,7 +56,8 @@ namespace GarroFen.Resoucres
         Null,
         Valid,
         SoonExpired,
-        Expired
+        Expired,
+        None = Null
     }
 
     internal enum Mode
@@ -98,6 +99,10 @@ namespace GarroFen.Resoucres
     {
         Null,
         Abo,
-        Cap
+        Cap,
+        NotSet = Null,
+        None = Null,
+        AboCard = Abo,
+        PlaceCard = Cap
     }
 }

@@ -1,11 +1,8 @@
 using System.IO;
-using System.Windows;
-using System.Windows.Controls;
 using MySql.Data.MySqlClient;
 
 
 using NAudio.Wave;
-using NAudio.WinForms;
 
 
 namespace GarroFen.Utils

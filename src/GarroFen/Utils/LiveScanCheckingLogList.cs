@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Windows;
-using System.Windows.Controls;
 using System.Runtime.Serialization.Json;
 using Newtonsoft.Json;
 using GarroFen.Business;
