@@ -13,7 +13,9 @@ namespace GarroFen.Tests
 {
     public class ClientDb
     {
-        public const string Server = "127.0.0.1", User = "garrofen", Password = "garrofen", Name = "garrofen_test";
+        public const string Server = "127.0.0.1", User = "garrofen", Password = "garrofen";
+        // GARROFEN_TEST_DB lets several test runs on one machine keep apart.
+        public static readonly string Name = Environment.GetEnvironmentVariable("GARROFEN_TEST_DB") ?? "garrofen_test";
         static readonly object Gate = new object();
 
         // Drops and rebuilds the test database, then connects the program's data layer to it.
@@ -34,12 +36,13 @@ namespace GarroFen.Tests
             }
         }
 
-        public static void Exec(string sql)
+        // Reads one value straight from the test database, to check what the program wrote.
+        public static object Scalar(string sql)
         {
             using (var c = new MySqlConnection($"Server={Server};Database={Name};User ID={User};Password={Password};SslMode=None"))
             {
                 c.Open();
-                new MySqlCommand(sql, c).ExecuteNonQuery();
+                return new MySqlCommand(sql, c).ExecuteScalar();
             }
         }
     }
