@@ -1,0 +1,250 @@
+// The shop: products, product types and VAT codes kept from their list screens, and the cart that
+// the member screen opens, driven as their GarroFen callers drive them, with the rows checked in
+// MariaDB.
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using GarroFen.Business;
+using GarroFen.Forms;
+using Syncfusion.Windows.Forms.Tools;
+using Xunit;
+
+namespace GarroFen.Tests
+{
+    [Collection("db")]
+    public class ProductTests
+    {
+        public ProductTests() { ClientDb.Reset(); }
+
+        // Runs the action while the modal T it opens is filled and saved by fill (a dialog left
+        // open by a failed save is closed); an error in fill is thrown once the action returns.
+        static void Saving<T>(Action<T> fill, Action action) where T : Form
+        {
+            Exception error = null;
+            bool busy = false, done = false;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                if (busy || done) return;
+                var f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Modal && x.Visible);
+                if (f == null) return;
+                busy = done = true;
+                try { fill(f); }
+                catch (Exception ex) { error = ex; }
+                finally { if (f.Visible) f.Close(); busy = false; }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            if (error != null) throw new Exception(error.Message, error);
+            Assert.True(done, typeof(T).Name + " was not opened");
+        }
+
+        static void Select(DataGridView grid, string name) =>
+            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["Name"].Value.ToString() == name).Cells["Name"];
+
+        static BU_ProductType Type(string name)
+        {
+            var t = new BU_ProductType { Name = name, Order = 0, CreatedAt = DateTime.Now };
+            t.insert();
+            return t;
+        }
+
+        static BU_VatCode Vat(decimal percent, int order = 0)
+        {
+            var v = new BU_VatCode { Name = "TVA " + percent, Percent = percent, Order = order };
+            v.insert();
+            return v;
+        }
+
+        static BU_Product Product(string name, decimal price, BU_ProductType type, BU_VatCode vat)
+        {
+            var p = new BU_Product { Name = name, PriceExcludVat = price, ProductTypeId = type.Id, VatCodeId = vat.Id, MaxQuantityPerSale = "0", CreatedAt = DateTime.Now };
+            p.insert();
+            return p;
+        }
+
+        [Fact]
+        public void ProductTypeIsAddedEditedAndDeletedFromItsList()
+        {
+            Ui.Run(() =>
+            {
+                var empty = new frmProductTypeTitle();
+                empty.Show();
+                Assert.Single(Ui.Answering(DialogResult.OK, () => Ui.Call(empty, "btnSave_Click")));
+                Assert.False(empty.NeedAnUpdate);
+                Assert.Equal(0L, ClientDb.Scalar("select count(*) from ProductType"));
+                empty.Close();
+
+                var list = new frmProductTypeListViewer();
+                list.Show();
+                Saving<frmProductTypeTitle>(f => { Ui.Get<TextBox>(f, "txtName").Text = "Boissons"; Ui.Call(f, "btnSave_Click"); }, () => Ui.Call(list, "btnAdd_Click"));
+                Saving<frmProductTypeTitle>(f =>
+                {
+                    Ui.Get<TextBox>(f, "txtName").Text = "Stages";
+                    Ui.Get<CheckBox>(f, "chkIsTemporal").Checked = true;
+                    Ui.Get<RichTextBox>(f, "rtbMemo").Text = "été";
+                    Ui.Call(f, "btnSave_Click");
+                }, () => Ui.Call(list, "btnAdd_Click"));
+                Assert.True(list.NeedAnUpdate);
+                Assert.Equal("Boissons|0|0,Stages|1|1|été", ClientDb.Scalar("select group_concat(concat_ws('|', Name, `Order`, IsTemporal, Memo) order by `Order`) from ProductType"));
+
+                var grid = Ui.Get<DataGridView>(list, "resultDGW");
+                Select(grid, "Boissons");
+                Saving<frmProductTypeTitle>(f =>
+                {
+                    Assert.Equal("Boissons", Ui.Get<TextBox>(f, "txtName").Text);
+                    Ui.Get<TextBox>(f, "txtName").Text = "Buvette";
+                    Ui.Call(f, "btnSave_Click");
+                }, () => Ui.Call(list, "btnEdit_Click"));
+                Assert.Equal("Buvette|0", ClientDb.Scalar("select concat_ws('|', Name, `Order`) from ProductType where IsTemporal = 0"));
+
+                Select(grid, "Buvette");
+                var boxes = Ui.Answering(DialogResult.Yes, () => Ui.Call(list, "btnDelete_Click"));
+                Assert.Single(boxes);
+                Assert.Contains("Buvette", boxes[0]);
+                Assert.Equal("Stages|0", ClientDb.Scalar("select group_concat(concat_ws('|', Name, `Order`)) from ProductType"));
+                Assert.Equal(1, grid.Rows.Count);
+            });
+        }
+
+        [Fact]
+        public void ProductTypeStillUsedByAProductIsNotDeleted()
+        {
+            var type = Type("Vêtements");
+            Product("T-shirt", 10, type, Vat(21));
+            Ui.Run(() =>
+            {
+                var list = new frmProductTypeListViewer();
+                list.Show();
+                Select(Ui.Get<DataGridView>(list, "resultDGW"), "Vêtements");
+                var boxes = Ui.Answering(DialogResult.Yes, () => Ui.Call(list, "btnDelete_Click"));
+                Assert.Equal(2, boxes.Count);
+                Assert.Contains("il existe des produits qui y sont liés", boxes[1]);
+                Assert.False(list.NeedAnUpdate);
+                Assert.Equal(1L, ClientDb.Scalar("select count(*) from ProductType"));
+            });
+        }
+
+        [Fact]
+        public void ProductIsAddedEditedAndDeletedFromTheStockList()
+        {
+            var type = Type("Vêtements");
+            var vat = Vat(21);
+            Ui.Run(() =>
+            {
+                var empty = new frmProductTitle();
+                empty.Show();
+                Assert.Single(Ui.Answering(DialogResult.OK, () => Ui.Call(empty, "btnSave_Click")));
+                Assert.False(empty.NeedAnUpdate);
+                Assert.Equal(0L, ClientDb.Scalar("select count(*) from Product"));
+                empty.Close();
+
+                var list = new frmProductListViewer(null, null);
+                list.Show();
+                Saving<frmProductTitle>(f =>
+                {
+                    Ui.Get<TextBox>(f, "txtName").Text = "T-shirt";
+                    Ui.Get<NumericUpDown>(f, "numPrice").Value = 10;
+                    Ui.Get<RichTextBox>(f, "txtDescription").Text = "coton";
+                    Ui.Get<NumericUpDown>(f, "numStock").Value = 5;
+                    Ui.Get<ToggleButton>(f, "tglUnit").ToggleState = ToggleButtonState.Active;
+                    Ui.Get<NumericUpDown>(f, "numUnit").Value = 2;
+                    Ui.Call(f, "btnSave_Click");
+                }, () => Ui.Call(list, "btnAdd_Click"));
+                Assert.True(list.NeedAnUpdate);
+                Assert.Equal($"T-shirt|{type.Id}|{vat.Id}|10.00|coton|5|2|0|0",
+                    ClientDb.Scalar("select concat_ws('|', Name, ProductTypeId, VatCodeId, PriceExcludVat, Memo, Quantity, MaxQuantityPerSale, IsUnlimitedStock, isArchived) from Product"));
+
+                var grid = Ui.Get<DataGridView>(list, "resultDGW");
+                var row = grid.Rows[grid.CurrentCell.RowIndex];
+                Assert.Equal("T-shirt|Vêtements|21%|12,10", string.Join("|", new[] { "Name", "ProductTypeId", "VatCodeId", "PriceIncludVat" }.Select(c => row.Cells[c].Value)));
+
+                Saving<frmProductTitle>(f =>
+                {
+                    Assert.Equal("T-shirt", Ui.Get<TextBox>(f, "txtName").Text);
+                    Assert.Equal(2, Ui.Get<NumericUpDown>(f, "numUnit").Value);
+                    Ui.Get<NumericUpDown>(f, "numPrice").Value = 20;
+                    Ui.Get<ToggleButton>(f, "tglUnlimitedStock").ToggleState = ToggleButtonState.Active;
+                    Ui.Call(f, "btnSave_Click");
+                }, () => Ui.Call(list, "btnEdit_Click"));
+                Assert.Equal("20.00|5|2|1", ClientDb.Scalar("select concat_ws('|', PriceExcludVat, Quantity, MaxQuantityPerSale, IsUnlimitedStock) from Product"));
+                Assert.Equal("24,20", grid.Rows[grid.CurrentCell.RowIndex].Cells["PriceIncludVat"].Value);
+
+                var boxes = Ui.Answering(DialogResult.Yes, () => Ui.Call(list, "btnDelete_Click"));
+                Assert.Single(boxes);
+                Assert.Equal(0L, ClientDb.Scalar("select count(*) from Product"));
+            });
+        }
+
+        [Fact]
+        public void VatCodeIsAddedAndEdited()
+        {
+            Ui.Run(() =>
+            {
+                var empty = new EntryDialog();
+                empty.Show();
+                Assert.Single(Ui.Answering(DialogResult.OK, () => Ui.Call(empty, "SaveButton_Click")));
+                Assert.False(empty.Confirmed);
+                Assert.Equal(0L, ClientDb.Scalar("select count(*) from VatCode"));
+                empty.Close();
+
+                var list = new VatCodeForm();
+                list.Show();
+                foreach (var (name, percent) in new[] { ("Normal", 21m), ("Réduit", 6m) })
+                    Saving<EntryDialog>(f =>
+                    {
+                        Ui.Get<TextBox>(f, "nameTextBox").Text = name;
+                        Ui.Get<NumericUpDown>(f, "priceUpDown").Value = percent;
+                        Ui.Call(f, "SaveButton_Click");
+                    }, () => Ui.Call(list, "ButtonNew_Click"));
+                Assert.True(list.HasChanges);
+                Assert.Equal("Normal|21.00|0,Réduit|6.00|1", ClientDb.Scalar("select group_concat(concat_ws('|', Name, `Percent`, `Order`) order by `Order`) from VatCode"));
+
+                Saving<EntryDialog>(f =>
+                {
+                    Assert.Equal("Réduit", Ui.Get<TextBox>(f, "nameTextBox").Text);
+                    Ui.Get<NumericUpDown>(f, "priceUpDown").Value = 12;
+                    Ui.Call(f, "SaveButton_Click");
+                }, () => Ui.Call(list, "ButtonEdit_Click"));
+                Assert.Equal("Normal|21.00|0,Réduit|12.00|1", ClientDb.Scalar("select group_concat(concat_ws('|', Name, `Percent`, `Order`) order by `Order`) from VatCode"));
+            });
+        }
+
+        [Fact]
+        public void CartAddsTwoLinesToOneSaleOfTheMember()
+        {
+            var member = DataLayerTests.Person("Dupont");
+            Ui.Run(() =>
+            {
+                var owner = new frmMembersDetails();
+                var noStock = new frmProductListViewer(owner, member);
+                noStock.Show();
+                Assert.Single(Ui.Answering(DialogResult.OK, () => Ui.Call(noStock, "btnAddToCart_Click")));
+                Assert.Equal(0L, ClientDb.Scalar("select count(*) from Sale"));
+                noStock.Close();
+
+                var type = Type("Divers");
+                Product("Cotisation", 100, type, Vat(21));
+                Product("Boisson", 2.5m, type, Vat(6, 1));
+                var shop = new frmProductListViewer(owner, member);
+                shop.Show();
+                var grid = Ui.Get<DataGridView>(shop, "resultDGW");
+                foreach (var (name, quantity) in new[] { ("Cotisation", 2), ("Boisson", 3) })
+                {
+                    Select(grid, name);
+                    var boxes = Ui.Answering(DialogResult.OK, () => Saving<frmAddToCart>(f =>
+                    {
+                        Ui.Get<NumericUpDown>(f, "nudQuantity").Value = quantity;
+                        Ui.Call(f, "btnAddToCart_Click");
+                    }, () => Ui.Call(shop, "btnAddToCart_Click")), typeof(frmAddToCart));
+                    Assert.Single(boxes);
+                }
+
+                Assert.Equal($"{member.Id}|249.95", ClientDb.Scalar("select concat_ws('|', PersonId, TotalAmount) from Sale"));
+                Assert.Equal("Boisson|3|2.50|6.00,Cotisation|2|100.00|21.00", ClientDb.Scalar(
+                    "select group_concat(concat_ws('|', p.Name, sp.Quantity, sp.SellingPrice, sp.SellingVatPercent) order by p.Name) from SaleProduct sp join Product p on p.Id = sp.ProductId join Sale s on s.Id = sp.SaleId"));
+            });
+        }
+    }
+}
