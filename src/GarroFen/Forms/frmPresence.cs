@@ -406,6 +406,7 @@ namespace GarroFen.Forms
                 else if (m_OpenMode == Mode.Edit)
                 {
                     // update
+                    DateTime previousDate = m_PresenceUpdate.PresenceDateTime.Value;
                     m_PresenceUpdate.PresenceDateTime = dtpPresenceDate.Value;
 
                     // if subcription end date has been change we must update it.
@@ -438,12 +439,13 @@ namespace GarroFen.Forms
 
                     m_PresenceUpdate.Memo = rtbMemo.Text;
 
-                    // The record is written first, then the week is recalculated from the date
-                    // just assigned to PresenceDateTime.
+                    // The record is written first, then the week of the date just assigned to
+                    // PresenceDateTime and the week the presence left are recalculated.
                     m_PresenceUpdate.update();
 
                     // we update the number of presences for the week.
                     m_PresenceUpdate.recalculatePresencesPerWeek(m_PresenceUpdate.PresenceDateTime.Value, m_PresenceUpdate.PersonId.ToString());
+                    m_PresenceUpdate.recalculatePresencesPerWeek(previousDate, m_PresenceUpdate.PersonId.ToString());
                 }
                 m_needAnUpdate = true;
             }
