@@ -39,8 +39,8 @@ namespace GarroFen
         #region Properties
 
         /// <summary>
-        /// Stored record. Its Id, AddressId and PhotoName are carried into PersonNewValues on save,
-        /// so it must be set whenever a save can happen.
+        /// Stored record. Its Id, AddressId, PhotoName, member card, memo and absence are carried
+        /// into PersonNewValues on save, so it must be set whenever a save can happen.
         /// </summary>
         public Business.BU_Person PersonOldValues
         {
@@ -188,11 +188,11 @@ namespace GarroFen
         {
             if (m_OldPerson != null)
             {
-                // The box named family name shows Prenom and the one named first name shows Nom;
-                // markTheDifferences, the double-click copies and btnSave all keep this same
-                // pairing.
-                tbFamilyNameOld.Text = m_OldPerson.Prenom;
-                tbFirstNameOld.Text = m_OldPerson.Nom;                
+                // The stored record keeps the family name in Nom (frmMember's last-name box); the
+                // card values read by frmMember carry the card's surname in Prenom, shown below in
+                // the same family-name box, and btnSave writes that box back to Nom.
+                tbFamilyNameOld.Text = m_OldPerson.Nom;
+                tbFirstNameOld.Text = m_OldPerson.Prenom;                
 
                 dtpBirthDateOld.Format = DateTimePickerFormat.Short;
                 dtpBirthDateOld.Value = Convert.ToDateTime(m_OldPerson.BirthDate);
@@ -775,9 +775,14 @@ namespace GarroFen
                 // The id comes from the stored person, so the new values carry the identity of the
                 // existing record.
                 m_NewPerson.Id = m_OldPerson.Id;
-                // Prenom and Nom are read back from the same boxes they were shown in.
-                m_NewPerson.Prenom = tbFamilyNameNew.Text;
-                m_NewPerson.Nom = tbFirstNameNew.Text;
+                // The card values lack what is not on the card: the member card, memo and absence.
+                m_NewPerson.MemberCardId = m_OldPerson.MemberCardId;
+                m_NewPerson.Memo = m_OldPerson.Memo;
+                m_NewPerson.IsLongAbsence = m_OldPerson.IsLongAbsence;
+                m_NewPerson.IsLongAbsenceDateStart = m_OldPerson.IsLongAbsenceDateStart;
+                // Saved as the stored record keeps them: family name in Nom, first name in Prenom.
+                m_NewPerson.Nom = tbFamilyNameNew.Text;
+                m_NewPerson.Prenom = tbFirstNameNew.Text;
                 m_NewPerson.BirthDate = dtpBirthDateNew.Value;
                 
                 // -1 means no row is selected, and then the id already in m_NewPerson is kept.

@@ -1297,8 +1297,8 @@ private void cardWorker_CreateCompleted(object sender, RunWorkerCompletedEventAr
 }
 /// <summary>
 /// Runs after an edit-mode read. The comparison editor gets the stored record and address next to
-/// the card's. If it reports UpdateDatas, record is replaced by its PersonNewValues and the form is
-/// reloaded. A null cardRecord, for instance when the card reader is disabled on a first read, only
+/// the card's. If it reports UpdateDatas, record is replaced by its PersonNewValues, the address
+/// shown by the NewAddress it filled for that same address, and the form is reloaded. A null cardRecord, for instance when the card reader is disabled on a first read, only
 /// shows an error.
 /// </summary>
 private void cardWorker_UpdateCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
@@ -1316,6 +1316,7 @@ private void cardWorker_UpdateCompleted(object sender, System.ComponentModel.Run
             if(editor.UpdateDatas)
             {
                 record = editor.PersonNewValues;
+                if (address != null && editor.NewAddress.Id == address.Id) address = editor.NewAddress;
                 LoadRecord();
             }
         }

@@ -128,8 +128,8 @@ namespace GarroFen.Business
         }
 
         /// <summary>
-        /// Before the row is written, the photo is handled in one of three cases. A full path is a
-        /// new photo: the old cloud file named in PhotoToDelete is removed and the new one
+        /// Before the row is written, the photo is handled in one of three cases. A full path
+        /// outside the local photo directory is a new photo: the old cloud file named in PhotoToDelete is removed and the new one
         /// uploaded. Any other non-empty name is kept as it is, cut down to its file name if it
         /// lies in the local photo directory. An empty name with PhotoToDelete set only removes the
         /// old cloud photo.
@@ -141,7 +141,7 @@ namespace GarroFen.Business
             {
                 if (m_PhotoName != "")
                 {
-                    if (AppResources.IsFullPath(m_PhotoName))
+                    if (AppResources.IsFullPath(m_PhotoName) && System.IO.Path.GetDirectoryName(m_PhotoName) != AppResources.gNewLocalSubDirectoryPhotoPath)
                     {
                         // sauvegarde dans le cloud
                         MemberPhotoManager cs = new MemberPhotoManager();
