@@ -14,13 +14,30 @@ namespace GarroFen.Tests
     {
         const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
 
+        // One long-lived STA thread runs every form test: under Mono, BackgroundWorker completions
+        // go through a control made on the first thread that used WinForms, so that thread must
+        // stay alive for the whole run.
+        static readonly System.Collections.Concurrent.BlockingCollection<Action> Queue = new System.Collections.Concurrent.BlockingCollection<Action>();
+        static readonly Thread UiThread = StartUiThread();
+
+        static Thread StartUiThread()
+        {
+            var t = new Thread(() => { foreach (var a in Queue.GetConsumingEnumerable()) a(); }) { IsBackground = true };
+            t.SetApartmentState(ApartmentState.STA);
+            t.Start();
+            return t;
+        }
+
         public static void Run(Action action)
         {
             Exception error = null;
-            var t = new Thread(() => { try { action(); } catch (Exception e) { error = e; } });
-            t.SetApartmentState(ApartmentState.STA);
-            t.Start();
-            if (!t.Join(TimeSpan.FromMinutes(2))) throw new TimeoutException("the form did not return");
+            var done = new ManualResetEventSlim();
+            Queue.Add(() =>
+            {
+                try { action(); } catch (Exception e) { error = e; }
+                finally { foreach (var f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose(); done.Set(); }
+            });
+            if (!done.Wait(TimeSpan.FromMinutes(2))) throw new TimeoutException("the form did not return");
             if (error != null) throw new Exception(error.Message, error);
         }
 
