@@ -344,16 +344,17 @@ namespace GarroFen
         }
 
         /// <summary>
-        /// Searches dgvSubscription by subscription Id and behaves exactly like SelectSubscription.
+        /// Searches dgvCourses by course Id (the id frmCourseAddToMember returns) and places the
+        /// cursor on the Title column.
         /// </summary>
         private void SelectCours(string pSubscriptionId)
         {
-            for (int i = 0; i < dgvSubscription.RowCount; i++)
+            for (int i = 0; i < dgvCourses.RowCount; i++)
             {
-                if (dgvSubscription.Rows[i].Cells[TableFields_Subscription.Id.ToString()].Value.ToString() == pSubscriptionId)
+                if (dgvCourses.Rows[i].Cells[TableFields_PersonCourseView.CourseId.ToString()].Value.ToString() == pSubscriptionId)
                 {
-                    dgvSubscription.Rows[i].Selected = true;
-                    dgvSubscription.CurrentCell = dgvSubscription.Rows[i].Cells[TableFields_Subscription.StartDate.ToString()];
+                    dgvCourses.Rows[i].Selected = true;
+                    dgvCourses.CurrentCell = dgvCourses.Rows[i].Cells[TableFields_PersonCourseView.Title.ToString()];
                     break;
                 }
             }

@@ -278,6 +278,19 @@ namespace GarroFen
 
                     ppRank.delete();
 
+                    // The ranks below the deleted one move up, so the orders stay consecutive from
+                    // 0 as mDefineButtonsState, mMoveRank and the next add (Order = row count) expect.
+                    int pnDeleted = Convert.ToInt32(dgv_Ranks.Rows[dgv_Ranks.CurrentCell.RowIndex].Cells[_DDLDB.TableFields_Rank.Order.ToString()].Value);
+                    foreach (DataGridViewRow ppRow in dgv_Ranks.Rows)
+                    {
+                        if (Convert.ToInt32(ppRow.Cells[_DDLDB.TableFields_Rank.Order.ToString()].Value) > pnDeleted)
+                        {
+                            ppRank.select_where(_DDLDB.TableFields_Rank.Id.ToString(), new Guid(ppRow.Cells[_DDLDB.TableFields_Rank.Id.ToString()].Value.ToString()), out BU_Rank ppBelow);
+                            ppBelow.Order--;
+                            ppBelow.update();
+                        }
+                    }
+
                     // After the reload, no rank is reselected, so the grid's own default row
                     // becomes current.
                     mInitializeControls();
