@@ -751,6 +751,7 @@ namespace GarroFen
                     });
                 }
             }
+            catch (ThreadAbortException) { }
             catch (Exception ex)
             {
                 MessageBox.Show("Erreur : " + Environment.NewLine + ex.Message, System.Reflection.Assembly.GetExecutingAssembly().GetName().Name, MessageBoxButtons.OK, MessageBoxIcon.Error);

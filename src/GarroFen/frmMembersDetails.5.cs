@@ -367,7 +367,7 @@ namespace GarroFen
         /// therefore ignored.
         /// </summary>
         private void resultDGW_SelectionChanged(object sender, EventArgs e) {
-            if (!this.DataBindingComplete || this.resultDGW.RowCount <= 0)
+            if (!this.DataBindingComplete || this.resultDGW.RowCount <= 0 || this.Disposing)
                 return;
 
         // The clicked row index tracked by CellEnter/CellMouseDown becomes the selected member.

@@ -10,6 +10,19 @@ using System.Windows.Forms;
 
 namespace GarroFen.Tests
 {
+    // Mono's WindowsFormsSynchronizationContext posts to one control made on the first UI thread of
+    // the process, so on the later threads of Run the BackgroundWorkers' completions never came back.
+    // Each Run thread gets its own context instead, posting to a control of that thread, as the
+    // program's single UI thread has.
+    sealed class ThreadContext : SynchronizationContext
+    {
+        readonly Control target;
+        public ThreadContext(Control target) { this.target = target; }
+        public override void Post(SendOrPostCallback d, object state) => target.BeginInvoke(d, state);
+        public override void Send(SendOrPostCallback d, object state) => target.Invoke(d, state);
+        public override SynchronizationContext CreateCopy() => this;
+    }
+
     static class Ui
     {
         const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
@@ -17,7 +30,18 @@ namespace GarroFen.Tests
         public static void Run(Action action)
         {
             Exception error = null;
-            var t = new Thread(() => { try { action(); } catch (Exception e) { error = e; } });
+            var t = new Thread(() =>
+            {
+                try
+                {
+                    WindowsFormsSynchronizationContext.AutoInstall = false;
+                    var target = new Control();
+                    target.CreateControl();
+                    SynchronizationContext.SetSynchronizationContext(new ThreadContext(target));
+                    action();
+                }
+                catch (Exception e) { error = e; }
+            });
             t.SetApartmentState(ApartmentState.STA);
             t.Start();
             if (!t.Join(TimeSpan.FromMinutes(2))) throw new TimeoutException("the form did not return");
