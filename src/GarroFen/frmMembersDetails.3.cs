@@ -344,16 +344,16 @@ namespace GarroFen
         }
 
         /// <summary>
-        /// Searches dgvSubscription by subscription Id and behaves exactly like SelectSubscription.
+        /// Searches dgvCourses by course Id and behaves like SelectSubscription.
         /// </summary>
-        private void SelectCours(string pSubscriptionId)
+        private void SelectCours(string pCourseId)
         {
-            for (int i = 0; i < dgvSubscription.RowCount; i++)
+            for (int i = 0; i < dgvCourses.RowCount; i++)
             {
-                if (dgvSubscription.Rows[i].Cells[TableFields_Subscription.Id.ToString()].Value.ToString() == pSubscriptionId)
+                if (dgvCourses.Rows[i].Cells[TableFields_PersonCourseView.CourseId.ToString()].Value.ToString() == pCourseId)
                 {
-                    dgvSubscription.Rows[i].Selected = true;
-                    dgvSubscription.CurrentCell = dgvSubscription.Rows[i].Cells[TableFields_Subscription.StartDate.ToString()];
+                    dgvCourses.Rows[i].Selected = true;
+                    dgvCourses.CurrentCell = dgvCourses.Rows[i].Cells[TableFields_PersonCourseView.Title.ToString()];
                     break;
                 }
             }

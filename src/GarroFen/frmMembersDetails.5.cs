@@ -367,11 +367,12 @@ namespace GarroFen
         /// therefore ignored.
         /// </summary>
         private void resultDGW_SelectionChanged(object sender, EventArgs e) {
-            if (!this.DataBindingComplete || this.resultDGW.RowCount <= 0 || this.Disposing)
+            if (!this.DataBindingComplete || this.resultDGW.RowCount <= 0 || this.Disposing || this.bgwLoadSelectedMembersData.IsBusy)
                 return;
 
-        // The clicked row index tracked by CellEnter/CellMouseDown becomes the selected member.
-        this.m_SelectedMember = this.MemberRowSelectedNew;
+        // The grid's current row becomes the selected member: Mono raises SelectionChanged before
+        // CellEnter, so MemberRowSelectedNew would still hold the previous row.
+        this.m_SelectedMember = this.resultDGW.CurrentCell != null ? this.resultDGW.CurrentCell.RowIndex : this.MemberRowSelectedNew;
         // Clearing the flag before RunWorkerAsync means a further selection change returns early
         // instead of calling RunWorkerAsync on a busy worker, which would throw. Arrow keys are
         // also blocked while the flag is false.

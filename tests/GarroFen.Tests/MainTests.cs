@@ -259,5 +259,402 @@ namespace GarroFen.Tests
                 m.Close();
             });
         }
+
+        [Fact]
+        public void SelectingAMemberShowsHisDetailsAndGrids()
+        {
+            Member("Ann");
+            var bob = Member("Bob");
+            Subscription(bob, 3); Insurance(bob, 100);
+            new BU_CardXAccess { PersonId = bob.Id, NbAccessMax = 10, NbAccessUsed = 4, CreationDate = DateTime.Today, ExpirationDate = DateTime.Today.AddMonths(6), Memo = "Dix séances" }.insert();
+            new BU_Memo { PersonId = bob.Id, Memo = "Genou fragile", CreationDate = DateTime.Now, ImportanceLevel = "High", IsPopup = true }.insert();
+            new BU_PersonContact { PersonId = bob.Id, Name = "Lambert", FamillyName = "Marie", Phone = "0470", Email = "m@x.be", Relationship = "Mère" }.insert();
+            var black = new BU_Rank { Name = "Noire", Order = 2 }; black.insert();
+            new BU_LPersonRank { PersonId = bob.Id, RankId = black.Id, ObtainedDate = DateTime.Today, CreationDate = DateTime.Today }.insert();
+            var judo = new BU_Course { Title = "Judo" }; judo.insert();
+            new BU_LPersonCourse { CourseId = judo.Id, PersonId = bob.Id }.insert();
+            Ui.Run(() =>
+            {
+                var f = AllMembers(out var m);
+                Assert.Equal(new[] { "Ann", "Bob" }, Listed(f));
+                Assert.EndsWith(" = 2 >", Text(m, "lblSubTitle"));
+                Select(f, "resultDGW", "Name", "Bob");
+                Settle(f);
+                Assert.Equal($"Bob|Test|{new DateTime(1990, 1, 1):dd/MM/yyyy}|Homme|Membre|Rue Bob|1000|Bruxelles",
+                    string.Join("|", new[] { "tbNom", "tbPrenom", "tbBirthDate", "tbSexe", "tbPersonType", "tbStreet", "tbPostalCode", "tbCity" }.Select(c => Text(f, c))));
+                Assert.Equal("Membre n° " + ClientDb.Scalar($"select number from MemberCard where Id = '{bob.MemberCardId}'"), Text(f, "lblMembre"));
+                Assert.Equal(System.Drawing.Color.FromArgb(241, 112, 48), Grid(f, "dgvSubscription").Rows[0].DefaultCellStyle.BackColor);
+                Assert.Single(Column(f, "dgvInsurance", "EndDate"));
+                Assert.Equal(new[] { "4" }, Column(f, "dgvPlaceCards", "NbAccessUsed"));
+                Assert.Equal(new[] { "Genou fragile" }, Column(f, "dgvMemo", "Memo"));
+                Assert.Equal(new[] { "Mère" }, Column(f, "dgvPersonContact", "Relationship"));
+                Assert.Equal(new[] { "Noire" }, Column(f, "dgvRank", "Name"));
+                Assert.Equal(new[] { "Judo" }, Column(f, "dgvCourses", "Title"));
+
+                Select(f, "resultDGW", "Name", "Ann");
+                Settle(f);
+                Assert.Equal("Ann", Text(f, "tbNom"));
+                Assert.Equal(0, new[] { "dgvSubscription", "dgvInsurance", "dgvPlaceCards", "dgvMemo", "dgvPersonContact", "dgvRank", "dgvCourses" }.Sum(g => Grid(f, g).RowCount));
+                m.Close();
+            });
+        }
+
+        [Fact]
+        public void TheSearchBoxAndTheFilterMenuNarrowTheList()
+        {
+            Subscription(Member("Dupont"), 30);
+            Member("Durand");
+            Member("Martin");
+            Ui.Run(() =>
+            {
+                var f = AllMembers(out var m);
+                var search = Ui.Get<ComboBox>(f, "cbMembersName");
+                search.Focus();
+                search.Text = "du";
+                Ui.Call(f, "cbMembersName_TextUpdate");
+                Assert.Equal(new[] { "", "Dupont Test", "Durand Test" }, Items(search));
+                search.SelectedIndex = 2;
+                Settle(f);
+                Assert.Equal("Durand", Text(f, "tbNom"));
+
+                Menu(f, "validesToolStripMenuItem");
+                Settle(f);
+                Assert.Equal(new[] { "Dupont" }, Listed(f));
+                Assert.Equal("Dupont", Text(f, "tbNom"));
+                Menu(f, "annulerLeFiltreToolStripMenuItem");
+                Settle(f);
+                Assert.Equal(new[] { "Dupont", "Durand", "Martin" }, Listed(f));
+                m.Close();
+            });
+        }
+
+        [Fact]
+        public void SubscriptionsAreAddedEditedAndDeletedFromTheirMenu()
+        {
+            var ann = Member("Ann");
+            Subscription(ann, -10);
+            Ui.Run(() =>
+            {
+                var f = AllMembers(out var m);
+                Assert.Equal("Valides : 0", Text(m, "lblValidSubscriptions"));
+                var old = Column(f, "dgvSubscription", "Id").Single();
+                Dialog<frmSubscription>(d =>
+                {
+                    Ui.Get<DateTimePicker>(d, "startDatePicker").Value = DateTime.Today;
+                    Ui.Get<DateTimePicker>(d, "endDatePicker").Value = DateTime.Today.AddYears(1);
+                    Ui.Get<NumericUpDown>(d, "periodCountUpDown").Value = 2;
+                    Ui.Call(d, "OkButton_Click");
+                }, () => Menu(f, "tsmiAddSubscription"));
+                var added = Current(f, "dgvSubscription", "Id");
+                Assert.Equal(2, Grid(f, "dgvSubscription").RowCount);
+                Assert.Equal(2L, Count($"select count(*) from uSubscription where PersonId = '{ann.Id}'"));
+
+                Dialog<frmSubscription>(d =>
+                {
+                    Ui.Get<NumericUpDown>(d, "periodCountUpDown").Value = 5;
+                    Ui.Call(d, "OkButton_Click");
+                }, () => Menu(f, "tsmiEditSubscription"));
+                Assert.Equal(5L, Count($"select NbParticipations from uSubscription where Id = '{added}'"));
+                Assert.Equal(added, Current(f, "dgvSubscription", "Id"));
+
+                Select(f, "dgvSubscription", "Id", old);
+                var boxes = Ui.Answering(DialogResult.Yes, () => Menu(f, "tsmiDelSubscription"));
+                Assert.Contains("supprimer l'abonnement", Assert.Single(boxes));
+                Assert.Equal(new[] { added }, Column(f, "dgvSubscription", "Id"));
+                Assert.Equal(0L, Count($"select count(*) from uSubscription where Id = '{old}'"));
+
+                Ui.Get<Button>(m, "btnCloseChildForm").PerformClick();
+                Ui.PumpUntil(() => Text(m, "lblValidSubscriptions") == "Valides : 1" && Text(m, "lblExpiredRecentSubscriptions") == "Expirés récemment (M+1) : 0");
+                m.Close();
+            });
+        }
+
+        [Fact]
+        public void InsurancesAreAddedEditedAndDeletedFromTheirMenu()
+        {
+            var ann = Member("Ann");
+            Ui.Run(() =>
+            {
+                var f = AllMembers(out var m);
+                Dialog<frmInsurance>(d =>
+                {
+                    Ui.Get<DateTimePicker>(d, "dtpStartDate").Value = DateTime.Today;
+                    Ui.Get<DateTimePicker>(d, "dtpEndDate").Value = DateTime.Today.AddDays(5);
+                    Ui.Call(d, "btnSave_Click");
+                }, () => Menu(f, "tsmiAddInsurence"));
+                var id = Column(f, "dgvInsurance", "Id").Single();
+                Assert.Equal(System.Drawing.Color.FromArgb(241, 112, 48), Grid(f, "dgvInsurance").Rows[0].DefaultCellStyle.BackColor);
+
+                Dialog<frmInsurance>(d =>
+                {
+                    Ui.Get<DateTimePicker>(d, "dtpEndDate").Value = DateTime.Today.AddYears(1);
+                    Ui.Call(d, "btnSave_Click");
+                }, () => Menu(f, "tsmiEditInsurence"));
+                Assert.Equal(DateTime.Today.AddYears(1), Convert.ToDateTime(ClientDb.Scalar($"select EndDate from uInsurance where Id = '{id}'")).Date);
+                Assert.Equal(System.Drawing.Color.White, Grid(f, "dgvInsurance").Rows[0].DefaultCellStyle.BackColor);
+                Assert.True(f.NeedUpdateInsuranceCount);
+
+                var boxes = Ui.Answering(DialogResult.Yes, () => Menu(f, "tsmiDelInsurence"));
+                Assert.Contains("supprimer l'assurance", Assert.Single(boxes));
+                Assert.Equal(0, Grid(f, "dgvInsurance").RowCount);
+                Assert.Equal(0L, Count($"select count(*) from uInsurance where PersonId = '{ann.Id}'"));
+                m.Close();
+            });
+        }
+
+        [Fact]
+        public void PlaceCardsAreAddedEditedAndDeletedFromTheirMenu()
+        {
+            var ann = Member("Ann");
+            Ui.Run(() =>
+            {
+                var f = AllMembers(out var m);
+                Dialog<frmCardXAccess>(d =>
+                {
+                    Ui.Get<NumericUpDown>(d, "enrolledUpDown").Value = 10;
+                    Ui.Get<RichTextBox>(d, "roomTextBox").Text = "Dix séances";
+                    Ui.Call(d, "saveButton_Click");
+                }, () => Menu(f, "tsmiAddPlacesCards"));
+                var id = Current(f, "dgvPlaceCards", "Id");
+                Assert.Equal("0/10/Dix séances", ClientDb.Scalar($"select concat_ws('/', NbAccessUsed, NbAccessMax, Memo) from CardXAccess where PersonId = '{ann.Id}'"));
+
+                Dialog<frmCardXAccess>(d =>
+                {
+                    Ui.Get<NumericUpDown>(d, "enrolledUpDown").Value = 12;
+                    Ui.Call(d, "saveButton_Click");
+                }, () => Menu(f, "tsmiEditPlacesCards"));
+                Assert.Equal(new[] { "12" }, Column(f, "dgvPlaceCards", "NbAccessMax"));
+                Assert.Equal(id, Current(f, "dgvPlaceCards", "Id"));
+
+                var boxes = Ui.Answering(DialogResult.Yes, () => Menu(f, "tsmiDelPlacesCards"));
+                Assert.Contains("supprimer la carte", Assert.Single(boxes));
+                Assert.Equal(0, Grid(f, "dgvPlaceCards").RowCount);
+                Assert.Equal(0L, Count($"select count(*) from CardXAccess"));
+                m.Close();
+            });
+        }
+
+        [Fact]
+        public void APlaceOfACardIsUsedAndGivenBack()
+        {
+            var ann = Member("Ann");
+            var card = new BU_CardXAccess { PersonId = ann.Id, NbAccessMax = 2, NbAccessUsed = 1, CreationDate = DateTime.Today, ExpirationDate = DateTime.Today.AddMonths(6), Memo = "" };
+            card.insert();
+            string Used() => Convert.ToString(ClientDb.Scalar($"select NbAccessUsed from CardXAccess where Id = '{card.Id}'"));
+            Ui.Run(() =>
+            {
+                var f = AllMembers(out var m);
+                var boxes = Ui.Answering(DialogResult.Yes, () => Menu(f, "ajouterUnePlaceToolStripMenuItem"));
+                Assert.Equal(2, boxes.Count);
+                Assert.Equal("2", Used());
+                Assert.Equal(new[] { "2" }, Column(f, "dgvPlaceCards", "NbAccessUsed"));
+                Assert.Equal("Càp utilisées : 2 /2", ClientDb.Scalar($"select Memo from Presence where PersonId = '{ann.Id}' and PresenceValidator = 2"));
+                Assert.Contains("- Présence ajoutée", Text(m, "rtbLogs"));
+
+                boxes = Ui.Answering(DialogResult.Yes, () => Menu(f, "ajouterUnePlaceToolStripMenuItem"));
+                Assert.Equal(new[] { "GarroFen|La carte sélectionnée est plaine, toutes les places ont été utilisées." }, boxes);
+                Assert.Equal("2", Used());
+
+                for (var i = 0; i < 2; i++)
+                    Assert.Contains("supprimer une présence", Assert.Single(Ui.Answering(DialogResult.Yes, () => Menu(f, "supprimerUnePlaceToolStripMenuItem"))));
+                Assert.Equal("0", Used());
+                Assert.Equal(new[] { "0" }, Column(f, "dgvPlaceCards", "NbAccessUsed"));
+                boxes = Ui.Answering(DialogResult.Yes, () => Menu(f, "supprimerUnePlaceToolStripMenuItem"));
+                Assert.Equal(new[] { "GarroFen|La carte sélectionnée est vide, aucune place n'a été utilisée." }, boxes);
+                Assert.Equal("0", Used());
+                m.Close();
+            });
+        }
+
+        [Fact]
+        public void MemosAreAddedEditedAndDeletedFromTheirMenu()
+        {
+            var ann = Member("Ann");
+            Ui.Run(() =>
+            {
+                var f = AllMembers(out var m);
+                Dialog<frmMemo>(d =>
+                {
+                    Ui.Get<RichTextBox>(d, "noteTextBox").Text = "Genou fragile";
+                    Ui.Get<RadioButton>(d, "highRadioButton").Checked = true;
+                    Ui.Call(d, "SaveButton_Click");
+                }, () => Menu(f, "tsmiAddMemo"));
+                var id = Current(f, "dgvMemo", "Id");
+                Assert.Equal("Genou fragile|High", ClientDb.Scalar($"select concat_ws('|', Memo, ImportanceLevel) from uMemo where PersonId = '{ann.Id}'"));
+                Assert.Equal(System.Drawing.Color.FromArgb(185, 10, 0), Grid(f, "dgvMemo").Rows[0].DefaultCellStyle.BackColor);
+
+                Dialog<frmMemo>(d =>
+                {
+                    Ui.Get<RichTextBox>(d, "noteTextBox").Text = "Genou guéri";
+                    Ui.Get<RadioButton>(d, "noneRadioButton").Checked = true;
+                    Ui.Call(d, "SaveButton_Click");
+                }, () => Menu(f, "tsmiEditMemo"));
+                Assert.Equal(new[] { "Genou guéri" }, Column(f, "dgvMemo", "Memo"));
+                Assert.Equal("Not", ClientDb.Scalar($"select ImportanceLevel from uMemo where Id = '{id}'"));
+
+                Assert.Contains("supprimer le mémo", Assert.Single(Ui.Answering(DialogResult.Yes, () => Menu(f, "tsmiDelMemo"))));
+                Assert.Equal(0, Grid(f, "dgvMemo").RowCount);
+                Assert.Equal(0L, Count("select count(*) from uMemo"));
+                m.Close();
+            });
+        }
+
+        [Fact]
+        public void ContactsAreAddedEditedAndDeletedFromTheirMenu()
+        {
+            var ann = Member("Ann");
+            Ui.Run(() =>
+            {
+                var f = AllMembers(out var m);
+                Dialog<frmPersonContact>(d =>
+                {
+                    Ui.Get<TextBox>(d, "tbName").Text = "Lambert";
+                    Ui.Get<TextBox>(d, "tbFamillyName").Text = "Marie";
+                    Ui.Get<TextBox>(d, "tbPhone").Text = "0470 11 22 33";
+                    Ui.Get<TextBox>(d, "tbRelationship").Text = "Mère";
+                    Ui.Call(d, "btnSave_Click");
+                }, () => Menu(f, "tsmiAddPersonContact"));
+                Assert.Equal("Lambert", Current(f, "dgvPersonContact", "Name"));
+                Assert.Equal("Marie|Mère", ClientDb.Scalar($"select concat_ws('|', FamillyName, Relationship) from uPersonContact where PersonId = '{ann.Id}'"));
+
+                Dialog<frmPersonContact>(d =>
+                {
+                    Ui.Get<TextBox>(d, "tbRelationship").Text = "Tante";
+                    Ui.Call(d, "btnSave_Click");
+                }, () => Menu(f, "tsmiEditPersonContact"));
+                Assert.Equal(new[] { "Tante" }, Column(f, "dgvPersonContact", "Relationship"));
+                Assert.Equal(1L, Count("select count(*) from uPersonContact where Relationship = 'Tante'"));
+
+                Assert.Contains("Lambert Marie (Tante)", Assert.Single(Ui.Answering(DialogResult.Yes, () => Ui.Get<ContextMenuStrip>(f, "cmsPersonContact").Items[2].PerformClick())));
+                Assert.Equal(0, Grid(f, "dgvPersonContact").RowCount);
+                Assert.Equal(0L, Count("select count(*) from uPersonContact"));
+                m.Close();
+            });
+        }
+
+        [Fact]
+        public void RanksAreGivenEditedAndTakenFromTheirMenu()
+        {
+            var ann = Member("Ann");
+            Ui.Run(() =>
+            {
+                var f = AllMembers(out var m);
+                var boxes = Ui.Answering(DialogResult.OK, () => Menu(f, "tsmiRankAdd"));
+                Assert.Equal(new[] { "GarroFen|Aucun grade n'existe.\nVeuillez d'abord créer un grade." }, boxes.Select(b => b.Replace("\r", "")));
+                new BU_Rank { Name = "Blanche", Order = 1 }.insert();
+
+                Dialog<frmRankAddToMember>(d =>
+                {
+                    Ui.Get<ComboBox>(d, "cbRank").SelectedIndex = 0;
+                    Ui.Get<DateTimePicker>(d, "dtpObtainedDate").Value = new DateTime(2024, 6, 1);
+                    Ui.Call(d, "btnSave_Click");
+                }, () => Menu(f, "tsmiRankAdd"));
+                Assert.Equal(new[] { "Blanche" }, Column(f, "dgvRank", "Name"));
+                Assert.Equal(new DateTime(2024, 6, 1), Convert.ToDateTime(ClientDb.Scalar($"select ObtainedDate from lPersonRank where PersonId = '{ann.Id}'")).Date);
+
+                Dialog<frmRankAddToMember>(d =>
+                {
+                    Ui.Get<TextBox>(d, "tbMemo").Text = "Passé avec mention";
+                    Ui.Call(d, "btnSave_Click");
+                }, () => Menu(f, "tsmiRankEdit"));
+                Assert.Equal(new[] { "Passé avec mention" }, Column(f, "dgvRank", "lPersonRankMemo"));
+
+                boxes = Ui.Answering(DialogResult.OK, () => Menu(f, "tsmiRankAdd"));
+                Assert.Equal(new[] { "GarroFen|Ce membre possède déjà tous les grades." }, boxes);
+
+                Assert.Contains("supprimer le grade : Blanche", Assert.Single(Ui.Answering(DialogResult.Yes, () => Menu(f, "tsmiRankDelete"))));
+                Assert.Equal(0, Grid(f, "dgvRank").RowCount);
+                Assert.Equal(0L, Count("select count(*) from lPersonRank"));
+                m.Close();
+            });
+        }
+
+        [Fact]
+        public void CoursesAreAddedAndRemovedFromTheirMenu()
+        {
+            var ann = Member("Ann");
+            var aikido = new BU_Course { Title = "Aïkido" }; aikido.insert();
+            new BU_Course { Title = "Judo" }.insert();
+            new BU_LPersonCourse { CourseId = aikido.Id, PersonId = ann.Id }.insert();
+            Ui.Run(() =>
+            {
+                var f = AllMembers(out var m);
+                Dialog<frmCourseAddToMember>(d =>
+                {
+                    var items = Ui.Get<ComboBox>(d, "itemComboBox");
+                    items.SelectedIndex = Items(items).IndexOf("Judo");
+                    Ui.Call(d, "addButton_Click");
+                }, () => Menu(f, "tsmiCourseAdd"));
+                Assert.Equal(new[] { "Aïkido", "Judo" }, Column(f, "dgvCourses", "Title"));
+                Assert.Equal("Judo", Current(f, "dgvCourses", "Title"));
+
+                Assert.Contains("supprimer le cours : Judo", Assert.Single(Ui.Answering(DialogResult.Yes, () => Menu(f, "tsmiCourseDelete"))));
+                Assert.Equal(new[] { "Aïkido" }, Column(f, "dgvCourses", "Title"));
+                Assert.Equal(aikido.Id.ToString(), Convert.ToString(ClientDb.Scalar($"select CourseId from lPersonCourse where PersonId = '{ann.Id}'")));
+                m.Close();
+            });
+        }
+
+        [Fact]
+        public void DeletingAMemberRemovesHimAndHisLinkedRows()
+        {
+            var ann = Member("Ann");
+            Subscription(ann, 30);
+            var bob = Member("Bob");
+            Subscription(bob, 30); Insurance(bob, 30);
+            new BU_CardXAccess { PersonId = bob.Id, NbAccessMax = 10, CreationDate = DateTime.Today, ExpirationDate = DateTime.Today.AddMonths(6), Memo = "" }.insert();
+            new BU_Memo { PersonId = bob.Id, Memo = "Note", CreationDate = DateTime.Now, ImportanceLevel = "Not" }.insert();
+            new BU_PersonContact { PersonId = bob.Id, Name = "Lambert", FamillyName = "Marie", Relationship = "Mère" }.insert();
+            var rank = new BU_Rank { Name = "Blanche", Order = 1 }; rank.insert();
+            new BU_LPersonRank { PersonId = bob.Id, RankId = rank.Id, ObtainedDate = DateTime.Today, CreationDate = DateTime.Today }.insert();
+            var judo = new BU_Course { Title = "Judo" }; judo.insert();
+            new BU_LPersonCourse { CourseId = judo.Id, PersonId = bob.Id }.insert();
+            new BU_Presence { PersonId = bob.Id, PresenceDateTime = DateTime.Now }.insert();
+            Ui.Run(() =>
+            {
+                var f = AllMembers(out var m);
+                Select(f, "resultDGW", "Name", "Bob");
+                Settle(f);
+                var boxes = Ui.Answering(DialogResult.Yes, () => { Menu(f, "supprimerToolStripMenuItem1"); Settle(f); });
+                Assert.Contains("Test Bob", Assert.Single(boxes));
+                Assert.Equal(new[] { "Ann" }, Listed(f));
+                Assert.Equal("Ann", Text(f, "tbNom"));
+                Assert.True(f.NeedUpdateSubscriptionCount);
+                foreach (var table in new[] { "uSubscription", "uInsurance", "CardXAccess", "uMemo", "uPersonContact", "lPersonRank", "lPersonCourse", "Presence" })
+                    Assert.Equal(0L, Count($"select count(*) from {table} where PersonId = '{bob.Id}'"));
+                Assert.Equal(0L, Count($"select count(*) from uPerson where Id = '{bob.Id}'"));
+                Assert.Equal(0L, Count($"select count(*) from uAddress where Id = '{bob.AddressId}'") + Count($"select count(*) from MemberCard where Id = '{bob.MemberCardId}'"));
+                Assert.Equal(1L, Count($"select count(*) from uSubscription where PersonId = '{ann.Id}'"));
+                Assert.Equal(1L, Count($"select count(*) from uAddress where Id = '{ann.AddressId}'"));
+                m.Close();
+            });
+        }
+
+        [Fact]
+        public void LongTermAbsenceIsMarkedAndUnmarked()
+        {
+            AppResources.SettingsMgr.HideLongTermAbsentees = false;
+            var ann = Member("Ann");
+            Member("Bob");
+            string Absence() => Convert.ToString(ClientDb.Scalar($"select concat(IsLongAbsence, '|', IsLongAbsenceDateStart is not null) from uPerson where Id = '{ann.Id}'"));
+            Ui.Run(() =>
+            {
+                var f = AllMembers(out var m);
+                Assert.Equal("Ann", Text(f, "tbNom"));
+                Menu(f, "absentsDeLongueDuréeToolStripMenuItem");
+                Settle(f);
+                Assert.Equal("1|1", Absence());
+                Assert.Equal("Ann", Text(f, "tbNom"));
+                Assert.True(Ui.Get<PictureBox>(f, "pbAbsent").Visible);
+                Assert.Equal(System.Drawing.Color.FromArgb(224, 224, 224), Grid(f, "resultDGW").Rows.Cast<DataGridViewRow>().First(r => r.Cells["Name"].Value.ToString() == "Ann").DefaultCellStyle.BackColor);
+                Assert.Equal("De retour d'une absents longue durée.", Ui.Get<ToolStripItem>(f, "absentsDeLongueDuréeToolStripMenuItem").Text);
+
+                Menu(f, "absentsDeLongueDuréeToolStripMenuItem");
+                Settle(f);
+                Assert.Equal("0|0", Absence());
+                Assert.False(Ui.Get<PictureBox>(f, "pbAbsent").Visible);
+                m.Close();
+            });
+        }
     }
 }
