@@ -374,7 +374,8 @@ namespace GarroFen
         // CellEnter, so MemberRowSelectedNew would still hold the previous row.
         this.m_SelectedMember = this.resultDGW.CurrentCell != null ? this.resultDGW.CurrentCell.RowIndex : this.MemberRowSelectedNew;
         // Clearing the flag before RunWorkerAsync means a further selection change returns early
-        // instead of calling RunWorkerAsync on a busy worker, which would throw. Arrow keys are
+        // instead of calling RunWorkerAsync on a busy worker, which would throw; SelectPerson sets
+        // the flag back while its worker still runs, hence the IsBusy test above. Arrow keys are
         // also blocked while the flag is false.
         this.DataBindingComplete = false;
         this.setNextSeleted();

@@ -3,8 +3,11 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using GarroFen.Business;
 using GarroFen.Resoucres;
@@ -95,7 +98,7 @@ namespace GarroFen.Tests
         {
             bool Idle() => !Ui.Get<BackgroundWorker>(f, "bgwLoadMembers").IsBusy && !Ui.Get<BackgroundWorker>(f, "bgwLoadSelectedMembersData").IsBusy && Ui.Get<bool>(f, "DataBindingComplete");
             try { do { Ui.PumpUntil(Idle); Ui.Pump(200); } while (!Idle()); }
-            catch (TimeoutException) { throw new TimeoutException($"member screen still loading ({Ui.Get<BackgroundWorker>(f, "bgwLoadMembers").IsBusy} {Ui.Get<BackgroundWorker>(f, "bgwLoadSelectedMembersData").IsBusy} {Ui.Get<bool>(f, "DataBindingComplete")} {Ui.Get<DataGridView>(f, "resultDGW").RowCount}); open: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(x => x.GetType().Name + " " + x.Text))); }
+            catch (TimeoutException) { throw new TimeoutException("member screen still loading; open: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(x => x.GetType().Name))); }
         }
 
         static List<string> Listed(frmMembersDetails f) =>
@@ -171,6 +174,28 @@ namespace GarroFen.Tests
                 Assert.Equal(-1, Ui.Get<ComboBox>(m, "cbRankFiltresCompo").SelectedIndex);
                 Assert.True(Ui.Get<Button>(m, "btnMembersDetails").Enabled && Ui.Get<Panel>(m, "pnlQuickFilters").Enabled && Ui.Get<Panel>(m, "pnlCompoFilters").Enabled);
                 Assert.False(Ui.Get<PictureBox>(m, "picLoader").Visible);
+                m.Close();
+            });
+        }
+
+        [Fact]
+        public void ARefusedLicenceLeavesTheMemberScreensClosed()
+        {
+            string Enc(string v) => AppResources.EncryptRSA(AppResources.EncryptMD5(v));
+            AppResources.SettingsMgr.Login = Enc("club");
+            AppResources.SettingsMgr.Password = Enc("secret");
+            AppResources.SettingsMgr.Licence = Enc("ABCD-1234");
+            Ui.Run(() =>
+            {
+                Properties.Settings.Default.IsLocked = "Tak";
+                var m = new frmMain();
+                m.Show();
+                var checkedOk = true;
+                var boxes = Ui.Answering(DialogResult.No, () => checkedOk = (bool)Ui.Call(m, "CheckLicenceAndConnectToClientDB"));
+                Assert.False(checkedOk);
+                Assert.StartsWith("GarroFen - Licence expiré -|Une erreur inconnue s'est produite.", Assert.Single(boxes));
+                Assert.Null(AppResources.gDB_DataProvider);
+                Assert.False(Ui.Get<Button>(m, "btnMembersDetails").Enabled || Ui.Get<Panel>(m, "pnlQuickFilters").Enabled);
                 m.Close();
             });
         }
@@ -655,6 +680,119 @@ namespace GarroFen.Tests
                 Assert.False(Ui.Get<PictureBox>(f, "pbAbsent").Visible);
                 m.Close();
             });
+        }
+
+        [Fact]
+        public void LockingNeedsNoPasswordAndUnlockingNeedsTheUsersOne()
+        {
+            AppResources.SettingsMgr.Password = AppResources.EncryptRSA(AppResources.EncryptMD5("secret"));
+            Ui.Run(() =>
+            {
+                var m = Main();
+                var gated = new[] { "btnMembersDetails", "pnlQuickInfoAboAssu", "pnlQuickFilters", "pnlCompoFilters" };
+                string LastLog() => Text(m, "rtbLogs").TrimEnd().Split('\n').Last();
+                Ui.Call(m, "pbLock_Click");
+                Assert.Equal("L'application est verrouillée.", LastLog());
+                Properties.Settings.Default.Reload();
+                Assert.Equal("Tak", Properties.Settings.Default.IsLocked);
+                Assert.All(gated, c => Assert.False(Ui.Get<Control>(m, c).Enabled));
+
+                List<string> boxes = null;
+                Dialog<frmPassword>(d =>
+                {
+                    Ui.Get<TextBox>(d, "txt_pwd").Text = "wrong";
+                    boxes = Ui.Answering(DialogResult.OK, () => Ui.Call(d, "OkButton_Click"), typeof(frmPassword));
+                    Ui.Call(d, "CloseButton_Click");
+                }, () => Ui.Call(m, "pbLock_Click"));
+                Assert.Single(boxes);
+                Assert.Equal("Tak", Properties.Settings.Default.IsLocked);
+                Assert.False(Ui.Get<Control>(m, "pnlQuickFilters").Enabled);
+
+                Dialog<frmPassword>(d =>
+                {
+                    Ui.Get<TextBox>(d, "txt_pwd").Text = "secret";
+                    Ui.Call(d, "OkButton_Click");
+                }, () => Ui.Call(m, "pbLock_Click"));
+                Assert.Equal("L'application est déverrouillée.", LastLog());
+                Properties.Settings.Default.Reload();
+                Assert.Equal("Nie", Properties.Settings.Default.IsLocked);
+                Assert.All(gated, c => Assert.True(Ui.Get<Control>(m, c).Enabled));
+                m.Close();
+            });
+        }
+
+        [Fact]
+        public void SettingsOpenFromTheMenuAndTheirChangeRefreshesTheCounts()
+        {
+            Subscription(Member("Away", absent: true), 60);
+            Ui.Run(() =>
+            {
+                var m = Main();
+                Assert.Equal("Valides : 0", Text(m, "lblValidSubscriptions"));
+                Ui.Get<Button>(m, "btnSettings").PerformClick();
+                var settings = Assert.IsType<frmSettings>(Ui.Get<Form>(m, "activeForm"));
+                Assert.Equal(settings.Text, Text(m, "lblTitle"));
+                var hide = Ui.Get<CheckBox>(settings, "cbIsLongAbsence");
+                Assert.True(hide.Checked);
+                hide.Checked = false;
+                Assert.False(AppResources.SettingsMgr.HideLongTermAbsentees);
+                Ui.Get<Button>(m, "btnCloseChildForm").PerformClick();
+                Assert.Equal("Accueil", Text(m, "lblTitle"));
+                Ui.PumpUntil(() => Text(m, "lblValidSubscriptions") == "Valides : 1");
+                m.Close();
+            });
+        }
+
+        [Fact]
+        public void TheProgramStartsAtTheLoginForm()
+        {
+            var output = AppDomain.CurrentDomain.BaseDirectory.Replace(Path.Combine("tests", "GarroFen.Tests"), Path.Combine("src", "GarroFen"));
+            var root = Path.Combine(Path.GetTempPath(), "garrofen-start-" + Guid.NewGuid().ToString("N"));
+            var copy = Path.Combine(root, "app");
+            foreach (var file in Directory.GetFiles(output, "*", SearchOption.AllDirectories))
+            {
+                var target = Path.Combine(copy, file.Substring(output.Length).TrimStart('/'));
+                Directory.CreateDirectory(Path.GetDirectoryName(target));
+                File.Copy(file, target);
+            }
+            var start = new ProcessStartInfo("mono", "GarroFen.exe") { WorkingDirectory = copy, UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
+            start.EnvironmentVariables["HOME"] = Path.Combine(root, "home");
+            start.EnvironmentVariables["XDG_CONFIG_HOME"] = Path.Combine(root, "home", "config");
+            start.EnvironmentVariables["XDG_DATA_HOME"] = Path.Combine(root, "home", "data");
+            start.EnvironmentVariables["MONO_IOMAP"] = "all";
+            using (var program = Process.Start(start))
+            {
+                var printed = Task.WhenAll(program.StandardOutput.ReadToEndAsync(), program.StandardError.ReadToEndAsync());
+                var seen = false;
+                try
+                {
+                    for (var end = DateTime.Now.AddSeconds(60); !seen && !program.HasExited && DateTime.Now < end; Thread.Sleep(500))
+                        seen = Windows("^Mot de passe :$").Any();
+                    Thread.Sleep(2000);
+                    Assert.True(seen, "the login form did not appear " + (program.HasExited ? string.Concat(printed.Result) : ""));
+                    Assert.False(program.HasExited);
+                }
+                finally
+                {
+                    if (!program.HasExited) program.Kill();
+                    program.WaitForExit();
+                }
+                Assert.DoesNotContain("Exception", string.Concat(printed.Result));
+            }
+            Directory.Delete(root, true);
+        }
+
+        // The X windows on this display whose name matches the pattern; Mono gives each control of a
+        // shown form its own window, named after the control's text.
+        static List<string> Windows(string name)
+        {
+            var search = new ProcessStartInfo("xdotool", $"search --onlyvisible --name \"{name}\"") { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
+            using (var p = Process.Start(search))
+            {
+                var ids = p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
+                return ids.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).ToList();
+            }
         }
     }
 }
