@@ -760,26 +760,29 @@ namespace GarroFen.Tests
             start.EnvironmentVariables["XDG_CONFIG_HOME"] = Path.Combine(root, "home", "config");
             start.EnvironmentVariables["XDG_DATA_HOME"] = Path.Combine(root, "home", "data");
             start.EnvironmentVariables["MONO_IOMAP"] = "all";
-            using (var program = Process.Start(start))
+            try
             {
-                var printed = Task.WhenAll(program.StandardOutput.ReadToEndAsync(), program.StandardError.ReadToEndAsync());
-                var seen = false;
-                try
+                using (var program = Process.Start(start))
                 {
-                    for (var end = DateTime.Now.AddSeconds(60); !seen && !program.HasExited && DateTime.Now < end; Thread.Sleep(500))
-                        seen = Windows("^Mot de passe :$").Any();
-                    Thread.Sleep(2000);
-                    Assert.True(seen, "the login form did not appear " + (program.HasExited ? string.Concat(printed.Result) : ""));
-                    Assert.False(program.HasExited);
+                    var printed = Task.WhenAll(program.StandardOutput.ReadToEndAsync(), program.StandardError.ReadToEndAsync());
+                    var seen = false;
+                    try
+                    {
+                        for (var end = DateTime.Now.AddSeconds(60); !seen && !program.HasExited && DateTime.Now < end; Thread.Sleep(500))
+                            seen = Windows("^Mot de passe :$").Any();
+                        Thread.Sleep(2000);
+                        Assert.True(seen, "the login form did not appear " + (program.HasExited ? string.Concat(printed.Result) : ""));
+                        Assert.False(program.HasExited);
+                    }
+                    finally
+                    {
+                        if (!program.HasExited) program.Kill();
+                        program.WaitForExit();
+                    }
+                    Assert.DoesNotContain("Exception", string.Concat(printed.Result));
                 }
-                finally
-                {
-                    if (!program.HasExited) program.Kill();
-                    program.WaitForExit();
-                }
-                Assert.DoesNotContain("Exception", string.Concat(printed.Result));
             }
-            Directory.Delete(root, true);
+            finally { Directory.Delete(root, true); }
         }
 
         // The X windows on this display whose name matches the pattern; Mono gives each control of a
