@@ -22,28 +22,6 @@ namespace GarroFen.Tests
 
         public CourseTests() { ClientDb.Reset(); }
 
-        // Runs open, which shows a modal T; a timer hands that dialog to drive (its own message
-        // boxes answered OK and returned), then closes it if drive left it open.
-        static List<string> Driving<T>(Action<T> drive, Action open) where T : Form
-        {
-            var boxes = new List<string>();
-            Exception error = null;
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                var f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Modal && x.Visible);
-                if (f == null) return;
-                timer.Stop();
-                try { boxes.AddRange(Ui.Answering(DialogResult.OK, () => drive(f), typeof(T))); }
-                catch (Exception x) { error = x; }
-                if (f.Visible) f.Close();
-            };
-            timer.Start();
-            try { open(); } finally { timer.Stop(); timer.Dispose(); }
-            if (error != null) throw new Exception(error.Message, error);
-            return boxes;
-        }
-
         static void Choose(ComboBox cb, string column, string text) =>
             cb.SelectedIndex = cb.Items.Cast<DataRowView>().ToList().FindIndex(r => r[column].ToString() == text);
 
@@ -81,7 +59,7 @@ namespace GarroFen.Tests
                 list.Show();
                 var grid = Ui.Get<DataGridView>(list, "resultDGW");
 
-                Assert.Empty(Driving<frmCourseTitle>(d =>
+                Assert.Empty(Ui.Driving<frmCourseTitle>(d =>
                 {
                     Ui.Get<TextBox>(d, "tbTitle").Text = "Judo";
                     Ui.Call(d, "btnSave_Click");
@@ -92,7 +70,7 @@ namespace GarroFen.Tests
                 Assert.True(list.NeedAnUpdate);
 
                 string shown = null;
-                Driving<frmCourseTitle>(d =>
+                Ui.Driving<frmCourseTitle>(d =>
                 {
                     shown = Ui.Get<TextBox>(d, "tbTitle").Text;
                     Ui.Get<TextBox>(d, "tbTitle").Text = "Judo enfants";
@@ -132,7 +110,7 @@ namespace GarroFen.Tests
                 list.Show();
                 var grid = Ui.Get<DataGridView>(list, "resultDGW");
 
-                Assert.Empty(Driving<EntryEditorForm>(d =>
+                Assert.Empty(Ui.Driving<EntryEditorForm>(d =>
                 {
                     Choose(Ui.Get<ComboBox>(d, "cbocursus"), "Title", "Judo");
                     Choose(Ui.Get<ComboBox>(d, "cboEvents"), "DayName", "Mercredi");
@@ -146,7 +124,7 @@ namespace GarroFen.Tests
                 Assert.Equal("Mercredi", grid.CurrentRow.Cells["DayName"].Value);
 
                 string shown = null;
-                Driving<EntryEditorForm>(d =>
+                Ui.Driving<EntryEditorForm>(d =>
                 {
                     shown = Chosen(Ui.Get<ComboBox>(d, "cbocursus"), "Title") + " " + Chosen(Ui.Get<ComboBox>(d, "cboEvents"), "DayName")
                         + " " + Ui.Get<DateTimePicker>(d, "dtstarttime").Value.ToString("HH:mm") + "-" + Ui.Get<DateTimePicker>(d, "dtendtime").Value.ToString("HH:mm");
@@ -424,7 +402,7 @@ namespace GarroFen.Tests
                 f.Show();
                 var opened = new List<Type>();
                 foreach (var button in new[] { "btnCoursesTitleManager", "btnCoursesManager", "btnRanksManager" })
-                    Driving<Form>(d => opened.Add(d.GetType()), () => Ui.Get<Button>(f, button).PerformClick());
+                    Ui.Driving<Form>(d => opened.Add(d.GetType()), () => Ui.Get<Button>(f, button).PerformClick());
                 Assert.Equal(new[] { typeof(frmCourseTitleListViewer), typeof(frmCourseListViewer), typeof(frmRankListViewer) }, opened);
             });
         }

@@ -119,26 +119,6 @@ namespace GarroFen.Tests
 
         static long Count(string sql) => Convert.ToInt64(ClientDb.Scalar(sql));
 
-        // Runs open, during which the modal dialog T must appear; fill then drives it (fills and
-        // saves it) from the dialog's own message loop.
-        static void Dialog<T>(Action<T> fill, Action open) where T : Form
-        {
-            var seen = false;
-            var timer = new System.Windows.Forms.Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                var d = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible && x.Modal);
-                if (d == null || seen) return;
-                seen = true;
-                timer.Stop();
-                fill(d);
-            };
-            timer.Start();
-            try { open(); }
-            finally { timer.Dispose(); }
-            Assert.True(seen, typeof(T).Name + " did not open");
-        }
-
         static void Select(frmMembersDetails f, string grid, string column, string value)
         {
             var g = Grid(f, grid);
@@ -363,7 +343,7 @@ namespace GarroFen.Tests
                 var f = AllMembers(out var m);
                 Assert.Equal("Valides : 0", Text(m, "lblValidSubscriptions"));
                 var old = Column(f, "dgvSubscription", "Id").Single();
-                Dialog<frmSubscription>(d =>
+                Ui.Driving<frmSubscription>(d =>
                 {
                     Ui.Get<DateTimePicker>(d, "startDatePicker").Value = DateTime.Today;
                     Ui.Get<DateTimePicker>(d, "endDatePicker").Value = DateTime.Today.AddYears(1);
@@ -374,7 +354,7 @@ namespace GarroFen.Tests
                 Assert.Equal(2, Grid(f, "dgvSubscription").RowCount);
                 Assert.Equal(2L, Count($"select count(*) from uSubscription where PersonId = '{ann.Id}'"));
 
-                Dialog<frmSubscription>(d =>
+                Ui.Driving<frmSubscription>(d =>
                 {
                     Ui.Get<NumericUpDown>(d, "periodCountUpDown").Value = 5;
                     Ui.Call(d, "OkButton_Click");
@@ -401,7 +381,7 @@ namespace GarroFen.Tests
             Ui.Run(() =>
             {
                 var f = AllMembers(out var m);
-                Dialog<frmInsurance>(d =>
+                Ui.Driving<frmInsurance>(d =>
                 {
                     Ui.Get<DateTimePicker>(d, "dtpStartDate").Value = DateTime.Today;
                     Ui.Get<DateTimePicker>(d, "dtpEndDate").Value = DateTime.Today.AddDays(5);
@@ -410,7 +390,7 @@ namespace GarroFen.Tests
                 var id = Column(f, "dgvInsurance", "Id").Single();
                 Assert.Equal(System.Drawing.Color.FromArgb(241, 112, 48), Grid(f, "dgvInsurance").Rows[0].DefaultCellStyle.BackColor);
 
-                Dialog<frmInsurance>(d =>
+                Ui.Driving<frmInsurance>(d =>
                 {
                     Ui.Get<DateTimePicker>(d, "dtpEndDate").Value = DateTime.Today.AddYears(1);
                     Ui.Call(d, "btnSave_Click");
@@ -434,7 +414,7 @@ namespace GarroFen.Tests
             Ui.Run(() =>
             {
                 var f = AllMembers(out var m);
-                Dialog<frmCardXAccess>(d =>
+                Ui.Driving<frmCardXAccess>(d =>
                 {
                     Ui.Get<NumericUpDown>(d, "enrolledUpDown").Value = 10;
                     Ui.Get<RichTextBox>(d, "roomTextBox").Text = "Dix séances";
@@ -443,7 +423,7 @@ namespace GarroFen.Tests
                 var id = Current(f, "dgvPlaceCards", "Id");
                 Assert.Equal("0/10/Dix séances", ClientDb.Scalar($"select concat_ws('/', NbAccessUsed, NbAccessMax, Memo) from CardXAccess where PersonId = '{ann.Id}'"));
 
-                Dialog<frmCardXAccess>(d =>
+                Ui.Driving<frmCardXAccess>(d =>
                 {
                     Ui.Get<NumericUpDown>(d, "enrolledUpDown").Value = 12;
                     Ui.Call(d, "saveButton_Click");
@@ -498,7 +478,7 @@ namespace GarroFen.Tests
             Ui.Run(() =>
             {
                 var f = AllMembers(out var m);
-                Dialog<frmMemo>(d =>
+                Ui.Driving<frmMemo>(d =>
                 {
                     Ui.Get<RichTextBox>(d, "noteTextBox").Text = "Genou fragile";
                     Ui.Get<RadioButton>(d, "highRadioButton").Checked = true;
@@ -508,7 +488,7 @@ namespace GarroFen.Tests
                 Assert.Equal("Genou fragile|High", ClientDb.Scalar($"select concat_ws('|', Memo, ImportanceLevel) from uMemo where PersonId = '{ann.Id}'"));
                 Assert.Equal(System.Drawing.Color.FromArgb(185, 10, 0), Grid(f, "dgvMemo").Rows[0].DefaultCellStyle.BackColor);
 
-                Dialog<frmMemo>(d =>
+                Ui.Driving<frmMemo>(d =>
                 {
                     Ui.Get<RichTextBox>(d, "noteTextBox").Text = "Genou guéri";
                     Ui.Get<RadioButton>(d, "noneRadioButton").Checked = true;
@@ -531,7 +511,7 @@ namespace GarroFen.Tests
             Ui.Run(() =>
             {
                 var f = AllMembers(out var m);
-                Dialog<frmPersonContact>(d =>
+                Ui.Driving<frmPersonContact>(d =>
                 {
                     Ui.Get<TextBox>(d, "tbName").Text = "Lambert";
                     Ui.Get<TextBox>(d, "tbFamillyName").Text = "Marie";
@@ -542,7 +522,7 @@ namespace GarroFen.Tests
                 Assert.Equal("Lambert", Current(f, "dgvPersonContact", "Name"));
                 Assert.Equal("Marie|Mère", ClientDb.Scalar($"select concat_ws('|', FamillyName, Relationship) from uPersonContact where PersonId = '{ann.Id}'"));
 
-                Dialog<frmPersonContact>(d =>
+                Ui.Driving<frmPersonContact>(d =>
                 {
                     Ui.Get<TextBox>(d, "tbRelationship").Text = "Tante";
                     Ui.Call(d, "btnSave_Click");
@@ -568,7 +548,7 @@ namespace GarroFen.Tests
                 Assert.Equal(new[] { "GarroFen|Aucun grade n'existe.\nVeuillez d'abord créer un grade." }, boxes.Select(b => b.Replace("\r", "")));
                 new BU_Rank { Name = "Blanche", Order = 1 }.insert();
 
-                Dialog<frmRankAddToMember>(d =>
+                Ui.Driving<frmRankAddToMember>(d =>
                 {
                     Ui.Get<ComboBox>(d, "cbRank").SelectedIndex = 0;
                     Ui.Get<DateTimePicker>(d, "dtpObtainedDate").Value = new DateTime(2024, 6, 1);
@@ -577,7 +557,7 @@ namespace GarroFen.Tests
                 Assert.Equal(new[] { "Blanche" }, Column(f, "dgvRank", "Name"));
                 Assert.Equal(new DateTime(2024, 6, 1), Convert.ToDateTime(ClientDb.Scalar($"select ObtainedDate from lPersonRank where PersonId = '{ann.Id}'")).Date);
 
-                Dialog<frmRankAddToMember>(d =>
+                Ui.Driving<frmRankAddToMember>(d =>
                 {
                     Ui.Get<TextBox>(d, "tbMemo").Text = "Passé avec mention";
                     Ui.Call(d, "btnSave_Click");
@@ -604,7 +584,7 @@ namespace GarroFen.Tests
             Ui.Run(() =>
             {
                 var f = AllMembers(out var m);
-                Dialog<frmCourseAddToMember>(d =>
+                Ui.Driving<frmCourseAddToMember>(d =>
                 {
                     var items = Ui.Get<ComboBox>(d, "itemComboBox");
                     items.SelectedIndex = Items(items).IndexOf("Judo");
@@ -697,18 +677,17 @@ namespace GarroFen.Tests
                 Assert.Equal("Tak", Properties.Settings.Default.IsLocked);
                 Assert.All(gated, c => Assert.False(Ui.Get<Control>(m, c).Enabled));
 
-                List<string> boxes = null;
-                Dialog<frmPassword>(d =>
+                var boxes = Ui.Driving<frmPassword>(d =>
                 {
                     Ui.Get<TextBox>(d, "txt_pwd").Text = "wrong";
-                    boxes = Ui.Answering(DialogResult.OK, () => Ui.Call(d, "OkButton_Click"), typeof(frmPassword));
+                    Ui.Call(d, "OkButton_Click");
                     Ui.Call(d, "CloseButton_Click");
                 }, () => Ui.Call(m, "pbLock_Click"));
                 Assert.Single(boxes);
                 Assert.Equal("Tak", Properties.Settings.Default.IsLocked);
                 Assert.False(Ui.Get<Control>(m, "pnlQuickFilters").Enabled);
 
-                Dialog<frmPassword>(d =>
+                Ui.Driving<frmPassword>(d =>
                 {
                     Ui.Get<TextBox>(d, "txt_pwd").Text = "secret";
                     Ui.Call(d, "OkButton_Click");

@@ -216,20 +216,6 @@ namespace GarroFen.Tests
 
         #region By hand
 
-        // Hands the modal form T that open shows to use, while open waits for it to close.
-        static void WithModal<T>(Action open, Action<T> use) where T : Form
-        {
-            var timer = new System.Windows.Forms.Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                var f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
-                if (f != null) { timer.Stop(); use(f); }
-            };
-            timer.Start();
-            try { open(); }
-            finally { timer.Dispose(); }
-        }
-
         static void ClickRow(frmPresences list, int row) =>
             Ui.Call(list, "resultDGW_CellMouseDown", null, new DataGridViewCellMouseEventArgs(1, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
 
@@ -266,12 +252,12 @@ namespace GarroFen.Tests
                 var list = new frmPresences(m.person.Id.ToString(), "Test Correction", 0, 0);
                 list.Show();
                 ClickRow(list, 1);
-                WithModal<frmPresence>(() => Ui.Call(list, "btnEdit_Click"), f =>
+                Ui.Driving<frmPresence>(f =>
                 {
                     Ui.Get<DateTimePicker>(f, "dtpPresenceDate").Value = lastWeek;
                     Ui.Get<RichTextBox>(f, "rtbMemo").Text = "Date corrigée";
                     Ui.Call(f, "btnSave_Click");
-                });
+                }, () => Ui.Call(list, "btnEdit_Click"));
                 list.Close();
             });
             Assert.Equal("Date corrigée|1", Column("concat_ws('|', Memo, NbParticipationsCount)", lastWeek));

@@ -16,30 +16,6 @@ namespace GarroFen.Tests
     {
         public ProductTests() { ClientDb.Reset(); }
 
-        // Runs the action while the modal T it opens is filled and saved by fill (a dialog left
-        // open by a failed save is closed); an error in fill is thrown once the action returns.
-        static void Saving<T>(Action<T> fill, Action action) where T : Form
-        {
-            Exception error = null;
-            bool busy = false, done = false;
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                if (busy || done) return;
-                var f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Modal && x.Visible);
-                if (f == null) return;
-                busy = done = true;
-                try { fill(f); }
-                catch (Exception ex) { error = ex; }
-                finally { if (f.Visible) f.Close(); busy = false; }
-            };
-            timer.Start();
-            try { action(); }
-            finally { timer.Stop(); timer.Dispose(); }
-            if (error != null) throw new Exception(error.Message, error);
-            Assert.True(done, typeof(T).Name + " was not opened");
-        }
-
         static void Select(DataGridView grid, string name) =>
             grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["Name"].Value.ToString() == name).Cells["Name"];
 
@@ -78,8 +54,8 @@ namespace GarroFen.Tests
 
                 var list = new frmProductTypeListViewer();
                 list.Show();
-                Saving<frmProductTypeTitle>(f => { Ui.Get<TextBox>(f, "txtName").Text = "Boissons"; Ui.Call(f, "btnSave_Click"); }, () => Ui.Call(list, "btnAdd_Click"));
-                Saving<frmProductTypeTitle>(f =>
+                Ui.Driving<frmProductTypeTitle>(f => { Ui.Get<TextBox>(f, "txtName").Text = "Boissons"; Ui.Call(f, "btnSave_Click"); }, () => Ui.Call(list, "btnAdd_Click"));
+                Ui.Driving<frmProductTypeTitle>(f =>
                 {
                     Ui.Get<TextBox>(f, "txtName").Text = "Stages";
                     Ui.Get<CheckBox>(f, "chkIsTemporal").Checked = true;
@@ -91,7 +67,7 @@ namespace GarroFen.Tests
 
                 var grid = Ui.Get<DataGridView>(list, "resultDGW");
                 Select(grid, "Boissons");
-                Saving<frmProductTypeTitle>(f =>
+                Ui.Driving<frmProductTypeTitle>(f =>
                 {
                     Assert.Equal("Boissons", Ui.Get<TextBox>(f, "txtName").Text);
                     Ui.Get<TextBox>(f, "txtName").Text = "Buvette";
@@ -142,7 +118,7 @@ namespace GarroFen.Tests
 
                 var list = new frmProductListViewer(null, null);
                 list.Show();
-                Saving<frmProductTitle>(f =>
+                Ui.Driving<frmProductTitle>(f =>
                 {
                     Ui.Get<TextBox>(f, "txtName").Text = "T-shirt";
                     Ui.Get<NumericUpDown>(f, "numPrice").Value = 10;
@@ -160,7 +136,7 @@ namespace GarroFen.Tests
                 var row = grid.Rows[grid.CurrentCell.RowIndex];
                 Assert.Equal("T-shirt|Vêtements|21%|12,10", string.Join("|", new[] { "Name", "ProductTypeId", "VatCodeId", "PriceIncludVat" }.Select(c => row.Cells[c].Value)));
 
-                Saving<frmProductTitle>(f =>
+                Ui.Driving<frmProductTitle>(f =>
                 {
                     Assert.Equal("T-shirt", Ui.Get<TextBox>(f, "txtName").Text);
                     Assert.Equal(2, Ui.Get<NumericUpDown>(f, "numUnit").Value);
@@ -192,7 +168,7 @@ namespace GarroFen.Tests
                 var list = new VatCodeForm();
                 list.Show();
                 foreach (var (name, percent) in new[] { ("Normal", 21m), ("Réduit", 6m) })
-                    Saving<EntryDialog>(f =>
+                    Ui.Driving<EntryDialog>(f =>
                     {
                         Ui.Get<TextBox>(f, "nameTextBox").Text = name;
                         Ui.Get<NumericUpDown>(f, "priceUpDown").Value = percent;
@@ -201,7 +177,7 @@ namespace GarroFen.Tests
                 Assert.True(list.HasChanges);
                 Assert.Equal("Normal|21.00|0,Réduit|6.00|1", ClientDb.Scalar("select group_concat(concat_ws('|', Name, `Percent`, `Order`) order by `Order`) from VatCode"));
 
-                Saving<EntryDialog>(f =>
+                Ui.Driving<EntryDialog>(f =>
                 {
                     Assert.Equal("Réduit", Ui.Get<TextBox>(f, "nameTextBox").Text);
                     Ui.Get<NumericUpDown>(f, "priceUpDown").Value = 12;
@@ -233,7 +209,7 @@ namespace GarroFen.Tests
                 foreach (var (name, quantity) in new[] { ("Cotisation", 2), ("Boisson", 3) })
                 {
                     Select(grid, name);
-                    var boxes = Ui.Answering(DialogResult.OK, () => Saving<frmAddToCart>(f =>
+                    var boxes = Ui.Answering(DialogResult.OK, () => Ui.Driving<frmAddToCart>(f =>
                     {
                         Ui.Get<NumericUpDown>(f, "nudQuantity").Value = quantity;
                         Ui.Call(f, "btnAddToCart_Click");

@@ -19,29 +19,6 @@ namespace GarroFen.Tests
     {
         public SmallDialogTests() { ClientDb.Reset(); }
 
-        // Runs the action while each modal T it opens is filled by fill (which saves and closes
-        // it) and any other modal box is answered OK; returns the texts of those boxes.
-        static List<string> Driving<T>(Action<T> fill, Action action) where T : Form
-        {
-            var boxes = new List<string>();
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                timer.Stop();
-                try
-                {
-                    foreach (var f in Application.OpenForms.Cast<Form>().Where(x => x.Modal && x.Visible).ToList())
-                        if (f is T t) fill(t);
-                        else { boxes.Add(f.Text); f.DialogResult = DialogResult.OK; f.Close(); }
-                }
-                finally { timer.Start(); }
-            };
-            timer.Start();
-            try { action(); }
-            finally { timer.Stop(); timer.Dispose(); }
-            return boxes;
-        }
-
         static string Row(string sql) => ClientDb.Scalar(sql)?.ToString();
 
         [Fact]
@@ -206,7 +183,7 @@ namespace GarroFen.Tests
                     m.Show();
                     Ui.PumpUntil(() => Ui.Get<BU_Person>(m, "g_Person")?.Id == p.Id && Ui.Get<DataGridView>(m, "dgvCourses").RowCount == 1);
                 }));
-                Assert.Empty(Driving<frmCourseAddToMember>(d =>
+                Assert.Empty(Ui.Driving<frmCourseAddToMember>(d =>
                 {
                     var combo = Ui.Get<ComboBox>(d, "itemComboBox");
                     combo.SelectedIndex = combo.FindStringExact("Judo");
@@ -298,7 +275,7 @@ namespace GarroFen.Tests
                 var grid = Ui.Get<DataGridView>(f, "dgv_Ranks");
                 void Pick(string name) => grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["Name"].Value.ToString() == name).Cells["Name"];
 
-                Assert.Empty(Driving<frmRankTitle>(t => { Ui.Get<TextBox>(t, "txtName").Text = "Verte"; Ui.Call(t, "btnSave_Click"); }, () => Ui.Call(f, "mButtonAdd_Click")));
+                Assert.Empty(Ui.Driving<frmRankTitle>(t => { Ui.Get<TextBox>(t, "txtName").Text = "Verte"; Ui.Call(t, "btnSave_Click"); }, () => Ui.Call(f, "mButtonAdd_Click")));
                 Assert.True(f.NeedAnUpdate);
                 Assert.Equal("Blanche:0 Jaune:1 Verte:2", Ranks());
                 Assert.Equal("Verte", grid.CurrentRow.Cells["Name"].Value);
@@ -313,7 +290,7 @@ namespace GarroFen.Tests
 
                 Pick("Jaune");
                 string shown = null;
-                Assert.Empty(Driving<frmRankTitle>(t =>
+                Assert.Empty(Ui.Driving<frmRankTitle>(t =>
                 {
                     shown = Ui.Get<TextBox>(t, "txtName").Text;
                     Ui.Get<TextBox>(t, "txtName").Text = "Orange";

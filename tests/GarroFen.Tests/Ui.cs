@@ -85,6 +85,32 @@ namespace GarroFen.Tests
             return seen;
         }
 
+        // Runs open, during which the modal dialog T must appear: a timer hands it to fill (which
+        // fills and saves it; boxes it opens are answered OK and returned), then closes it if fill
+        // left it open. An error in fill is thrown once open returns.
+        public static List<string> Driving<T>(Action<T> fill, Action open) where T : Form
+        {
+            var boxes = new List<string>();
+            Exception error = null;
+            bool seen = false;
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Modal && x.Visible);
+                if (f == null || seen) return;
+                seen = true;
+                timer.Stop();
+                try { boxes.AddRange(Answering(DialogResult.OK, () => fill(f), typeof(T))); }
+                catch (Exception x) { error = x; }
+                if (f.Visible) f.Close();
+            };
+            timer.Start();
+            try { open(); } finally { timer.Stop(); timer.Dispose(); }
+            if (error != null) throw new Exception(error.Message, error);
+            if (!seen) throw new Exception(typeof(T).Name + " did not open");
+            return boxes;
+        }
+
         static string MessageOf(Form f)
         {
             var field = f.GetType().GetField("msgbox_text", All);
