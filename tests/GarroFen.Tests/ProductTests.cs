@@ -153,6 +153,95 @@ namespace GarroFen.Tests
             });
         }
 
+        static BU_ProductDuration Duration(string name, int order)
+        {
+            var d = new BU_ProductDuration { Name = name, DurationValue = 1, DurationUnit = "Month", Order = order, CreatedAt = DateTime.Now };
+            d.insert();
+            return d;
+        }
+
+        static string Durations() => (string)ClientDb.Scalar("select group_concat(concat_ws('|', Name, DurationValue, DurationUnit, `Order`) order by `Order`) from ProductDuration");
+
+        [Fact]
+        public void DurationsAreMadeFromTheProductEditorAndGivenToATemporalProduct()
+        {
+            Type("Boissons");
+            var temporal = new BU_ProductType { Name = "Stages", Order = 1, IsTemporal = true, CreatedAt = DateTime.Now };
+            temporal.insert();
+            Vat(21);
+            Ui.Run(() =>
+            {
+                var list = new frmProductListViewer(null, null);
+                list.Show();
+                Ui.Driving<frmProductTitle>(f =>
+                {
+                    Ui.Get<ComboBox>(f, "cmbType").SelectedValue = temporal.Id;
+                    var durations = Ui.Get<ComboBox>(f, "cmbDuration");
+                    Assert.True(durations.Enabled);
+                    Ui.Driving<ProductDurationForm>(d =>
+                    {
+                        Ui.Driving<EntryEditForm>(e => { Ui.Call(e, "saveButton_Click"); Assert.False(e.IsSaved()); }, () => Ui.Call(d, "btnAdd_Click"));
+                        foreach (var (name, value, unit) in new[] { ("Un mois", 1, 2), ("Une année", 1, 3) })
+                            Ui.Driving<EntryEditForm>(e =>
+                            {
+                                Ui.Get<TextBox>(e, "nameTextBox").Text = name;
+                                Ui.Get<NumericUpDown>(e, "sortOrderUpDown").Value = value;
+                                Ui.Get<ComboBox>(e, "kindComboBox").SelectedIndex = unit;
+                                Ui.Call(e, "saveButton_Click");
+                            }, () => Ui.Call(d, "btnAdd_Click"));
+                        Assert.True(d.HasChanges);
+                    }, () => Ui.Get<Button>(f, "btnAddDuration").PerformClick());
+                    Assert.Equal(new[] { "Un mois", "Une année" }, durations.Items.Cast<System.Data.DataRowView>().Select(r => r["Name"].ToString()));
+
+                    Ui.Get<TextBox>(f, "txtName").Text = "Stage d'été";
+                    durations.SelectedIndex = 1;
+                    Ui.Call(f, "btnSave_Click");
+                }, () => Ui.Call(list, "btnAdd_Click"));
+            });
+            Assert.Equal("Un mois|1|Month|0,Une année|1|Year|1", Durations());
+            Assert.Equal(ClientDb.Scalar("select Id from ProductDuration where Name = 'Une année'"), ClientDb.Scalar("select ProductDurationId from Product where Name = 'Stage d''été'"));
+        }
+
+        [Fact]
+        public void DurationListEditsMovesAndDeletesKeepingOrdersConsecutive()
+        {
+            Duration("Mois", 0);
+            Duration("Année", 1);
+            var used = Duration("Semaine", 2);
+            new BU_Product { Name = "Stage", PriceExcludVat = 50, ProductTypeId = Type("Stages").Id, VatCodeId = Vat(21).Id, MaxQuantityPerSale = "0", ProductDurationId = used.Id }.insert();
+            Ui.Run(() =>
+            {
+                var list = new ProductDurationForm();
+                list.Show();
+                var grid = Ui.Get<DataGridView>(list, "resultDGW");
+                Select(grid, "Mois");
+                Ui.Driving<EntryEditForm>(e =>
+                {
+                    Assert.Equal("Mois", Ui.Get<TextBox>(e, "nameTextBox").Text);
+                    Ui.Get<TextBox>(e, "nameTextBox").Text = "Trimestre";
+                    Ui.Get<NumericUpDown>(e, "sortOrderUpDown").Value = 3;
+                    Ui.Call(e, "saveButton_Click");
+                }, () => Ui.Call(list, "btnEdit_Click"));
+                Assert.True(list.HasChanges);
+
+                Ui.Call(list, "btnDown_Click");
+                Assert.Equal("Année|1|Month|0,Trimestre|3|Month|1,Semaine|1|Month|2", Durations());
+                Ui.Call(list, "btnDown_Click");
+                Ui.Call(list, "btnDown_Click");
+                Assert.Equal("Année|1|Month|0,Semaine|1|Month|1,Trimestre|3|Month|2", Durations());
+
+                Select(grid, "Semaine");
+                var boxes = Ui.Answering(DialogResult.Yes, () => Ui.Call(list, "btnDelete_Click"));
+                Assert.Equal(2, boxes.Count);
+                Assert.Contains("il existe des produits qui y sont liés", boxes[1]);
+
+                Select(grid, "Année");
+                Assert.Single(Ui.Answering(DialogResult.Yes, () => Ui.Call(list, "btnDelete_Click")));
+                Assert.Equal("Semaine|1|Month|0,Trimestre|3|Month|1", Durations());
+                Assert.Equal("Mois", grid.Rows[1].Cells["DurationUnit"].FormattedValue);
+            });
+        }
+
         [Fact]
         public void VatCodeIsAddedAndEdited()
         {

@@ -72,7 +72,7 @@ namespace GarroFen.Tests
             timer.Tick += (s, e) =>
             {
                 foreach (var f in Application.OpenForms.Cast<Form>().ToList())
-                    if (f.Modal && !keepOpen.Contains(f.GetType()) && f.Visible)
+                    if (f.Modal && !keepOpen.Contains(f.GetType()) && !Driven.Contains(f.GetType()) && f.Visible)
                     {
                         seen.Add(f.Text + "|" + MessageOf(f));
                         f.DialogResult = answer;
@@ -85,11 +85,15 @@ namespace GarroFen.Tests
             return seen;
         }
 
+        // The dialogs that a Driving below waits for: no Answering closes them, so drivings nest.
+        static readonly HashSet<Type> Driven = new HashSet<Type>();
+
         // Runs open, during which the modal dialog T must appear: a timer hands it to fill (which
         // fills and saves it; boxes it opens are answered OK and returned), then closes it if fill
         // left it open. An error in fill is thrown once open returns.
         public static List<string> Driving<T>(Action<T> fill, Action open) where T : Form
         {
+            Driven.Add(typeof(T));
             var boxes = new List<string>();
             Exception error = null;
             bool seen = false;
@@ -105,7 +109,7 @@ namespace GarroFen.Tests
                 if (f.Visible) f.Close();
             };
             timer.Start();
-            try { open(); } finally { timer.Stop(); timer.Dispose(); }
+            try { open(); } finally { timer.Stop(); timer.Dispose(); Driven.Remove(typeof(T)); }
             if (error != null) throw new Exception(error.Message, error);
             if (!seen) throw new Exception(typeof(T).Name + " did not open");
             return boxes;

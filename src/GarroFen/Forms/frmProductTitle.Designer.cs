@@ -489,7 +489,7 @@ namespace GarroFen.Forms
             btnAddDuration.TabIndex = 78;
             btnAddDuration.Text = StringTable.GetString1574();
             btnAddDuration.UseVisualStyleBackColor = true;
-            btnAddDuration.Visible = false; // no product-duration list in GarroFen
+            btnAddDuration.Click += btnAddDuration_Click; // #METEVEN
                                         // 
                                         // lblDuration
                                         // 

@@ -888,6 +888,32 @@ namespace GarroFen.Forms
         }
 
         /// <summary>
+        /// Same pattern as btnAddType_Click with ProductDurationForm, reloading the durations when
+        /// it reports HasChanges.
+        /// </summary>
+        private void btnAddDuration_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                Opacity = AppResources.gMySemiOpacity;
+                ProductDurationForm f = new ProductDurationForm();
+                f.ShowDialog();
+                if (f.HasChanges)
+                {
+                    this.LoadDurations();
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(StringTable.GetString19() + Environment.NewLine + ex.Message, System.Reflection.Assembly.GetExecutingAssembly().GetName().Name, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                Opacity = 1;
+            }
+        }
+
+        /// <summary>
         /// Unit steps by 1 within its range; the arrows are disabled while the switch is off, and
         /// when it is on, down stops at 1 because Minimum is then 1.
         /// </summary>

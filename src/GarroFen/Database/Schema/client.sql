@@ -319,7 +319,7 @@ CREATE TABLE IF NOT EXISTS ProductDuration (
   PRIMARY KEY (Id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
--- Product: DB_Product / BU_Product. Deleting a ProductType still used here fails with 1451.
+-- Product: DB_Product / BU_Product. Deleting a ProductType or ProductDuration still used here fails with 1451.
 CREATE TABLE IF NOT EXISTS Product (
   Id                  CHAR(36)       NOT NULL,
   Name                VARCHAR(150)   NULL,
@@ -336,7 +336,8 @@ CREATE TABLE IF NOT EXISTS Product (
   ProductDurationId   CHAR(36)       NULL,
   PRIMARY KEY (Id),
   KEY ix_Product_ProductTypeId (ProductTypeId),
-  CONSTRAINT fk_Product_ProductType FOREIGN KEY (ProductTypeId) REFERENCES ProductType (Id)
+  CONSTRAINT fk_Product_ProductType FOREIGN KEY (ProductTypeId) REFERENCES ProductType (Id),
+  CONSTRAINT fk_Product_ProductDuration FOREIGN KEY (ProductDurationId) REFERENCES ProductDuration (Id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- SaleStatus: DB_SaleStatus / BU_SaleStatus (new sales default to e210e2b9-...-000000000000).
