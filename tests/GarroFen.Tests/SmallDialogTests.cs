@@ -4,7 +4,9 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using GarroFen.Business;
 using GarroFen.Resoucres;
@@ -349,6 +351,45 @@ namespace GarroFen.Tests
                 });
             }
             finally { (ThemeColor.PrimaryColor, ThemeColor.SecondaryColor) = colors; }
+        }
+
+        [Fact]
+        public void AboutUpdateButtonReadsTheReleasesOfTheUpdateFolder()
+        {
+            // The running version and program folder as the stand-in finds them: under xunit there is no
+            // entry assembly, so they are those of its own (shadow-copied) assembly.
+            var app = Assembly.GetEntryAssembly() ?? typeof(Squirrel.UpdateManager).Assembly;
+            var version = app.GetName().Version;
+            var newer = $"GarroFen-{version.Major + 1}.0.0-full.nupkg";
+            var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "garrofen-update-" + ClientDb.Name)).FullName;
+            var package = Path.Combine(Path.GetDirectoryName(app.Location), "packages", newer);
+            File.WriteAllText(Path.Combine(dir, newer), "package");
+            Environment.SetEnvironmentVariable("GARROFEN_UPDATE_DIR", dir);
+            try
+            {
+                Ui.Run(() =>
+                {
+                    var about = new frmAbout();
+                    about.Show();
+                    string Check(string release)
+                    {
+                        File.WriteAllText(Path.Combine(dir, "RELEASES"), $"0123456789abcdef {release} 7");
+                        string text = null;
+                        Ui.Driving<Form>(box => { text = Ui.Get<string>(box, "msgbox_text"); box.DialogResult = DialogResult.No; },
+                            () => { Ui.Call(about, "updateButton_Click"); Ui.PumpUntil(() => text != null); });
+                        return text;
+                    }
+                    Assert.Equal("Votre application est à jour.", Check($"GarroFen-{version}-full.nupkg"));
+                    Assert.StartsWith("Une nouvelle version est disponible.", Check(newer));
+                    Assert.Equal("package", File.ReadAllText(package));
+                });
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("GARROFEN_UPDATE_DIR", null);
+                Directory.Delete(dir, true);
+                if (File.Exists(package)) File.Delete(package);
+            }
         }
     }
 }
