@@ -75,23 +75,32 @@ namespace GarroFen.Forms
                 if (resultsBS.Count > 0)
                 {
                     resultDGW.DataSource = resultsBS;
-
-                    resultDGW.Columns[TableFields_ProductDuration.Id.ToString()].Visible = false;
-                    resultDGW.Columns[TableFields_ProductDuration.Order.ToString()].Visible = false;
-                    resultDGW.Columns[TableFields_ProductDuration.CreatedAt.ToString()].Visible = false;
-
-                    resultDGW.Columns[TableFields_ProductDuration.Name.ToString()].HeaderText = "Nom de la durée";
-                    resultDGW.Columns[TableFields_ProductDuration.DurationValue.ToString()].HeaderText = "Valeur";
-                    resultDGW.Columns[TableFields_ProductDuration.DurationUnit.ToString()].HeaderText = "Unité";
-                    foreach (DataGridViewColumn column in resultDGW.Columns)
-                    {
-                        column.SortMode = DataGridViewColumnSortMode.NotSortable;
-                    }
                 }
             }
             catch (Exception ex)
             {
                 MessageBox.Show("Erreur : " + Environment.NewLine + ex.Message, Assembly.GetExecutingAssembly().GetName().Name, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        /// <summary>
+        /// Runs after each binding (the grid binds again when its window is made): hides Id, Order
+        /// and CreatedAt and gives the other columns French headers.
+        /// </summary>
+        private void resultDGW_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            if (resultDGW.DataSource == null) return;
+
+            resultDGW.Columns[TableFields_ProductDuration.Id.ToString()].Visible = false;
+            resultDGW.Columns[TableFields_ProductDuration.Order.ToString()].Visible = false;
+            resultDGW.Columns[TableFields_ProductDuration.CreatedAt.ToString()].Visible = false;
+
+            resultDGW.Columns[TableFields_ProductDuration.Name.ToString()].HeaderText = "Nom de la durée";
+            resultDGW.Columns[TableFields_ProductDuration.DurationValue.ToString()].HeaderText = "Valeur";
+            resultDGW.Columns[TableFields_ProductDuration.DurationUnit.ToString()].HeaderText = "Unité";
+            foreach (DataGridViewColumn column in resultDGW.Columns)
+            {
+                column.SortMode = DataGridViewColumnSortMode.NotSortable;
             }
         }
 
@@ -384,6 +393,7 @@ namespace GarroFen.Forms
             this.resultDGW.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.resultDGW.Size = new Size(454, 258);
             this.resultDGW.CellFormatting += new DataGridViewCellFormattingEventHandler(this.resultDGW_CellFormatting);
+            this.resultDGW.DataBindingComplete += new DataGridViewBindingCompleteEventHandler(this.resultDGW_DataBindingComplete);
             //
             // btnClose2
             //
