@@ -363,14 +363,17 @@ namespace GarroFen
         }
         /// <summary>
         /// Setting SelectedIndex to -1 clears the combo box, which btnExecFilterCompo_Click reads
-        /// as no criterion for that field.
+        /// as no criterion for that field. On the data-bound course and rank combos a single -1
+        /// can leave the first row selected, so it is set twice there.
         /// </summary>
         private void bntClearCompoFilterCourse_Click(object sender, EventArgs e)
         {
             cbCourseFiltreCompo.SelectedIndex = -1;
+            cbCourseFiltreCompo.SelectedIndex = -1;
         }
         private void bntClearCompoFilterRank_Click(object sender, EventArgs e)
         {
+            cbRankFiltresCompo.SelectedIndex = -1;
             cbRankFiltresCompo.SelectedIndex = -1;
         }
         private void bntClearCompoFilterAbo_Click(object sender, EventArgs e)

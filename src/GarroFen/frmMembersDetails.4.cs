@@ -680,6 +680,7 @@ namespace GarroFen
                         SelectFirstRow = false;
                         getAndShowMembers(null);
                         m_NeedUpdateSubscriptionCount = true;
+                        m_NeedUpdateInsuranceCount = true;
                         if (resultDGW.Rows.Count > 0)
                         {
                             SelectPerson(resultDGW.Rows[0].Cells[TableFields_Person.Id.ToString()].Value.ToString());

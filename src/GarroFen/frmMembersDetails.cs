@@ -423,11 +423,11 @@ namespace GarroFen
 					{
 						resultDGW.DataSource = bindingSource;
 
-						// Columns are looked up by the TableFields_Person member names. If the
-						// result has no such column the indexer gives null, and the property set
-						// throws into the catch.
+						// Columns are looked up by the TableFields_Person member names. The
+						// composed-filter query has no IsLongAbsence column, so it is only hidden,
+						// and read for the greying below, when the result has it.
 						resultDGW.Columns[TableFields_Person.Id.ToString()].Visible = false;
-						resultDGW.Columns[TableFields_Person.IsLongAbsence.ToString()].Visible = false;
+						if (resultDGW.Columns.Contains(TableFields_Person.IsLongAbsence.ToString())) resultDGW.Columns[TableFields_Person.IsLongAbsence.ToString()].Visible = false;
 
 						resultDGW.Columns[TableFields_Person.Name.ToString()].HeaderText = "Nom";
 						resultDGW.Columns[TableFields_Person.FamillyName.ToString()].HeaderText = "Prénom";
@@ -438,7 +438,7 @@ namespace GarroFen
 						// Only long-absence rows get the grey background (224,224,224), and only
 						// when absentees are shown. A null cell converts to false and keeps the
 						// default colour.
-						if (!AppResources.SettingsMgr.HideLongTermAbsentees)
+						if (!AppResources.SettingsMgr.HideLongTermAbsentees && resultDGW.Columns.Contains(TableFields_Person.IsLongAbsence.ToString()))
 						{
 							foreach (DataGridViewRow dataGridViewRow in resultDGW.Rows)
 							{
@@ -610,7 +610,7 @@ namespace GarroFen
 					resultDGW.DataSource = bindingSource;
 
 					resultDGW.Columns[TableFields_Person.Id.ToString()].Visible = false;
-					resultDGW.Columns[TableFields_Person.IsLongAbsence.ToString()].Visible = false;
+					if (resultDGW.Columns.Contains(TableFields_Person.IsLongAbsence.ToString())) resultDGW.Columns[TableFields_Person.IsLongAbsence.ToString()].Visible = false;
 
 					resultDGW.Columns[TableFields_Person.Name.ToString()].HeaderText = "Nom";
 					resultDGW.Columns[TableFields_Person.FamillyName.ToString()].HeaderText = "Prénom";
@@ -621,7 +621,7 @@ namespace GarroFen
 
 					// Same greying rule as the background load: rows flagged IsLongAbsence get a
 					// grey background only when absentees are shown.
-					if (!AppResources.SettingsMgr.HideLongTermAbsentees)
+					if (!AppResources.SettingsMgr.HideLongTermAbsentees && resultDGW.Columns.Contains(TableFields_Person.IsLongAbsence.ToString()))
 					{
 						foreach (DataGridViewRow dataGridViewRow in resultDGW.Rows)
 						{

@@ -809,6 +809,7 @@ namespace GarroFen
         {
             try
             {
+                cbDymoPrinter.Items.Clear();
                 DYMO.Label.Framework.Printers lPrinters = new DYMO.Label.Framework.Printers();
                 foreach (DYMO.Label.Framework.IPrinter printer in lPrinters)
                 {

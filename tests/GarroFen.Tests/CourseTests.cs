@@ -355,6 +355,8 @@ namespace GarroFen.Tests
                 Assert.False(printers.Enabled);
                 s = Reread();
                 Assert.Equal("2 False False", $"{s.ExpLessXm} {s.EnableLogs} {s.UseDymo}");
+                dymo.Checked = true;
+                Assert.Equal(new[] { "DYMO LabelWriter 450" }, printers.Items.Cast<string>());
             }));
         }
 

@@ -226,9 +226,11 @@ namespace GarroFen.Tests
         {
             var ann = Member("Ann"); var bob = Member("Bob"); Member("Cid");
             var judo = new BU_Course { Title = "Judo" }; judo.insert();
+            new BU_Course { Title = "Karaté" }.insert();
             new BU_LPersonCourse { CourseId = judo.Id, PersonId = ann.Id }.insert();
             new BU_LPersonCourse { CourseId = judo.Id, PersonId = bob.Id }.insert();
             var black = new BU_Rank { Name = "Noire", Order = 2 }; black.insert();
+            new BU_Rank { Name = "Rouge", Order = 3 }.insert();
             new BU_LPersonRank { PersonId = bob.Id, RankId = black.Id, ObtainedDate = DateTime.Today, CreationDate = DateTime.Today }.insert();
             Subscription(ann, 30); Subscription(bob, -100);
             Ui.Run(() =>
@@ -237,7 +239,9 @@ namespace GarroFen.Tests
                 List<string> Opened(string button)
                 {
                     Ui.Get<Button>(m, button).PerformClick();
-                    var names = Listed(Members(m));
+                    var f = Members(m);
+                    var names = Listed(f);
+                    Assert.Equal(new[] { "Nom", "Prénom" }, Grid(f, "resultDGW").Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText));
                     Ui.Get<Button>(m, "btnCloseChildForm").PerformClick();
                     return names;
                 }
@@ -251,8 +255,11 @@ namespace GarroFen.Tests
                 Ui.Get<ComboBox>(m, "cbAboFiltreCompo").SelectedIndex = 3;
                 Assert.Equal(new[] { "Bob" }, Opened("btnExecFilterCompo"));
 
-                Ui.Get<Button>(m, "bntClearCompoFilterCourse").PerformClick();
-                Ui.Get<Button>(m, "bntClearCompoFilterAbo").PerformClick();
+                Ui.Get<ComboBox>(m, "cbCourseFiltreCompo").SelectedIndex = 1;
+                Ui.Get<ComboBox>(m, "cbRankFiltresCompo").SelectedIndex = 1;
+                foreach (var clear in new[] { "Course", "Rank", "Abo" })
+                    Ui.Get<Button>(m, "bntClearCompoFilter" + clear).PerformClick();
+                Assert.Equal("-1||-1|", $"{Ui.Get<ComboBox>(m, "cbCourseFiltreCompo").SelectedIndex}|{Text(m, "cbCourseFiltreCompo")}|{Ui.Get<ComboBox>(m, "cbRankFiltresCompo").SelectedIndex}|{Text(m, "cbRankFiltresCompo")}");
                 Ui.Get<ComboBox>(m, "cbCourse").SelectedIndex = -1;
                 var boxes = Ui.Answering(DialogResult.OK, () =>
                 {
@@ -329,6 +336,17 @@ namespace GarroFen.Tests
                 Menu(f, "annulerLeFiltreToolStripMenuItem");
                 Settle(f);
                 Assert.Equal(new[] { "Dupont", "Durand", "Martin" }, Listed(f));
+
+                AppResources.SettingsMgr.HideLongTermAbsentees = false;
+                var boxes = Ui.Answering(DialogResult.OK, () => Ui.Driving<frmFilterComposer>(d =>
+                {
+                    Ui.Get<ComboBox>(d, "cbAboFiltreCompo").SelectedIndex = 0;
+                    Ui.Call(d, "btnApply_Click");
+                }, () => { Menu(f, "filtresComposésToolStripMenuItem"); Settle(f); }), typeof(frmFilterComposer));
+                Assert.Empty(boxes);
+                Assert.Equal(new[] { "Dupont" }, Listed(f));
+                Assert.Equal("Nom", Grid(f, "resultDGW").Columns["Name"].HeaderText);
+                Assert.EndsWith(" = 1 >", Text(m, "lblSubTitle"));
                 m.Close();
             });
         }
@@ -625,6 +643,9 @@ namespace GarroFen.Tests
                 Assert.Equal(new[] { "Ann" }, Listed(f));
                 Assert.Equal("Ann", Text(f, "tbNom"));
                 Assert.True(f.NeedUpdateSubscriptionCount);
+                Assert.Equal("Valides : 1", Text(m, "lblValidInsurance"));
+                Ui.Get<Button>(m, "btnCloseChildForm").PerformClick();
+                Ui.PumpUntil(() => Text(m, "lblValidInsurance") == "Valides : 0");
                 foreach (var table in new[] { "uSubscription", "uInsurance", "CardXAccess", "uMemo", "uPersonContact", "lPersonRank", "lPersonCourse", "Presence" })
                     Assert.Equal(0L, Count($"select count(*) from {table} where PersonId = '{bob.Id}'"));
                 Assert.Equal(0L, Count($"select count(*) from uPerson where Id = '{bob.Id}'"));
