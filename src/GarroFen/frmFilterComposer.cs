@@ -687,15 +687,18 @@ internal class frmFilterComposer : Form
 
     /// <summary>
     /// Each clear button sets its combo to -1, which blanks the owner-drawn box and makes
-    /// btnApply_Click leave that element out.
+    /// btnApply_Click leave that element out. On the data-bound course and rank combos a single
+    /// -1 can leave the first row selected, so it is set twice there.
     /// </summary>
     private void bntClearCompoFilterCourse_Click(object sender, EventArgs e)
     {
+        cbCourseFiltreCompo.SelectedIndex = -1;
         cbCourseFiltreCompo.SelectedIndex = -1;
     }
 
     private void bntClearCompoFilterRank_Click(object sender, EventArgs e)
     {
+        cbRankFiltresCompo.SelectedIndex = -1;
         cbRankFiltresCompo.SelectedIndex = -1;
     }
 

@@ -315,6 +315,8 @@ namespace GarroFen.Tests
         public void TheSearchBoxAndTheFilterMenuNarrowTheList()
         {
             Subscription(Member("Dupont"), 30);
+            new BU_Course { Title = "Judo" }.insert();
+            new BU_Course { Title = "Karaté" }.insert();
             Member("Durand");
             Member("Martin");
             Ui.Run(() =>
@@ -340,6 +342,9 @@ namespace GarroFen.Tests
                 AppResources.SettingsMgr.HideLongTermAbsentees = false;
                 var boxes = Ui.Answering(DialogResult.OK, () => Ui.Driving<frmFilterComposer>(d =>
                 {
+                    Ui.Get<ComboBox>(d, "cbCourseFiltreCompo").SelectedIndex = 1;
+                    Ui.Get<Button>(d, "bntClearCompoFilterCourse").PerformClick();
+                    Assert.Equal(-1, Ui.Get<ComboBox>(d, "cbCourseFiltreCompo").SelectedIndex);
                     Ui.Get<ComboBox>(d, "cbAboFiltreCompo").SelectedIndex = 0;
                     Ui.Call(d, "btnApply_Click");
                 }, () => { Menu(f, "filtresComposésToolStripMenuItem"); Settle(f); }), typeof(frmFilterComposer));
