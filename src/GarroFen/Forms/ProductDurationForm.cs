@@ -11,7 +11,6 @@ using TableFields_ProductDuration = GarroFen.Database._DDLDB.TableFields_Product
 
 using System;
 using System.ComponentModel;
-using System.Data;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
@@ -210,20 +209,16 @@ namespace GarroFen.Forms
                     {
                         this.Cursor = Cursors.WaitCursor;
 
-                        BU_ProductDuration duration = new BU_ProductDuration();
-                        duration.Id = new Guid(resultDGW.Rows[resultDGW.CurrentCell.RowIndex].Cells[TableFields_ProductDuration.Id.ToString()].Value.ToString());
-                        int order = Convert.ToInt32(resultDGW.Rows[resultDGW.CurrentCell.RowIndex].Cells[TableFields_ProductDuration.Order.ToString()].Value);
+                        BU_ProductDuration duration = selectedProductDuration(resultDGW.CurrentCell.RowIndex);
                         duration.delete();
 
-                        // Les ordres au-dessus de la durée supprimée descendent d'un cran.
-                        BindingSource resultsBS = new BindingSource();
-                        duration.select_all(out resultsBS);
-                        foreach (DataRowView item in resultsBS)
+                        // Les ordres au-dessus de la durée supprimée descendent d'un cran (la grille
+                        // montre encore les lignes d'avant la suppression).
+                        for (int i = 0; i < resultDGW.Rows.Count; i++)
                         {
-                            if (Convert.ToInt32(item[TableFields_ProductDuration.Order.ToString()]) > order)
+                            BU_ProductDuration duration2 = selectedProductDuration(i);
+                            if (duration2.Order > duration.Order)
                             {
-                                BU_ProductDuration duration2 = new BU_ProductDuration();
-                                duration2.select_where(TableFields_ProductDuration.Id.ToString(), new Guid(item[TableFields_ProductDuration.Id.ToString()].ToString()), out duration2);
                                 duration2.Order -= 1;
                                 duration2.update();
                             }
