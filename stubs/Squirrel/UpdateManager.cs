@@ -1,7 +1,8 @@
 // Stand-in for the unserved Squirrel (squirrel.windows) updater: reads a RELEASES file from a local
 // folder or an http(s) URL, compares the newest listed version with the running one, and copies or
 // downloads the newest full package into a "packages" folder beside the program. When the environment
-// variable GARROFEN_UPDATE_DIR is set, that folder is read instead of the location the program gives.
+// variable GARROFEN_UPDATE_DIR is set and not empty, that folder is read instead of the location the
+// program gives.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -81,7 +82,11 @@ namespace Squirrel
         private readonly string source;
         private readonly HttpClient http = new HttpClient();
 
-        public UpdateManager(string urlOrPath) => source = (Environment.GetEnvironmentVariable("GARROFEN_UPDATE_DIR") ?? urlOrPath).TrimEnd('/', '\\');
+        public UpdateManager(string urlOrPath)
+        {
+            string folder = Environment.GetEnvironmentVariable("GARROFEN_UPDATE_DIR");
+            source = (string.IsNullOrEmpty(folder) ? urlOrPath : folder).TrimEnd('/', '\\');
+        }
 
         private bool IsWeb => source.StartsWith("http://", StringComparison.OrdinalIgnoreCase) || source.StartsWith("https://", StringComparison.OrdinalIgnoreCase);
 

@@ -214,6 +214,7 @@ namespace GarroFen.Tests
                 var list = new ProductDurationForm();
                 list.Show();
                 var grid = Ui.Get<DataGridView>(list, "resultDGW");
+                Assert.InRange(grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Sum(c => c.Width), grid.ClientSize.Width - 4, grid.ClientSize.Width);
                 Select(grid, "Mois");
                 Ui.Driving<EntryEditForm>(e =>
                 {

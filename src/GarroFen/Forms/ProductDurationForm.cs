@@ -84,7 +84,7 @@ namespace GarroFen.Forms
 
         /// <summary>
         /// Runs after each binding (the grid binds again when its window is made): hides Id, Order
-        /// and CreatedAt and gives the other columns French headers.
+        /// and CreatedAt, gives the other columns French headers and lets the shown ones fill the grid.
         /// </summary>
         private void resultDGW_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
@@ -101,6 +101,8 @@ namespace GarroFen.Forms
             {
                 column.SortMode = DataGridViewColumnSortMode.NotSortable;
             }
+            // Mono sizes the Fill columns again only on a layout pass.
+            resultDGW.PerformLayout();
         }
 
         /// <summary>
