@@ -122,7 +122,7 @@ namespace App.Database.Commands
             presentationDateArrivedCFParam.ParameterName = StringTable.GetString1802();
             presentationDateArrivedCFParam.DbType = System.Data.DbType.DateTime;
             presentationDateArrivedCFParam.Direction = System.Data.ParameterDirection.Input;
-            presentationDateArrivedCFParam.Value = !inputCardXAccess.GetStartDate().HasValue ? DBNull.Value : (object)inputCardXAccess.GetEndDate();
+            presentationDateArrivedCFParam.Value = !inputCardXAccess.GetEndDate().HasValue ? DBNull.Value : (object)inputCardXAccess.GetEndDate();
             cmd.Parameters.Add(presentationDateArrivedCFParam);
 
             DbParameter numberOfCourseSessionsParam = cmd.CreateParameter();
