@@ -75,8 +75,8 @@ namespace App.Database.Commands {
                     course.SetCapacity(Convert.ToInt32(row[StringTable.GetString2031()].ToString()));
                     course.enrolled = Convert.ToInt32(row[StringTable.GetString2032()].ToString());
                     course.SetCourseId(new Guid(row[StringTable.GetString2033()].ToString()));
-                    course.SetStartDate(new Nullable<DateTime>(Convert.ToDateTime(((DateTime)row[StringTable.GetString2034()]).ToString(StringTable.GetString1742()))));
-                    course.SetEndDate(new Nullable<DateTime>(Convert.ToDateTime(((DateTime)row[StringTable.GetString2035()]).ToString(StringTable.GetString1742()))));
+                    course.SetStartDate(row.IsNull(StringTable.GetString2034()) ? default(Nullable<DateTime>) : new Nullable<DateTime>(Convert.ToDateTime(((DateTime)row[StringTable.GetString2034()]).ToString(StringTable.GetString1742()))));
+                    course.SetEndDate(row.IsNull(StringTable.GetString2035()) ? default(Nullable<DateTime>) : new Nullable<DateTime>(Convert.ToDateTime(((DateTime)row[StringTable.GetString2035()]).ToString(StringTable.GetString1742()))));
                     course.SetCredits(Convert.ToInt32(row[StringTable.GetString1621()].ToString()));
                     course.SetRoom(row[StringTable.GetString416()].ToString());
                     return true;
@@ -104,8 +104,8 @@ namespace App.Database.Commands {
                     course.SetCapacity(Convert.ToInt32(row[StringTable.GetString2031()].ToString()));
                     course.enrolled = Convert.ToInt32(row[StringTable.GetString2032()].ToString());
                     course.SetCourseId(new Guid(row[StringTable.GetString2033()].ToString()));
-                    course.SetStartDate(new Nullable<DateTime>(Convert.ToDateTime(((DateTime)row[StringTable.GetString2034()]).ToString(StringTable.GetString1742()))));
-                    course.SetEndDate(new Nullable<DateTime>(Convert.ToDateTime(((DateTime)row[StringTable.GetString2035()]).ToString(StringTable.GetString1742()))));
+                    course.SetStartDate(row.IsNull(StringTable.GetString2034()) ? default(Nullable<DateTime>) : new Nullable<DateTime>(Convert.ToDateTime(((DateTime)row[StringTable.GetString2034()]).ToString(StringTable.GetString1742()))));
+                    course.SetEndDate(row.IsNull(StringTable.GetString2035()) ? default(Nullable<DateTime>) : new Nullable<DateTime>(Convert.ToDateTime(((DateTime)row[StringTable.GetString2035()]).ToString(StringTable.GetString1742()))));
                     course.SetCredits(Convert.ToInt32(row[StringTable.GetString1621()].ToString()));
                     course.SetRoom(row[StringTable.GetString416()].ToString());
                     return true;
