@@ -134,7 +134,7 @@ namespace App.Database.Commands {
         }
         public int DeleteById(string id) {
             int result = -1;
-            string query = StringTable.GetString1624() + this.GetQuotedTableName() + StringTable.GetString1625() + id + StringTable.GetString1626();
+            string query = StringTable.GetString1624() + this.GetQuotedTableName() + StringTable.GetString1625() + this.EscapeLiteral(id) + StringTable.GetString1626();
             try {
                 DbCommand command = CommonHelpers.ActiveSession.GetConnection().CreateCommand();
                 command.CommandText = query;
@@ -144,9 +144,15 @@ namespace App.Database.Commands {
             }
             return result;
         }
+        private string EscapeLiteral(string text) {
+            return (text ?? string.Empty).Replace("'", "''");
+        }
         public int UpdateField(string column, string value) {
             int result = -1;
-            string query = StringTable.GetString1624() + this.GetQuotedTableName() + StringTable.GetString1627() + column + StringTable.GetString1628() + value + StringTable.GetString1626();
+            if (Array.IndexOf(Enum.GetNames(this.GetKeyEnumType()), column) < 0) {
+                throw new ArgumentException(column, "column");
+            }
+            string query = StringTable.GetString1624() + this.GetQuotedTableName() + StringTable.GetString1627() + this.QuoteIfKeyword(column) + StringTable.GetString1628() + this.EscapeLiteral(value) + StringTable.GetString1626();
             try {
                 DbCommand command = CommonHelpers.ActiveSession.GetConnection().CreateCommand();
                 command.CommandText = query;
