@@ -22,8 +22,8 @@ namespace App.Database.Commands
     {
         public MemoRepository()
         {
-            TableName(StringTable.GetString1923());
-            FieldsType(typeof(DatabaseSchema.TableFields_Memo));
+            TableName = StringTable.GetString1923();
+            FieldsType = typeof(DatabaseSchema.TableFields_Memo);
         }
 
         /// <summary>
