@@ -97,7 +97,7 @@ namespace App.Database.Commands
                     // Guid(string) throws FormatException when the column text is not a GUID, so
                     // one bad field aborts the whole load.
                     insurance.PolicyId = new Guid(dr[StringTable.GetString2033()].ToString());
-                    insurance.CancelDate = Convert.ToDateTime(((DateTime)dr[StringTable.GetString2034()]).ToString(StringTable.GetString1742()));
+                    insurance.CancelDate = dr[StringTable.GetString2034()] is DBNull ? (DateTime?)null : Convert.ToDateTime(((DateTime)dr[StringTable.GetString2034()]).ToString(StringTable.GetString1742()));
                     return true;
                 }
             }
@@ -143,7 +143,7 @@ namespace App.Database.Commands
                     insurance.StartDate = Convert.ToDateTime(((DateTime)dr[StringTable.GetString2045()]).ToString(StringTable.GetString1742()));
                     insurance.EndDate = Convert.ToDateTime(((DateTime)dr[StringTable.GetString2046()]).ToString(StringTable.GetString1742()));
                     insurance.PolicyId = new Guid(dr[StringTable.GetString2033()].ToString());
-                    insurance.CancelDate = Convert.ToDateTime(((DateTime)dr[StringTable.GetString2034()]).ToString(StringTable.GetString1742()));
+                    insurance.CancelDate = dr[StringTable.GetString2034()] is DBNull ? (DateTime?)null : Convert.ToDateTime(((DateTime)dr[StringTable.GetString2034()]).ToString(StringTable.GetString1742()));
                     return true;
                 }
             }
@@ -186,7 +186,7 @@ namespace App.Database.Commands
                     insurance.StartDate = Convert.ToDateTime(((DateTime)dr[StringTable.GetString2045()]).ToString(StringTable.GetString1742()));
                     insurance.EndDate = Convert.ToDateTime(((DateTime)dr[StringTable.GetString2046()]).ToString(StringTable.GetString1742()));
                     insurance.PolicyId = new Guid(dr[StringTable.GetString2033()].ToString());
-                    insurance.CancelDate = Convert.ToDateTime(((DateTime)dr[StringTable.GetString2034()]).ToString(StringTable.GetString1742()));
+                    insurance.CancelDate = dr[StringTable.GetString2034()] is DBNull ? (DateTime?)null : Convert.ToDateTime(((DateTime)dr[StringTable.GetString2034()]).ToString(StringTable.GetString1742()));
                     return true;
                 }
             }
