@@ -49,7 +49,7 @@ namespace App.Database.Commands {
         private int year;
         /// <summary>
         /// Title text of course mode, used by the header and by buttonCopyTitle_Click; month
-        /// navigation overwrites it with the StringTable.GetString1 value.
+        /// navigation keeps the title last set.
         /// </summary>
         private string courseString;
         /// <summary>
@@ -203,7 +203,7 @@ namespace App.Database.Commands {
             idCourse = curcourseString;
             month = curMonth;
             year = curYear;
-            courseString = curTitle;
+            if (curTitle != StringTable.GetString1() || courseString == null) courseString = curTitle;
             // A month above 12 is thrown to the caller, because this check is outside the try
             // block; a month of 0 means the current month.
             if (curMonth > 12)
@@ -656,13 +656,13 @@ namespace App.Database.Commands {
 
         /// <summary>
         /// Course mode reloads the current month and year; date mode only sets the calendar's month
-        /// number.
+        /// and year.
         /// </summary>
         private void buttonCurrentMonth_Click(object sender, EventArgs e)
         {
             DateTime startMonth = DateTime.Now;
             if (isOneCourse) this.LoadCoursePresence(idCourse, startMonth.Month, startMonth.Year, StringTable.GetString1());
-            else monthCalendar.ActiveMonth.Month = startMonth.Month;
+            else { monthCalendar.ActiveMonth.Year = startMonth.Year; monthCalendar.ActiveMonth.Month = startMonth.Month; }
         }
 
         /// <summary>
@@ -933,7 +933,7 @@ namespace App.Database.Commands {
         {
             try
             {
-                EntryDialog2 tfrPresence = new EntryDialog2(idCourse);
+                using EntryDialog2 tfrPresence = new EntryDialog2(idCourse);
                 tfrPresence.ShowDialog();
                 if (tfrPresence.Saved())
                 {
@@ -1027,7 +1027,7 @@ namespace App.Database.Commands {
                     // The out argument replaces the freshly created record with the loaded one,
                     // which the dialog then edits.
                     tpGetPresence.TryLoad(DatabaseSchema.TableFields_Presence.Id.ToString(), new Guid(dataGridPresence.Rows[dataGridPresence.CurrentCell.RowIndex].Cells[0].Value.ToString()), out tpGetPresence);
-                    EntryDialog2 tfrPresence = new EntryDialog2(tpGetPresence, idCourse);
+                    using EntryDialog2 tfrPresence = new EntryDialog2(tpGetPresence, idCourse);
                     tfrPresence.ShowDialog();
                     if (tfrPresence.Saved())
                     {
