@@ -202,9 +202,9 @@ namespace App.Database.Commands
                 if (ret.Rows.Count == 1)
                 {
                     // Field<Int64> needs the count column to arrive as a 64-bit integer, or it
-                    // throws InvalidCastException. Convert.ToInt16 then narrows it, so a count of
-                    // 40000 would throw OverflowException, which the catch rethrows.
-                    result = Convert.ToInt16(ret.Rows[0].Field<Int64>(columnresult));
+                    // throws InvalidCastException. Convert.ToInt32 then narrows it to the int
+                    // result type.
+                    result = Convert.ToInt32(ret.Rows[0].Field<Int64>(columnresult));
                 }
             }
             catch (Exception e)
@@ -242,7 +242,7 @@ namespace App.Database.Commands
                 DataTable ret = CommonHelpers.ActiveSession.GetDataTable(cmd);
                 if (ret.Rows.Count == 1)
                 {
-                    result = Convert.ToInt16(ret.Rows[0].Field<Int64>(columnresult));
+                    result = Convert.ToInt32(ret.Rows[0].Field<Int64>(columnresult));
                 }
             }
             catch (Exception e)
