@@ -358,17 +358,19 @@ namespace App.Database.Commands
                 // The finally block restores full opacity even if the dialog throws.
                 Opacity = CommonHelpers.ScaleFactor;
 
-                EntryEditorForm frmAdd = new EntryEditorForm();
-                // The editor receives the current number of grid rows.
-                frmAdd.Quantity(dataGrid.Rows.Count);  //set the number of product
-                frmAdd.ShowDialog();
-                if (frmAdd.Saved())
+                using (EntryEditorForm frmAdd = new EntryEditorForm())
                 {
-                    // The reload must come before SelectRow, which searches the rebuilt rows for
-                    // the saved ID.
-                    LoadData();
-                    SelectRow(frmAdd.SavedId());
-                    changesMade = true;
+                    // The editor receives the current number of grid rows.
+                    frmAdd.Quantity(dataGrid.Rows.Count);  //set the number of product
+                    frmAdd.ShowDialog();
+                    if (frmAdd.Saved())
+                    {
+                        // The reload must come before SelectRow, which searches the rebuilt rows for
+                        // the saved ID.
+                        LoadData();
+                        SelectRow(frmAdd.SavedId());
+                        changesMade = true;
+                    }
                 }
             }
             catch (Exception ex)
@@ -425,13 +427,15 @@ namespace App.Database.Commands
                     // either way.
                     Opacity = CommonHelpers.ScaleFactor;
 
-                    EntryEditorForm frmEdit = new EntryEditorForm(data);
-                    frmEdit.ShowDialog();
-                    if (frmEdit.Saved())
+                    using (EntryEditorForm frmEdit = new EntryEditorForm(data))
                     {
-                        LoadData();
-                        SelectRow(frmEdit.SavedId());
-                        changesMade = true;
+                        frmEdit.ShowDialog();
+                        if (frmEdit.Saved())
+                        {
+                            LoadData();
+                            SelectRow(frmEdit.SavedId());
+                            changesMade = true;
+                        }
                     }
                 }
             }
@@ -551,19 +555,22 @@ namespace App.Database.Commands
                     // the rewritten grid text.
                     dtaProduct.TryLoad(DatabaseSchema.TableFields_Product.Id.ToString(), new Guid(dataGrid.Rows[dataGrid.CurrentCell.RowIndex].Cells[DatabaseSchema.TableFields_Product.Id.ToString()].Value.ToString()), out dtaProduct);
 
-                    VatCodeDialog frmProduct = new VatCodeDialog(currentSale, dtaProduct, tmpData);
-
-                    Opacity = CommonHelpers.ScaleFactor;
-
-                    frmProduct.ShowDialog();
-
-                    // The timer message is shown only after a saved item.
-                    if (frmProduct.GetSavedState())
+                    using (VatCodeDialog frmProduct = new VatCodeDialog(currentSale, dtaProduct, tmpData))
                     {
-                        //Timer board
-                        string message = StringTable.GetString1536();
-                        MessageDialog frmMessage = new MessageDialog(StringTable.GetString1370(), message, ProcessStage.SecondChrono, ListMode.RedChrono);
-                        frmMessage.ShowDialog();
+                        Opacity = CommonHelpers.ScaleFactor;
+
+                        frmProduct.ShowDialog();
+
+                        // The timer message is shown only after a saved item.
+                        if (frmProduct.GetSavedState())
+                        {
+                            //Timer board
+                            string message = StringTable.GetString1536();
+                            using (MessageDialog frmMessage = new MessageDialog(StringTable.GetString1370(), message, ProcessStage.SecondChrono, ListMode.RedChrono))
+                            {
+                                frmMessage.ShowDialog();
+                            }
+                        }
                     }
                 }
             }
