@@ -146,8 +146,8 @@ namespace App.Database.Commands
             costcenterParam.ParameterName = StringTable.GetString1848();
             costcenterParam.DbType = System.Data.DbType.String;
             costcenterParam.Direction = System.Data.ParameterDirection.Input;
-            // The unit string is bound as returned, with no null check, unlike name and barcode.
-            costcenterParam.Value = inputModel.GetUnit();
+            // A null unit becomes DBNull, as with name and barcode.
+            costcenterParam.Value = inputModel.GetUnit() == null ? DBNull.Value : (object)inputModel.GetUnit();
             cmd.Parameters.Add(costcenterParam);
 
             DbParameter hide = cmd.CreateParameter();
