@@ -88,8 +88,8 @@ namespace App.Database.Commands
             parameter1.ParameterName = StringTable.GetString1842();
             parameter1.DbType = System.Data.DbType.String;
             parameter1.Direction = System.Data.ParameterDirection.Input;
-            // The title is passed without any DBNull conversion, unlike the note below.
-            parameter1.Value = po.GetTitle();
+            // A null title is sent as NULL; unlike the note below, an empty title stays "".
+            parameter1.Value = (object)po.GetTitle() ?? DBNull.Value;
             command.Parameters.Add(parameter1);
             
             var parameter2 = command.CreateParameter();
