@@ -40,6 +40,8 @@ namespace App.Database.Commands
         /// </summary>
         private SerialPort port;
         private BackgroundWorker worker;
+        private readonly object readLock = new object();
+        private string pendingData = string.Empty;
 
         /// <summary>
         /// Initializes a new instance of the SerialPortMonitor class with the specified reader name.
@@ -60,7 +62,10 @@ namespace App.Database.Commands
             // Adding the same listener twice is ignored, so it is notified once per Flush. A new
             // token is still returned each time, and disposing any one of them removes the single
             // entry.
-            if (!consumers.Contains(p_consumer)) consumers.Add(p_consumer);
+            lock (consumers)
+            {
+                if (!consumers.Contains(p_consumer)) consumers.Add(p_consumer);
+            }
             return new Subscription(consumers, p_consumer);
         }
 
@@ -71,7 +76,10 @@ namespace App.Database.Commands
         public void Unsubscribe(IDeviceListener p_consumer)
         {
             // Remove does nothing when the listener is not in the list.
-            consumers.Remove(p_consumer);
+            lock (consumers)
+            {
+                consumers.Remove(p_consumer);
+            }
         }
 
         /// <summary>
@@ -79,9 +87,14 @@ namespace App.Database.Commands
         /// </summary>
         public void Flush()
         {
-            // Each listener receives this monitor as the sender. Subscribing or unsubscribing from
-            // inside Notify would change the list during enumeration and make this loop throw.
-            foreach (var consumer in consumers)
+            // Each listener receives this monitor as the sender. The loop runs over a copy, so
+            // subscribing or unsubscribing meanwhile does not disturb it.
+            IDeviceListener[] snapshot;
+            lock (consumers)
+            {
+                snapshot = consumers.ToArray();
+            }
+            foreach (var consumer in snapshot)
             {
                 consumer.Notify(this);
             }
@@ -125,6 +138,7 @@ namespace App.Database.Commands
                     // Clear any data in the serial port buffers
                     port.DiscardOutBuffer();
                     port.DiscardInBuffer();
+                    lock (readLock) pendingData = string.Empty;
                 }
                 else
                 {
@@ -160,10 +174,28 @@ namespace App.Database.Commands
                 CommonHelpers.LogMessage(ViewKind.Debug, StringTable.GetString1678());
                 CommonHelpers.LogMessage(ViewKind.Debug, StringTable.GetString1679() + serialPort.PortName);
                 CommonHelpers.LogMessage(ViewKind.Debug, StringTable.GetString1680() + serialPort.BaseStream.ToString());
-                // ReadExisting returns whatever text is buffered at this moment. TrimEnd removes
-                // only trailing carriage returns and line feeds, so ABC123 followed by CR LF
+                // ReadExisting returns whatever text is buffered at this moment; it is added to
+                // earlier chunks and a code is taken only up to the last line ending. Trim removes
+                // the carriage returns and line feeds around it, so ABC123 followed by CR LF
                 // becomes ABC123.
-                var data = serialPort.ReadExisting().TrimEnd('\r', '\n');
+                string data;
+                lock (readLock)
+                {
+                    pendingData += serialPort.ReadExisting();
+                    int end = pendingData.LastIndexOfAny(new[] { '\r', '\n' });
+                    if (end < 0)
+                    {
+                        p_e.Cancel = true;
+                        return;
+                    }
+                    data = pendingData.Substring(0, end + 1).Trim('\r', '\n');
+                    pendingData = pendingData.Substring(end + 1);
+                }
+                if (data.Length == 0)
+                {
+                    p_e.Cancel = true;
+                    return;
+                }
                 CommonHelpers.LogMessage(ViewKind.Debug, StringTable.GetString1681() + data);
                 App.Sales.PresenceRecord presenceData = new App.Sales.PresenceRecord();
                 CommonHelpers.LogMessage(ViewKind.Debug, StringTable.GetString1682());
@@ -193,8 +225,8 @@ namespace App.Database.Commands
             {
                 CommonHelpers.LogMessage(ViewKind.Debug, StringTable.GetString1688());
                 // Listeners are notified only after DoWork has finished, whether or not the
-                // check-in succeeded.
-                Flush();
+                // check-in succeeded, unless no complete code had arrived yet.
+                if (!p_e.Cancelled) Flush();
                 CommonHelpers.LogMessage(ViewKind.Debug, StringTable.GetString1689());
                 CommonHelpers.LogMessage(ViewKind.Debug, StringTable.GetString1690());
             }
@@ -407,7 +439,10 @@ namespace App.Database.Commands
             {
                 // A second Dispose finds the listener gone and does nothing. It also removes the
                 // listener if it was added again after an earlier Unsubscribe.
-                if (consumer != null && consumers.Contains(consumer)) consumers.Remove(consumer);
+                lock (consumers)
+                {
+                    if (consumer != null && consumers.Contains(consumer)) consumers.Remove(consumer);
+                }
             }
         }
     }
