@@ -847,7 +847,7 @@ namespace App.Sales
                 Insert();
 
                 // The pass counters go to NotifyClient as used and limit, so the client form
-                // appears when they are equal or the card has expired.
+                // appears when used reaches the limit or the card has expired.
                 NotifyClient(PrintTarget.Pass, DisplayMode.None, cardStatus, pass.GetCapacity(), pass.GetEnrolled(), profile.Code() + StringTable.GetString49() + profile.Title(), profile.IsActive());
                 SendFormula(profile);
 
@@ -992,8 +992,8 @@ namespace App.Sales
             }
             else if (target == PrintTarget.Pass)
             {
-                // Only exact equality marks the pass as full, for example 10 used of 10.
-                bool full = used == limit ? true : false;
+                // The pass is full once used reaches the limit, for example 10 or 11 used of 10.
+                bool full = used >= limit ? true : false;
                 bool show = cardStatus == DisplayMode.Expired || full;
                 if (show)
                 {
