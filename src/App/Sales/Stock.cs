@@ -33,7 +33,7 @@ namespace App.Sales
                 DataRow dr = gateway.FindRowByGuidFilter(WhereClause, pConnection, StringTable.GetString1());
                 if (dr != null)
                 {
-                    objData.Id(new Guid(dr[StringTable.LookupString926()].ToString()));
+                    objData.Id = new Guid(dr[StringTable.LookupString926()].ToString());
                     // Convert.ToInt32 throws InvalidCastException on DBNull, so the row must hold
                     // a number here.
                     objData._documentNumber = Convert.ToInt32(dr[StringTable.GetString1867()]);
@@ -62,7 +62,7 @@ namespace App.Sales
                 DataRow dr = gateway.FindRowByStringFilter(WhereClause, pConnection, StringTable.GetString1());
                 if (dr != null)
                 {
-                    objData.Id(new Guid(dr[StringTable.LookupString926()].ToString()));
+                    objData.Id = new Guid(dr[StringTable.LookupString926()].ToString());
                     objData._documentNumber = Convert.ToInt32(dr[StringTable.GetString1867()]);
 
                     bRetValue = true;
