@@ -145,8 +145,8 @@ namespace Dialogs
                             config.Delete();
                         }
                         // currentAccount is deleted only when the captured OwnerId text differs
-                        // from StringTable.GetString1().
-                        if (origteach != StringTable.GetString1())
+                        // from StringTable.GetString1() and an account was found for it.
+                        if (origteach != StringTable.GetString1() && currentAccount != null)
                         {
                             currentAccount.Delete();
                         }

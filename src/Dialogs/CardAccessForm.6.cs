@@ -197,7 +197,7 @@ namespace Dialogs
                     {
                         Owner.headerTitleLabel.Text = StringTable.GetString1669() + account.Login();
                         Owner.currentAccount = account;
-                        // These menus are only ever enabled in this method, never disabled.
+                        // These menus are enabled here and disabled when no account is linked.
                         Owner.scheduleMenuPrint.Enabled = true;
                         Owner.scheduleMenuExport.Enabled = true;
                         Owner.helpMenuAbout.Enabled = true;
@@ -229,8 +229,19 @@ namespace Dialogs
                 }
                 else
                 {
-                    // With no linked account, only the header text and line layout change;
-                    // currentAccount and the menus are left as they were.
+                    // With no linked account, the header text and line layout change, and
+                    // currentAccount is cleared and the menus are disabled.
+                    Owner.currentAccount = null;
+                    Owner.scheduleMenuPrint.Enabled = false;
+                    Owner.scheduleMenuExport.Enabled = false;
+                    Owner.helpMenuAbout.Enabled = false;
+                    Owner.helpMenuHelp.Enabled = false;
+                    Owner.scheduleMenuSettings.Enabled = false;
+                    Owner.scheduleMenuRefresh.Enabled = false;
+                    Owner.bottomMenuAdd.Enabled = false;
+                    Owner.bottomMenuEdit.Enabled = false;
+                    Owner.bottomMenuDelete.Enabled = false;
+                    Owner.bottomMenuRefresh.Enabled = false;
                     Owner.headerTitleLabel.Text = StringTable.GetString1670();
                     Owner.headerLine.Left = Owner.headerTitleLabel.Location.X + Owner.headerTitleLabel.Width + 6;
                     Owner.headerLine.Width = Owner.optionsIcon.Left - Owner.headerLine.Left;
