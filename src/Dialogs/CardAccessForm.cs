@@ -713,15 +713,15 @@ namespace Dialogs
                 }
             }
         }));
-                    // Runs on the worker thread right after queuing the grid setup. Binding
+                    // Marshaled to the UI thread right after queuing the grid setup. Binding
                     // completion enables the same items again on the UI thread.
-                    this.EnableMenuItems();
+                    Invoke((Delegate)new MethodInvoker(this.EnableMenuItems));
                 }
                 else
                 {
                     // With no matching person, the per-person actions in every menu are switched
                     // off.
-                    this.DisableMenuItems();
+                    Invoke((Delegate)new MethodInvoker(this.DisableMenuItems));
                 }
 
                 this.personCount = bindings.Count;
