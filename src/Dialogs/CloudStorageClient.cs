@@ -48,7 +48,7 @@ namespace Dialogs
         {
             localFilename = localFilename ?? System.IO.Path.GetFileName(cloudDocument);
 
-            using (var fileStream = File.OpenWrite(localFilename))
+            using (var fileStream = File.Create(localFilename))
             {
                 Client.DownloadObject(CommonHelpers.ApiBaseUrl, cloudDocument, fileStream);
             }
