@@ -162,7 +162,7 @@ internal class CourseListForm : Form
     {
         try
         {
-            InputDialog2 dialog = new InputDialog2();
+            using InputDialog2 dialog = new InputDialog2();
             dialog.ShowDialog();
             if (dialog.Accepted())
             {
@@ -193,7 +193,7 @@ internal class CourseListForm : Form
             // The hidden Id text is parsed as a Guid, which throws on any other format; the loaded
             // record comes back through the out parameter, and the boolean result is not checked.
             subject.TryLoadById(DatabaseSchema.TableFields_Course.Id.ToString(), new Guid(this.courseGridView.Rows[this.courseGridView.CurrentCell.RowIndex].Cells[DatabaseSchema.TableFields_Course.Id.ToString()].Value.ToString()), out subject);
-            InputDialog2 dialog = new InputDialog2(subject);
+            using InputDialog2 dialog = new InputDialog2(subject);
             dialog.ShowDialog();
             if (dialog.Accepted())
             {
