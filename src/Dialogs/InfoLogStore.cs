@@ -88,8 +88,11 @@ namespace Dialogs
                 {
                     string items = File.ReadAllText(filePath);
                     List<InfoLogMessage> loaded = JsonConvert.DeserializeObject<List<InfoLogMessage>>(items);
-                    Clear();
-                    AddRange(loaded);
+                    if (loaded != null)
+                    {
+                        Clear();
+                        AddRange(loaded);
+                    }
                 }
             }
             catch (Exception ex)
