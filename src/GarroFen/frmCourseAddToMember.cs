@@ -165,7 +165,10 @@ namespace GarroFen
 				// Draws the same display column that DisplayMember names, read from the row's
 				// DataRowView.
 				string text = objRow[subject.DisplayFieldName()].ToString();
-				e.Graphics.DrawString(text, e.Font, new SolidBrush(e.ForeColor), e.Bounds);
+				using (SolidBrush brush = new SolidBrush(e.ForeColor))
+				{
+					e.Graphics.DrawString(text, e.Font, brush, e.Bounds);
+				}
 			}
 			catch (Exception ex)
 			{
