@@ -31,7 +31,7 @@ namespace Dialogs
         /// <summary>
         /// Starts true so that the constructor can set control values without the change handlers
         /// saving them; the constructor clears it as its last step. If the constructor throws
-        /// before that step, the flag stays true and no later handler saves anything.
+        /// before that step, its catch block clears the flag so that later changes are still saved.
         /// </summary>
         private bool _AreCheckBoxesSilentlyChanged = true;
         /// <summary>
@@ -213,6 +213,7 @@ namespace Dialogs
                         break;
                     default:
                         radioButtonLangNL.Checked = true;
+                        CommonHelpers.LogSettings.LangId = 1;
                         CommonHelpers.LogSettings.SaveSettings();
                         break;
                 }
@@ -340,6 +341,7 @@ namespace Dialogs
             {
                 // Shows a generic error prefix followed by the exception message, titled with the
                 // assembly name.
+                _AreCheckBoxesSilentlyChanged = false;
                 MessageBox.Show(StringTable.GetString19() + Environment.NewLine + ex.Message, Assembly.GetExecutingAssembly().GetName().Name, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             #endregion
@@ -618,14 +620,18 @@ namespace Dialogs
         /// </summary>
         private void buttonCourseList_Click(object sender, EventArgs e)
         {
-            CourseListForm courseList = new CourseListForm();
-            courseList.ShowDialog();
+            using (CourseListForm courseList = new CourseListForm())
+            {
+                courseList.ShowDialog();
+            }
         }
 
         private void buttonCourses_Click(object sender, EventArgs e)
         {
-            CoursesForm courses = new CoursesForm();
-            courses.ShowDialog();
+            using (CoursesForm courses = new CoursesForm())
+            {
+                courses.ShowDialog();
+            }
         }
 
         /// <summary>
@@ -730,8 +736,10 @@ namespace Dialogs
         /// </summary>
         private void buttonRanking_Click(object sender, EventArgs e)
         {
-            RankingForm ranking = new RankingForm();
-            ranking.ShowDialog();
+            using (RankingForm ranking = new RankingForm())
+            {
+                ranking.ShowDialog();
+            }
         }
 
         /// <summary>
@@ -896,6 +904,7 @@ namespace Dialogs
             // details, and the combo box keeps whatever was added before the failure.
             try
             {
+                comboBoxPrinter.Items.Clear();
                 DYMO.Label.Framework.Printers printers = new DYMO.Label.Framework.Printers();
 
                 foreach (DYMO.Label.Framework.IPrinter printer in printers)
