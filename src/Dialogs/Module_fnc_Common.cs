@@ -39,7 +39,10 @@ namespace Dialogs
                     System.Drawing.Image image;
                     using (Stream bmpStream = System.IO.File.OpenRead(filePath))
                     {
-                        image = System.Drawing.Image.FromStream(bmpStream);
+                        MemoryStream memStream = new MemoryStream();
+                        bmpStream.CopyTo(memStream);
+                        memStream.Position = 0;
+                        image = System.Drawing.Image.FromStream(memStream);
 
                     }
                     return image;
@@ -53,9 +56,13 @@ namespace Dialogs
                     System.Drawing.Image image1 = new System.Drawing.Bitmap(ButtonImages.DefaultPersonImage);
                     if (File.Exists(filePathTemp))
                     {
+                        image1.Dispose();
                         using (Stream bmpStream = System.IO.File.OpenRead(filePathTemp))
                         {
-                            image1 = System.Drawing.Image.FromStream(bmpStream);
+                            MemoryStream memStream = new MemoryStream();
+                            bmpStream.CopyTo(memStream);
+                            memStream.Position = 0;
+                            image1 = System.Drawing.Image.FromStream(memStream);
 
                         }
                         FilesNamePath = filePathTemp;
