@@ -215,9 +215,10 @@ if(!(p0.StartDate.HasValue))
 {
 //---
 startDatePicker.Format =DateTimePickerFormat.Custom;
-// A missing start date is displayed with a custom format string instead of a date, but the picker
-// keeps its current Value, and OK saves that Value.
+// A missing start date is displayed with a custom format string instead of a date, and OK keeps it
+// missing unless a date is chosen, which switches the picker back to Short.
 startDatePicker.CustomFormat =StringTable.GetString49( );
+startDatePicker.ValueChanged +=(s,ev) =>startDatePicker.Format =DateTimePickerFormat.Short;
 }
 //---
 else
@@ -235,6 +236,7 @@ if(!(p0.EndDate.HasValue))
 endDatePicker.Format =DateTimePickerFormat.Custom;
 // Same handling as for a missing start date.
 endDatePicker.CustomFormat =StringTable.GetString49( );
+endDatePicker.ValueChanged +=(s,ev) =>endDatePicker.Format =DateTimePickerFormat.Short;
 }
 //---
 else
@@ -285,8 +287,8 @@ resultId =apr.Id.ToString();
 else if( mode ==Mode.Edit)
 {
 //---
-subscription.StartDate =startDatePicker.Value;
-subscription.EndDate =endDatePicker.Value;
+subscription.StartDate =startDatePicker.Format ==DateTimePickerFormat.Custom ?subscription.StartDate :startDatePicker.Value;
+subscription.EndDate =endDatePicker.Format ==DateTimePickerFormat.Custom ?subscription.EndDate :endDatePicker.Value;
 subscription.NbParticipations =Convert.ToInt32(periodCountUpDown.Value);
 // The Id handed back is that of the existing record.
 subscription.update();
