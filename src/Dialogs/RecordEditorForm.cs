@@ -290,12 +290,13 @@ namespace Dialogs
 
                 // A missing date is shown by switching the editable picker to the custom
                 // GetString49 format in a distinct color. Its Value is left unchanged, and save
-                // still writes that Value as the start date.
+                // writes it as the start date only once a date has been picked.
                 if (!editedRecord.StartDate.HasValue)
                 {
                     dateTimePicker1.Format = DateTimePickerFormat.Custom;
                     dateTimePicker1.CustomFormat = StringTable.GetString49();
                     dateTimePicker1.ForeColor = Color.FromArgb(185, 10, 0);
+                    dateTimePicker1.ValueChanged += dateTimePicker1_ValueChanged;
                 }
                 else
                 {
@@ -334,12 +335,15 @@ namespace Dialogs
 
                 // фото
 
-                if (editedRecord.AttachmentPath != StringTable.GetString1())
+                if (editedRecord.AttachmentPath != StringTable.GetString1() && editedRecord.AttachmentPath != null)
                 {
                     // Image.FromFile reads the file directly. ImageLocation is recorded because
                     // save reads it to decide whether the record keeps a photo path.
                     pictureBox2.BackgroundImage = null;
-                    pictureBox2.Image = Image.FromFile(editedRecord.AttachmentPath);
+                    using (Image fileImage = Image.FromFile(editedRecord.AttachmentPath))
+                    {
+                        pictureBox2.Image = new Bitmap(fileImage);
+                    }
                     pictureBox2.ImageLocation = editedRecord.AttachmentPath;
                 }
 
@@ -362,6 +366,14 @@ namespace Dialogs
                 textBox29.Text = editedDetail.Instructor; // квартира
                 textBox28.Text = editedDetail.Semester; // индекс
             }
+        }
+
+        /// <summary>
+        /// дата: выбрана пользователем
+        /// </summary>
+        private void dateTimePicker1_ValueChanged(object sender, EventArgs e)
+        {
+            dateTimePicker1.Format = DateTimePickerFormat.Short;
         }
 
         /// <summary>
@@ -705,9 +717,12 @@ namespace Dialogs
 
                 editedRecord.SetTitle(textBox14.Text); // фио
                 editedRecord.SetCode(textBox13.Text); // должность
-                // Always writes the picker's Value, even when the record had no start date and the
-                // picker showed the custom format.
-                editedRecord.SetStartDate(dateTimePicker1.Value); // д.р.
+                // Writes the picker's Value unless the record had no start date and no date has
+                // been picked, which leaves the picker in the custom format.
+                if (dateTimePicker1.Format != DateTimePickerFormat.Custom)
+                {
+                    editedRecord.SetStartDate(dateTimePicker1.Value); // д.р.
+                }
 
                 // With no selection, the record's previous identifier is left in place.
                 if (comboBox4.SelectedIndex != -1)
