@@ -432,7 +432,7 @@ namespace Dialogs
                 string textItem = drv[subject.GetListQuery()].ToString();
                 // The text is drawn in the item's own ForeColor, which follows the selection
                 // state, so highlighted rows stay readable.
-                e.Graphics.DrawString(textItem, e.Font, new SolidBrush(e.ForeColor), e.Bounds);
+                using (SolidBrush brush = new SolidBrush(e.ForeColor)) e.Graphics.DrawString(textItem, e.Font, brush, e.Bounds);
             }
         }
         /// <summary>
@@ -449,7 +449,7 @@ namespace Dialogs
                 DataRowView drv = comboBoxDiscount.Items[e.Index] as DataRowView;
                 // opend a text item in witch we put the relevant data from drv as taken drom the definition of displaymember
                 string textItem = drv[tax.GetPrimaryText()].ToString();
-                e.Graphics.DrawString(textItem, e.Font, new SolidBrush(e.ForeColor), e.Bounds);
+                using (SolidBrush brush = new SolidBrush(e.ForeColor)) e.Graphics.DrawString(textItem, e.Font, brush, e.Bounds);
             }
         }
         /// <summary>
