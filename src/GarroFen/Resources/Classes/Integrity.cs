@@ -14,7 +14,8 @@ namespace GarroFen.Resources.Classes
         {
             try
             {
-                X509Certificate2 cert = new X509Certificate2(certificate);
+                using (X509Certificate2 cert = new X509Certificate2(certificate))
+                {
                 string keyType = cert.GetKeyAlgorithm();
                 if (string.Compare(keyType, StringTable.LookupString1277()) == 0)
                 {
@@ -51,11 +52,12 @@ namespace GarroFen.Resources.Classes
                         {
                             return false;
                         }
-                        var p_ecdsa = ECDsa.Create(p_ecparameter);
+                        using (var p_ecdsa = ECDsa.Create(p_ecparameter))
                         return p_ecdsa.VerifyData(data, signature, HashAlgorithmName.SHA384);
                     }
                 }
                 return false;
+                }
             }
             catch (Exception e)
             {
@@ -67,17 +69,28 @@ namespace GarroFen.Resources.Classes
 
         public bool ValidateChain(List<byte[]> certs, byte[] cert)
         {
-            X509Chain chain = new X509Chain();
+            using (X509Chain chain = new X509Chain())
+            using (X509Certificate2 target = new X509Certificate2(cert))
+            {
+            try
+            {
             chain.ChainPolicy.RevocationMode = X509RevocationMode.Online;
             foreach(byte[] c in certs)
                 chain.ChainPolicy.ExtraStore.Add(new X509Certificate2(c));
-            bool ok = chain.Build(new X509Certificate2(cert));
+            bool ok = chain.Build(target);
             for (int i = 0; i < chain.ChainStatus.Length; i++)
             {
                 Console.WriteLine("Chain status: " + chain.ChainStatus[i].Status.ToString() 
                     + " : " + chain.ChainStatus[i].StatusInformation + "\n");
             }
             return ok;
+            }
+            finally
+            {
+                foreach (X509Certificate2 extra in chain.ChainPolicy.ExtraStore)
+                    extra.Dispose();
+            }
+            }
         }
 
     }
