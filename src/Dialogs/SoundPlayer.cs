@@ -19,9 +19,9 @@ namespace Dialogs
         {
             if (outputDevice == null)
             {
+                audioReader = new Mp3FileReader(strRutaAudio);
                 outputDevice = new WaveOutEvent();
                 outputDevice.PlaybackStopped += OnPlaybackStopped;
-                audioReader = new Mp3FileReader(strRutaAudio);
                 outputDevice.Init(audioReader);
             }
             outputDevice.Play();
@@ -40,7 +40,7 @@ namespace Dialogs
         }
 
         /// <summary>
-        /// Uses its own WaveOut per call instead of the fields, so Stop2 and OnPlaybackStopped
+        /// Uses its own WaveOutEvent per call instead of the fields, so Stop2 and OnPlaybackStopped
         /// never affect it and clips can overlap.
         /// </summary>
         public void Play(Byte[] arAudio)
@@ -48,7 +48,8 @@ namespace Dialogs
             System.IO.Stream strmAudio = new System.IO.MemoryStream(arAudio);
 
             Mp3FileReader mp3Reader = new Mp3FileReader(strmAudio);
-            WaveOut waveOut = new WaveOut();
+            WaveOutEvent waveOut = new WaveOutEvent();
+            waveOut.PlaybackStopped += (s, e) => { waveOut.Dispose(); mp3Reader.Dispose(); strmAudio.Dispose(); };
             waveOut.Init(mp3Reader);
             waveOut.Play();
         }
