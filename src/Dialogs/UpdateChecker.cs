@@ -32,7 +32,8 @@ namespace Dialogs
             try
             {
 
-                WebClient webClient = new WebClient();
+                using (WebClient webClient = new WebClient())
+                {
 
                 webClient.Headers.Add(StringTable.LookupString1309(), StringTable.LookupString1310());
                 webClient.Headers.Add(StringTable.LookupString1311());
@@ -42,9 +43,9 @@ namespace Dialogs
                 // requests a different address.
                 string strrn = StringTable.LookupString1312() + r.Next().ToString();
 
-                Stream strmReader = webClient.OpenRead(strrn);
-
-                StreamReader objReader = new StreamReader(strmReader);
+                using (Stream strmReader = webClient.OpenRead(strrn))
+                using (StreamReader objReader = new StreamReader(strmReader))
+                {
 
                 readContents = objReader.ReadToEnd();
 
@@ -52,6 +53,8 @@ namespace Dialogs
 
                 strmReader.Close();
                 objReader.Close();
+                }
+                }
 
                 string strVersion = FileVersionInfo.GetVersionInfo(Assembly.GetExecutingAssembly().Location).FileVersion;
 
