@@ -31,9 +31,26 @@ namespace Dialogs
             string fichierConf = StringTable.LookupString1210();
             string tmpGuidString = Guid.NewGuid().ToString();
             string tempDirectory = Path.Combine(Path.GetTempPath(), tmpGuidString);
-            Directory.CreateDirectory(tempDirectory);
-            CommonHelpers.DownloadFile(CommonHelpers.CompanyName, Path.Combine(tempDirectory, repertoire));
-            executerRemplacement(tempDirectory, repertoire, fichierConf);
+            try
+            {
+                try
+                {
+                    Directory.CreateDirectory(tempDirectory);
+                    CommonHelpers.DownloadFile(CommonHelpers.CompanyName, Path.Combine(tempDirectory, repertoire));
+                    executerRemplacement(tempDirectory, repertoire, fichierConf);
+                }
+                finally
+                {
+                    if (Directory.Exists(tempDirectory))
+                    {
+                        Directory.Delete(tempDirectory, true);
+                    }
+                }
+            }
+            catch (Exception exception)
+            {
+                System.Diagnostics.Trace.WriteLine(exception.ToString());
+            }
         }
 
         private void executerRemplacement(string repertoireTemp, string fichierUpgrade, string fichierConf)
@@ -57,7 +74,7 @@ namespace Dialogs
             }
             catch (Exception exception)
             {
-                throw new Exception(exception.Message);
+                throw;
             }
         }
     }
