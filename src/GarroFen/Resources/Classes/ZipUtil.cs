@@ -28,6 +28,8 @@ namespace GenesisLauncher.Resources
 
             // Using Zip # create a new file into folder given in method's parameters
             ZipOutputStream zipFile = new ZipOutputStream(File.Create(zipFileName));
+            try
+            {
             if (password != null && password != string.Empty) zipFile.Password = password;
 
             zipFile.SetLevel(9);
@@ -43,15 +45,25 @@ namespace GenesisLauncher.Resources
                 if (!thisFile.EndsWith(StringTable.GetString0()))
                 {
                     FileStream fs = File.OpenRead(thisFile);
-                    byte[] buffer = new byte[fs.Length];
-                    fs.Read(buffer, 0, buffer.Length);
-                    zipFile.Write(buffer, 0, buffer.Length);
-                    fs.Close();
+                    try
+                    {
+                        byte[] buffer = new byte[fs.Length];
+                        fs.Read(buffer, 0, buffer.Length);
+                        zipFile.Write(buffer, 0, buffer.Length);
+                    }
+                    finally
+                    {
+                        fs.Close();
+                    }
                 }
             }
 
             zipFile.Finish();
-            zipFile.Close();
+            }
+            finally
+            {
+                zipFile.Close();
+            }
         }
         /// <summary>
         /// Lists paths depth first: the folder's own files, then each subfolder's list in turn. A
@@ -91,6 +103,8 @@ namespace GenesisLauncher.Resources
 
 #region Unzip
             ZipInputStream s = new ZipInputStream(File.OpenRead(zipPath));
+            try
+            {
             if (password != null && password != string.Empty) s.Password = password;
 
             ZipEntry theEntry;
@@ -123,6 +137,8 @@ namespace GenesisLauncher.Resources
 #endregion
 
                         FileStream streamWriter = File.Create(fullPath);
+                        try
+                        {
 
                         // Copies in 2048-byte chunks until Read returns 0 at the end of the
                         // current entry; the starting size is overwritten by the first read.
@@ -134,11 +150,19 @@ namespace GenesisLauncher.Resources
                             if (size > 0) { streamWriter.Write(data, 0, size); }
                             else { break; }
                         }
-                        streamWriter.Close();
+                        }
+                        finally
+                        {
+                            streamWriter.Close();
+                        }
                     }
                 }
             }
-            s.Close();
+            }
+            finally
+            {
+                s.Close();
+            }
 #endregion
 
             // The archive is deleted only after Close, since the open stream holds the file.
