@@ -53,8 +53,7 @@ namespace GarroFen.Business
 
         /// <summary>
         /// Returns true with pCardXAccess filled when a row matches, otherwise false with a new
-        /// empty card. Dates are cast to DateTime, formatted with "dd/MM/yyyy HH:mm:ss tt" and
-        /// parsed back with Convert.ToDateTime under the current culture. A NULL date makes the
+        /// empty card. Dates are cast to DateTime and kept as they are. A NULL date makes the
         /// cast throw an InvalidCastException, and a NULL PersonId makes new Guid throw a
         /// FormatException.
         /// </summary>
@@ -71,8 +70,8 @@ namespace GarroFen.Business
                     pCardXAccess.NbAccessUsed = Convert.ToInt32(dr["NbAccessUsed"].ToString());
                     pCardXAccess.m_NbAccessMax = Convert.ToInt32(dr["NbAccessMax"].ToString());
                     pCardXAccess.PersonId = new Guid(dr["PersonId"].ToString());
-                    pCardXAccess.CreationDate = Convert.ToDateTime(((DateTime)dr["CreationDate"]).ToString("dd/MM/yyyy HH:mm:ss tt"));
-                    pCardXAccess.ExpirationDate = Convert.ToDateTime(((DateTime)dr["ExpirationDate"]).ToString("dd/MM/yyyy HH:mm:ss tt"));
+                    pCardXAccess.CreationDate = (DateTime)dr["CreationDate"];
+                    pCardXAccess.ExpirationDate = (DateTime)dr["ExpirationDate"];
                     pCardXAccess.Order = Convert.ToInt32(dr["Order"].ToString());
                     pCardXAccess.Memo = dr["Memo"].ToString();
                     return true;
@@ -117,8 +116,8 @@ namespace GarroFen.Business
                     aCardXAccess.NbAccessUsed = Convert.ToInt32(dr["NbAccessUsed"].ToString());
                     aCardXAccess.m_NbAccessMax = Convert.ToInt32(dr["NbAccessMax"].ToString());
                     aCardXAccess.PersonId = new Guid(dr["PersonId"].ToString());
-                    aCardXAccess.CreationDate = Convert.ToDateTime(((DateTime)dr["CreationDate"]).ToString("dd/MM/yyyy HH:mm:ss tt"));
-                    aCardXAccess.ExpirationDate = Convert.ToDateTime(((DateTime)dr["ExpirationDate"]).ToString("dd/MM/yyyy HH:mm:ss tt"));
+                    aCardXAccess.CreationDate = (DateTime)dr["CreationDate"];
+                    aCardXAccess.ExpirationDate = (DateTime)dr["ExpirationDate"];
                     aCardXAccess.Order = Convert.ToInt32(dr["Order"].ToString());
                     aCardXAccess.Memo = dr["Memo"].ToString();
                     
