@@ -73,13 +73,13 @@ namespace GarroFen.Business
                 if (tDr != null)
                 {
                     aInsurance.Id = new Guid(tDr["ID"].ToString());
-                    // Each date column is cast to DateTime, written out as text and parsed back.
+                    // Each date column is cast to DateTime.
                     // The cast throws on a DBNull value, so StartDate, EndDate and CreationDate
                     // must all be set in the row.
-                    aInsurance.StartDate = Convert.ToDateTime(((DateTime)tDr["StartDate"]).ToString("dd/MM/yyyy HH:mm:ss tt"));
-                    aInsurance.EndDate = Convert.ToDateTime(((DateTime)tDr["EndDate"]).ToString("dd/MM/yyyy HH:mm:ss tt"));
+                    aInsurance.StartDate = (DateTime)tDr["StartDate"];
+                    aInsurance.EndDate = (DateTime)tDr["EndDate"];
                     aInsurance.PersonId = new Guid(tDr["PersonId"].ToString());
-                    aInsurance.CreationDate = Convert.ToDateTime(((DateTime)tDr["CreationDate"]).ToString("dd/MM/yyyy HH:mm:ss tt"));
+                    aInsurance.CreationDate = (DateTime)tDr["CreationDate"];
                     return true;
                 }
             }
@@ -117,10 +117,10 @@ namespace GarroFen.Business
                 if (tDr != null)
                 {
                     pInsurance.Id = new Guid(tDr["ID"].ToString());
-                    pInsurance.StartDate = Convert.ToDateTime(((DateTime)tDr["StartDate"]).ToString("dd/MM/yyyy HH:mm:ss tt"));
-                    pInsurance.EndDate = Convert.ToDateTime(((DateTime)tDr["EndDate"]).ToString("dd/MM/yyyy HH:mm:ss tt"));
+                    pInsurance.StartDate = (DateTime)tDr["StartDate"];
+                    pInsurance.EndDate = (DateTime)tDr["EndDate"];
                     pInsurance.PersonId = new Guid(tDr["PersonId"].ToString());
-                    pInsurance.CreationDate = Convert.ToDateTime(((DateTime)tDr["CreationDate"]).ToString("dd/MM/yyyy HH:mm:ss tt"));
+                    pInsurance.CreationDate = (DateTime)tDr["CreationDate"];
                     return true;
                 }
             }
@@ -151,10 +151,10 @@ namespace GarroFen.Business
                 if (tDr != null)
                 {
                     pInsurance.Id = new Guid(tDr["ID"].ToString());
-                    pInsurance.StartDate = Convert.ToDateTime(((DateTime)tDr["StartDate"]).ToString("dd/MM/yyyy HH:mm:ss tt"));
-                    pInsurance.EndDate = Convert.ToDateTime(((DateTime)tDr["EndDate"]).ToString("dd/MM/yyyy HH:mm:ss tt"));
+                    pInsurance.StartDate = (DateTime)tDr["StartDate"];
+                    pInsurance.EndDate = (DateTime)tDr["EndDate"];
                     pInsurance.PersonId = new Guid(tDr["PersonId"].ToString());
-                    pInsurance.CreationDate = Convert.ToDateTime(((DateTime)tDr["CreationDate"]).ToString("dd/MM/yyyy HH:mm:ss tt"));
+                    pInsurance.CreationDate = (DateTime)tDr["CreationDate"];
                     return true;
                 }
             }
