@@ -82,10 +82,10 @@ namespace GarroFen.Business
                     pLPersonRank.PersonId = new Guid(vDataRow["PersonId"].ToString());
                     pLPersonRank.RankId = new Guid(vDataRow["RankId"].ToString());
                     pLPersonRank.Memo = vDataRow["Memo"].ToString();
-                    // Both dates make the same day/month/year text round trip as in
-                    // BU_Subscription, and a DBNull in either column makes the cast throw.
-                    pLPersonRank.CreationDate = Convert.ToDateTime(((DateTime)vDataRow["CreationDate"]).ToString("dd/MM/yyyy HH:mm:ss tt"));
-                    pLPersonRank.ObtainedDate = Convert.ToDateTime(((DateTime)vDataRow["ObtainedDate"]).ToString("dd/MM/yyyy HH:mm:ss tt"));
+                    // Both dates are taken directly from the row, and a DBNull in either
+                    // column makes the cast throw.
+                    pLPersonRank.CreationDate = (DateTime)vDataRow["CreationDate"];
+                    pLPersonRank.ObtainedDate = (DateTime)vDataRow["ObtainedDate"];
 
                     return true;
                 }
