@@ -72,9 +72,9 @@ namespace GarroFen.Business
                     // integer gives false, and text that is not an integer throws.
                     pMemberCard.IsPrinted = (int.Parse(tDr["IsPrinted"].ToString()) == 1 ? true : false);
                     // An empty DtPrinted text, which is how a DBNull value prints, leaves
-                    // DtPrinted null. Otherwise the column is cast to DateTime and parsed back
-                    // from its formatted text.
-                    pMemberCard.DtPrinted = tDr["DtPrinted"].ToString() == "" ? (DateTime?)null : Convert.ToDateTime(((DateTime)tDr["DtPrinted"]).ToString("dd/MM/yyyy HH:mm:ss tt"));
+                    // DtPrinted null. Otherwise the column is cast to DateTime and used as it
+                    // is.
+                    pMemberCard.DtPrinted = tDr["DtPrinted"].ToString() == "" ? (DateTime?)null : (DateTime)tDr["DtPrinted"];
                     return true;
                 }
             }
@@ -103,7 +103,7 @@ namespace GarroFen.Business
                     pMemberCard.Number = tDr["number"].ToString();
                     pMemberCard.NumberGuid = tDr["NumberGuid"].ToString();
                     pMemberCard.IsPrinted = (int.Parse(tDr["IsPrinted"].ToString()) == 1 ? true : false);
-                    pMemberCard.DtPrinted = tDr["DtPrinted"].ToString() == "" ? (DateTime?)null : Convert.ToDateTime(((DateTime)tDr["DtPrinted"]).ToString("dd/MM/yyyy HH:mm:ss tt"));
+                    pMemberCard.DtPrinted = tDr["DtPrinted"].ToString() == "" ? (DateTime?)null : (DateTime)tDr["DtPrinted"];
                     return true;
                 }
             }
