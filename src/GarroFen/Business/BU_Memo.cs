@@ -77,7 +77,7 @@ namespace GarroFen.Business
                     pMemo.Id = new Guid(tDr["Id"].ToString());
                     pMemo.Memo = tDr["Memo"].ToString();
                     pMemo.PersonId = new Guid(tDr["PersonId"].ToString());
-                    pMemo.CreationDate = Convert.ToDateTime(((DateTime)tDr["CreationDate"]).ToString("dd/MM/yyyy HH:mm:ss tt"));
+                    pMemo.CreationDate = (DateTime)tDr["CreationDate"];
                     pMemo.ImportanceLevel = tDr["ImportanceLevel"].ToString();
                     pMemo.IsPopup = Convert.ToBoolean(tDr["IsPopup"]);
                     return true;
