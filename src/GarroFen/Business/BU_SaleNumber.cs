@@ -94,7 +94,7 @@ namespace GarroFen.Business
         
         public string getLastNumber()
         {   
-           return (m_DBBase as DB_MemberCard).getLastNumber();
+           return (m_DBBase as DB_SaleNumber).getLastNumber().ToString();
         }
         #endregion
     }
