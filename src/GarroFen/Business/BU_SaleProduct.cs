@@ -30,8 +30,8 @@ namespace GarroFen.Business
         private Guid m_ProductId;
         private Guid m_SaleId;
         /// <summary>
-        /// InsuranceId and SubscriptionId default to Guid.Empty. Unlike ProductDurationId in
-        /// BU_Product, select_where reads them without a NULL guard.
+        /// InsuranceId and SubscriptionId default to Guid.Empty. Like ProductDurationId in
+        /// BU_Product, select_where reads a NULL in them as Guid.Empty.
         /// </summary>
         private Guid m_InsuranceId;
         private Guid m_SubscriptionId;
@@ -147,12 +147,12 @@ namespace GarroFen.Business
                     pSaleProduct.ModifiedAt = dr["ModifiedAt"] == System.DBNull.Value ? null : (DateTime?)Convert.ToDateTime(dr["ModifiedAt"]);
                     // Memo is taken as text, so NULL becomes an empty string.
                     pSaleProduct.Memo = dr["Memo"].ToString();
-                    // Each of the four ids needs a value: a NULL becomes an empty string, and new
+                    // ProductId and SaleId need a value: a NULL becomes an empty string, and new
                     // Guid throws FormatException, which is rethrown below.
                     pSaleProduct.ProductId = new Guid(dr["ProductId"].ToString());
                     pSaleProduct.SaleId = new Guid(dr["SaleId"].ToString());
-                    pSaleProduct.InsuranceId = new Guid(dr["InsuranceId"].ToString());
-                    pSaleProduct.SubscriptionId = new Guid(dr["SubscriptionId"].ToString());
+                    pSaleProduct.InsuranceId = dr["InsuranceId"] == System.DBNull.Value ? Guid.Empty : new Guid(dr["InsuranceId"].ToString());
+                    pSaleProduct.SubscriptionId = dr["SubscriptionId"] == System.DBNull.Value ? Guid.Empty : new Guid(dr["SubscriptionId"].ToString());
                     ret = true;
                 }
             }
