@@ -97,13 +97,12 @@ namespace GarroFen.Business
                 {
                     pSubscription.Id = new Guid(vDataRow["ID"].ToString());
 
-                    // Each date is written as day/month/year text and read back by
-                    // Convert.ToDateTime, which parses it with the current culture; a DBNull in
+                    // Each date is read directly from its column; a DBNull in
                     // any of these columns makes the (DateTime) cast throw.
-                    pSubscription.StartDate = Convert.ToDateTime(((DateTime)vDataRow["StartDate"]).ToString("dd/MM/yyyy HH:mm:ss tt"));
-                    pSubscription.EndDate  = Convert.ToDateTime(((DateTime)vDataRow["EndDate"]).ToString("dd/MM/yyyy HH:mm:ss tt"));
+                    pSubscription.StartDate = (DateTime)vDataRow["StartDate"];
+                    pSubscription.EndDate  = (DateTime)vDataRow["EndDate"];
                     pSubscription.PersonId = new Guid(vDataRow["PersonId"].ToString());
-                    pSubscription.CreationDate = Convert.ToDateTime(((DateTime)vDataRow["CreationDate"]).ToString("dd/MM/yyyy HH:mm:ss tt"));
+                    pSubscription.CreationDate = (DateTime)vDataRow["CreationDate"];
                     // The value goes through ToString before Convert.ToInt32, so an empty or
                     // non-numeric value throws a FormatException.
                     pSubscription.NbParticipations = Convert.ToInt32(vDataRow["NbParticipations"].ToString());
@@ -155,10 +154,10 @@ namespace GarroFen.Business
                 {
                     pSubscription.Id = new Guid(vDataRow["ID"].ToString());
 
-                    pSubscription.StartDate = Convert.ToDateTime(((DateTime)vDataRow["StartDate"]).ToString("dd/MM/yyyy HH:mm:ss tt"));
-                    pSubscription.EndDate = Convert.ToDateTime(((DateTime)vDataRow["EndDate"]).ToString("dd/MM/yyyy HH:mm:ss tt"));
+                    pSubscription.StartDate = (DateTime)vDataRow["StartDate"];
+                    pSubscription.EndDate = (DateTime)vDataRow["EndDate"];
                     pSubscription.PersonId = new Guid(vDataRow["PersonId"].ToString());
-                    pSubscription.CreationDate = Convert.ToDateTime(((DateTime)vDataRow["CreationDate"]).ToString("dd/MM/yyyy HH:mm:ss tt"));
+                    pSubscription.CreationDate = (DateTime)vDataRow["CreationDate"];
                     pSubscription.NbParticipations = Convert.ToInt32(vDataRow["NbParticipations"].ToString());
 
                     return true;
@@ -202,10 +201,10 @@ namespace GarroFen.Business
                 {
                     pSubscription.Id = new Guid(vDataRow["ID"].ToString());
 
-                    pSubscription.StartDate = Convert.ToDateTime(((DateTime)vDataRow["StartDate"]).ToString("dd/MM/yyyy HH:mm:ss tt"));
-                    pSubscription.EndDate = Convert.ToDateTime(((DateTime)vDataRow["EndDate"]).ToString("dd/MM/yyyy HH:mm:ss tt"));
+                    pSubscription.StartDate = (DateTime)vDataRow["StartDate"];
+                    pSubscription.EndDate = (DateTime)vDataRow["EndDate"];
                     pSubscription.PersonId = new Guid(vDataRow["PersonId"].ToString());
-                    pSubscription.CreationDate = Convert.ToDateTime(((DateTime)vDataRow["CreationDate"]).ToString("dd/MM/yyyy HH:mm:ss tt"));
+                    pSubscription.CreationDate = (DateTime)vDataRow["CreationDate"];
                     pSubscription.NbParticipations = Convert.ToInt32(vDataRow["NbParticipations"].ToString());
 
                     return true;
