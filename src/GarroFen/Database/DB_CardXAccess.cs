@@ -123,7 +123,7 @@ namespace GarroFen.Database
             tDBParam_ExpirationDate.ParameterName = "@ExpirationDate_FV";
             tDBParam_ExpirationDate.DbType = DbType.DateTime;
             tDBParam_ExpirationDate.Direction = ParameterDirection.Input;
-            tDBParam_ExpirationDate.Value = true != pCardXAccessn.CreationDate.HasValue ? DBNull.Value : (object)pCardXAccessn.ExpirationDate;
+            tDBParam_ExpirationDate.Value = true != pCardXAccessn.ExpirationDate.HasValue ? DBNull.Value : (object)pCardXAccessn.ExpirationDate;
             rVal.Parameters.Add(tDBParam_ExpirationDate);
 
             DbParameter tDBParam_Order = rVal.CreateParameter();
