@@ -286,6 +286,7 @@ namespace GarroFen.Database
 				try
 				{
 					da.InsertCommand = CreateCommand(aSQL);
+					da.InsertCommand.Transaction = lDbTransaction;
 					lReturn = da.InsertCommand.ExecuteNonQuery();
 					lDbTransaction.Commit();
 				}
@@ -326,6 +327,7 @@ namespace GarroFen.Database
 				try
 				{
 					da.InsertCommand = aDbCommand;
+					da.InsertCommand.Transaction = lDbTransaction;
 					lReturn = da.InsertCommand.ExecuteNonQuery();
 					lDbTransaction.Commit();
 				}
@@ -373,6 +375,7 @@ namespace GarroFen.Database
 				try
 				{
 					da.UpdateCommand = CreateCommand(aSQL);
+					da.UpdateCommand.Transaction = lDbTransaction;
 					lReturn = da.UpdateCommand.ExecuteNonQuery();
 					lDbTransaction.Commit();
 				}
@@ -410,6 +413,7 @@ namespace GarroFen.Database
 				try
 				{
 					da.UpdateCommand = aDbCommand;
+					da.UpdateCommand.Transaction = lDbTransaction;
 					lReturn = da.UpdateCommand.ExecuteNonQuery();
 					lDbTransaction.Commit();
 				}
@@ -446,6 +450,7 @@ namespace GarroFen.Database
 				try
 				{
 					da.DeleteCommand = CreateCommand(aSQL);
+					da.DeleteCommand.Transaction = lDbTransaction;
 					lReturn = da.DeleteCommand.ExecuteNonQuery();
 					lDbTransaction.Commit();
 				}
@@ -479,6 +484,7 @@ namespace GarroFen.Database
 				try
 				{
 					da.DeleteCommand = aDbCommand;
+					da.DeleteCommand.Transaction = lDbTransaction;
 					lReturn = da.DeleteCommand.ExecuteNonQuery();
 					lDbTransaction.Commit();
 				}
@@ -531,7 +537,7 @@ namespace GarroFen.Database
 						AppResources.DoLog(LogType.aError, "Open Connexion : Error 1045 ");
 						throw new Exception("Connexion au serveur impossible, veuillez svp contacter l'administrateur.");
 					default:
-						break;
+						throw;
 				}
 			}
 			catch (Exception ex)
