@@ -734,10 +734,12 @@ namespace GarroFen
                         // named exactly like the BirthDate field. The value read back is the
                         // dd/MM/yyyy text written above.
                         DateTime dt = Convert.ToDateTime(dr.Cells[Database._DDLDB.TableFields_Person.BirthDate.ToString()].Value);
-                        // Only month and day are compared, so the year of birth is ignored. With
-                        // today on the 10th of June, birthdays on the 3rd of March and the 10th of
-                        // June are shaded, and one on the 20th of June is not.
-                        if ((dt.Month < now.Month || (dt.Month == now.Month && dt.Day <= now.Day)))
+                        // The birthday is put in the year of the list's window (two weeks back, three
+                        // months ahead). With today on the 18th of December, a birthday on the 10th of
+                        // December is shaded, and one on the 5th of January (next year's) is not.
+                        DateTime bd = dt.AddYears(now.Year - dt.Year);
+                        if (bd > now.AddMonths(3)) bd = bd.AddYears(-1); else if (bd < now.AddDays(-14)) bd = bd.AddYears(1);
+                        if (bd <= now)
                         {
                             // Light grey marks members whose birthday this year has already passed
                             // or is today.

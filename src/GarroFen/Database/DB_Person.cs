@@ -503,11 +503,13 @@ namespace GarroFen.Database
             // next placeholder, so a course filter followed by a rank filter gives @AId0 and
             // @AId1, bound in that order below.
             List<string> aIdValues = new List<string>();
-            // Set after the first filter, so the first filter opens the where clause and every
-            // later one is joined with and.
+            // Set after the first filter that adds a condition, so that filter opens the where
+            // clause and every later one is joined with and.
             bool fFirst = false;
             foreach (Filter aFilter in aFilters)
             {
+                string sqlWherePrev = sqlWherePart;
+                bool fFirstPrev = fFirst;
                 if (!fFirst)
                 {
                     sqlWherePart += " where";
@@ -595,6 +597,11 @@ namespace GarroFen.Database
                         aIdValues.Add(Convert.ToString(aFilter.AId));
                         break;
                 }
+                if (sqlWherePart.EndsWith(" where") || sqlWherePart.EndsWith(" and"))
+                {
+                    sqlWherePart = sqlWherePrev;
+                    fFirst = fFirstPrev;
+                }
             }
 
             // The joins go ahead of the conditions, whatever order the filters came in.
@@ -659,12 +666,18 @@ namespace GarroFen.Database
                 sql += "WHERE ( ";
 
                 //Entre aujourd'hui et +3 mois
-                sql += " ( DATE_FORMAT(BirthDate, '%m-%d') >= DATE_FORMAT(CURRENT_DATE(), '%m-%d')";
+                sql += " ( ( DATE_FORMAT(BirthDate, '%m-%d') >= DATE_FORMAT(CURRENT_DATE(), '%m-%d')";
                 sql += " AND DATE_FORMAT(BirthDate, '%m-%d') <= DATE_FORMAT(DATE_ADD(CURRENT_DATE(), INTERVAL 3 MONTH), '%m-%d') )";
+                sql += " OR ( DATE_FORMAT(CURRENT_DATE(), '%m-%d') > DATE_FORMAT(DATE_ADD(CURRENT_DATE(), INTERVAL 3 MONTH), '%m-%d')";
+                sql += " AND ( DATE_FORMAT(BirthDate, '%m-%d') >= DATE_FORMAT(CURRENT_DATE(), '%m-%d')";
+                sql += " OR DATE_FORMAT(BirthDate, '%m-%d') <= DATE_FORMAT(DATE_ADD(CURRENT_DATE(), INTERVAL 3 MONTH), '%m-%d') ) ) )";
                 //Depuis -2 semaines
                 sql += " or";
-                sql += " ( DATE_FORMAT(BirthDate, '%m-%d') BETWEEN DATE_FORMAT(DATE_SUB(CURRENT_DATE(), INTERVAL 2 WEEK), '%m-%d')";
+                sql += " ( ( DATE_FORMAT(BirthDate, '%m-%d') BETWEEN DATE_FORMAT(DATE_SUB(CURRENT_DATE(), INTERVAL 2 WEEK), '%m-%d')";
                 sql += " AND DATE_FORMAT(CURRENT_DATE(), '%m-%d'))";
+                sql += " OR ( DATE_FORMAT(DATE_SUB(CURRENT_DATE(), INTERVAL 2 WEEK), '%m-%d') > DATE_FORMAT(CURRENT_DATE(), '%m-%d')";
+                sql += " AND ( DATE_FORMAT(BirthDate, '%m-%d') >= DATE_FORMAT(DATE_SUB(CURRENT_DATE(), INTERVAL 2 WEEK), '%m-%d')";
+                sql += " OR DATE_FORMAT(BirthDate, '%m-%d') <= DATE_FORMAT(CURRENT_DATE(), '%m-%d') ) ) )";
                 sql += " )";
                 if(hideLongTermAbsentees)
                 {
