@@ -102,7 +102,7 @@ namespace GarroFen.Database
             lMemoParam.ParameterName = "@Memo_FV";
             lMemoParam.DbType = DbType.String;
             lMemoParam.Direction = ParameterDirection.Input;
-            lMemoParam.Value = pRank.Memo;
+            lMemoParam.Value = (object)pRank.Memo ?? DBNull.Value;
             lDbCommand.Parameters.Add(lMemoParam);
 
             return lDbCommand;
