@@ -489,7 +489,7 @@ namespace GarroFen.Forms
                     dtpSubscriptionEndDate.Format = DateTimePickerFormat.Short;
                 }
 
-                if (dtpPresenceDate.Value <= dtpSubscriptionEndDate.Value)
+                if (dtpPresenceDate.Value.Date <= dtpSubscriptionEndDate.Value.Date)
                 {
                     m_SubValidity = Validity.Valid;
                     pbSubValid.BackgroundImage = Properties.Resources.valid_24;
@@ -519,7 +519,7 @@ namespace GarroFen.Forms
                     dtpInsuranceEndDate.Format = DateTimePickerFormat.Short;
                 }
 
-                if (dtpPresenceDate.Value <= dtpInsuranceEndDate.Value)
+                if (dtpPresenceDate.Value.Date <= dtpInsuranceEndDate.Value.Date)
                 {
                     m_InsurValidity = Validity.Valid;
                     pbInsuValid.BackgroundImage = Properties.Resources.valid_24;
