@@ -66,7 +66,8 @@ namespace GarroFen.Forms
         private DateTime bcpEndDate;
 
         /// <summary>
-        /// Month, year and name passed to the last person load. A month of 0 means the current
+        /// Month and year passed to the last person load, and the last non-empty name passed to
+        /// one. A month of 0 means the current
         /// month, so a refresh made in a later month follows the clock.
         /// </summary>
         private int bcpActiveMonth;
@@ -149,7 +150,7 @@ namespace GarroFen.Forms
             setFrmSize();
 
             // getting the selected date
-            DateTime dstart = Convert.ToDateTime(aDT.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture));
+            DateTime dstart = DateTime.ParseExact(aDT.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture), "dd/MM/yyyy", CultureInfo.InvariantCulture);
             // dstart is aDT at midnight, because the time is dropped by formatting only the date
             // and parsing it back. dend is the same day at 23:59:59, so 14/03 10:30 gives the
             // range 14/03 00:00:00 to 14/03 23:59:59.
@@ -207,7 +208,7 @@ namespace GarroFen.Forms
 
             bcpActiveMonth = ActiveMonth;
             bcpActiveYear = ActiveYear;
-            bcpPersonName = aPersonName;
+            if (aPersonName != "") bcpPersonName = aPersonName;
 
             // Only a month above 12 is rejected. The throw happens before the try, so the caller
             // gets the exception and no message box is shown.
