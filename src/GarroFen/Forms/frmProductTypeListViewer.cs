@@ -191,6 +191,7 @@ namespace GarroFen.Forms
                     getAndShowProductTypes();
                     m_needAnUpdate = true;
                 }
+                frmAdd.Dispose();
             }
             catch (Exception ex)
             {
@@ -225,6 +226,7 @@ namespace GarroFen.Forms
                         getAndShowProductTypes();
                         m_needAnUpdate = true;
                     }
+                    frmUpd.Dispose();
                 }
             }
             catch (Exception ex)
@@ -540,6 +542,14 @@ namespace GarroFen.Forms
         {
             switchOrder(false);
         }
+
+        private void resultDGW_SelectionChanged(object sender, EventArgs e)
+        {
+            if (resultDGW.CurrentCell != null)
+            {
+                EnableUpDownBtn();
+            }
+        }
         #endregion
 
         #region --[ Design Datagridview ]
@@ -715,6 +725,7 @@ namespace GarroFen.Forms
             this.resultDGW.Size = new Size(454, 258);
             this.resultDGW.TabIndex = 78;
             this.resultDGW.DataBindingComplete += new DataGridViewBindingCompleteEventHandler(this.resultDGW_DataBindingComplete);
+            this.resultDGW.SelectionChanged += new EventHandler(this.resultDGW_SelectionChanged);
             //
             // btnClose2
             //
