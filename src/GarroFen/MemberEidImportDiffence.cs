@@ -194,8 +194,16 @@ namespace GarroFen
                 tbFamilyNameOld.Text = m_OldPerson.Nom;
                 tbFirstNameOld.Text = m_OldPerson.Prenom;                
 
-                dtpBirthDateOld.Format = DateTimePickerFormat.Short;
-                dtpBirthDateOld.Value = Convert.ToDateTime(m_OldPerson.BirthDate);
+                if (m_OldPerson.BirthDate.HasValue)
+                {
+                    dtpBirthDateOld.Format = DateTimePickerFormat.Short;
+                    dtpBirthDateOld.Value = Convert.ToDateTime(m_OldPerson.BirthDate);
+                }
+                else
+                {
+                    dtpBirthDateOld.Format = DateTimePickerFormat.Custom;
+                    dtpBirthDateOld.CustomFormat = " ";
+                }
 
                 // Guid.Empty means no type is stored, and the combo then stays on whatever row the
                 // binding selected.
@@ -284,6 +292,7 @@ namespace GarroFen
                     dtpBirthDateNew.Format = DateTimePickerFormat.Custom;
                     dtpBirthDateNew.CustomFormat = " ";
                     dtpBirthDateNew.ForeColor = System.Drawing.Color.FromArgb(185, 10, 0);
+                    dtpBirthDateNew.ValueChanged += (s, ev) => dtpBirthDateNew.Format = DateTimePickerFormat.Short;
                 }
                 else
                 {
@@ -324,10 +333,13 @@ namespace GarroFen
 
                 // The photo is loaded from the path in PhotoName, and the same path is kept in
                 // ImageLocation, which btnSave reads to decide whether a new photo was offered.
-                if (m_NewPerson.PhotoName != "")
+                if (m_NewPerson.PhotoName != "" && m_NewPerson.PhotoName != null)
                 {
                     pbPhotoNew.BackgroundImage = null;
-                    pbPhotoNew.Image = Image.FromFile(m_NewPerson.PhotoName);
+                    using (Image photoFile = Image.FromFile(m_NewPerson.PhotoName))
+                    {
+                        pbPhotoNew.Image = new Bitmap(photoFile);
+                    }
                     pbPhotoNew.ImageLocation = m_NewPerson.PhotoName;
                 }
 
@@ -783,7 +795,10 @@ namespace GarroFen
                 // Saved as the stored record keeps them: family name in Nom, first name in Prenom.
                 m_NewPerson.Nom = tbFamilyNameNew.Text;
                 m_NewPerson.Prenom = tbFirstNameNew.Text;
-                m_NewPerson.BirthDate = dtpBirthDateNew.Value;
+                if (dtpBirthDateNew.Format != DateTimePickerFormat.Custom)
+                {
+                    m_NewPerson.BirthDate = dtpBirthDateNew.Value;
+                }
                 
                 // -1 means no row is selected, and then the id already in m_NewPerson is kept.
                 if (cbPersonTypeNew.SelectedIndex != -1)
@@ -806,7 +821,7 @@ namespace GarroFen
 
                 // ImageLocation is only set when initPersonNewValues loaded a photo from a path. A
                 // non-null value therefore means a new photo replaces the stored one, whose name
-                // is handed over in PhotoToDelete; otherwise PhotoName is cleared.
+                // is handed over in PhotoToDelete; otherwise the stored PhotoName is kept.
                 if (pbPhotoNew.ImageLocation != null)
                 {
                     m_NewPerson.PhotoToDelete = m_OldPerson.PhotoName;
@@ -814,7 +829,7 @@ namespace GarroFen
                 }
                 else
                 {
-                    m_NewPerson.PhotoName = "";
+                    m_NewPerson.PhotoName = m_OldPerson.PhotoName;
                 }
 
                 #region Address
