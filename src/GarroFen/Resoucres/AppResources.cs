@@ -86,7 +86,7 @@ namespace GarroFen.Resoucres
         // a local or a network drive.
         public static bool IsLocalPath(DirectoryInfo dir)
         {
-            if (!File.Exists(dir.FullName))
+            if (!Directory.Exists(dir.FullName))
             {
                 return false;
             }
@@ -424,6 +424,7 @@ namespace GarroFen.Resoucres
             RegistryKey key;
             key = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows NT\CurrentVersion");
             String productName = (String)key.GetValue("CurrentBuild");
+            key.Close();
             int aBuild = Int32.Parse(productName);
 
             if (aBuild >= 22000) 
@@ -497,12 +498,17 @@ namespace GarroFen.Resoucres
             DateTime startRange = today.AddDays(-14);
             DateTime endRange = today.AddDays(28);
 
-            // Create a new DateTime for the input date in the current year
-            int day = Math.Min(inputDate.Value.Day, DateTime.DaysInMonth(today.Year, inputDate.Value.Month));
-            DateTime inputDateNormalized = new DateTime(today.Year, inputDate.Value.Month, day);
+            // Create a new DateTime for the input date in the previous, current and next year
+            for (int year = today.Year - 1; year <= today.Year + 1; year++)
+            {
+                int day = Math.Min(inputDate.Value.Day, DateTime.DaysInMonth(year, inputDate.Value.Month));
+                DateTime inputDateNormalized = new DateTime(year, inputDate.Value.Month, day);
 
-            // Check if the input date falls within the specified range
-            return inputDateNormalized >= startRange && inputDateNormalized <= endRange;
+                // Check if the input date falls within the specified range
+                if (inputDateNormalized >= startRange && inputDateNormalized <= endRange)
+                    return true;
+            }
+            return false;
         }
 
         #region MyMessageBox
