@@ -77,6 +77,8 @@ namespace GarroFen.Resources.Classes
                 // get slots
                 Slot[] slots = m.GetSlotList(true);
 
+                if (slots.Length == 0)
+                    return "";
                 return slots[0].Token.TokenInfo.Label.Trim();
             }
             finally
@@ -172,6 +174,8 @@ namespace GarroFen.Resources.Classes
                     Session session = CreateSession(slot);
                     if (session != null)
                     {
+                        try
+                        {
                         ByteArrayAttribute DataAttribute = new ByteArrayAttribute(CKA.CLASS);
                         DataAttribute.Value = BitConverter.GetBytes((uint)CKO.DATA);
                         ByteArrayAttribute LabelAttribute = new ByteArrayAttribute(CKA.LABEL);
@@ -197,7 +201,11 @@ namespace GarroFen.Resources.Classes
                         }
 
                         session.FindObjectsFinal();
-                        session.Dispose();
+                        }
+                        finally
+                        {
+                            session.Dispose();
+                        }
                     }
                 }
                 else
@@ -292,6 +300,8 @@ namespace GarroFen.Resources.Classes
                 {
                     Slot slot = slots[0];
                     Session session = slot.Token.OpenSession(true);
+                    try
+                    {
 
                     ByteArrayAttribute LabelAttribute = new ByteArrayAttribute(CKA.LABEL);
                     LabelAttribute.Value = System.Text.Encoding.UTF8.GetBytes(Filename);
@@ -305,6 +315,11 @@ namespace GarroFen.Resources.Classes
                         file = result.Value.Value;
                     }
                     session.FindObjectsFinal();
+                    }
+                    finally
+                    {
+                        session.Dispose();
+                    }
 
                 }
                 else
@@ -359,6 +374,8 @@ namespace GarroFen.Resources.Classes
                 {
                     Slot slot = slots[0];
                     Session session = slot.Token.OpenSession(true);
+                    try
+                    {
 
                     ByteArrayAttribute LabelAttribute = new ByteArrayAttribute(CKA.LABEL);
                     ObjectClassAttribute ClassAttribute = new ObjectClassAttribute(CKO.CERTIFICATE);
@@ -374,6 +391,11 @@ namespace GarroFen.Resources.Classes
                     }
 
                     session.FindObjectsFinal();
+                    }
+                    finally
+                    {
+                        session.Dispose();
+                    }
 
 
                 }
@@ -410,6 +432,8 @@ namespace GarroFen.Resources.Classes
                 {
                     Slot slot = slots[0];
                     Session session = slot.Token.OpenSession(true);
+                    try
+                    {
 
                     ObjectClassAttribute ClassAttribute = new ObjectClassAttribute(CKO.CERTIFICATE);
                     session.FindObjectsInit(new P11Attribute[] { ClassAttribute });
@@ -420,6 +444,11 @@ namespace GarroFen.Resources.Classes
 
                     }
                     session.FindObjectsFinal();
+                    }
+                    finally
+                    {
+                        session.Dispose();
+                    }
 
 
                 }
@@ -452,7 +481,7 @@ namespace GarroFen.Resources.Classes
                     break;
                 case "MARS":
                 case "MAAR":
-                case "MӒR":
+                case "MÄR":
                     lMonth = 3;
                     break;
                 case "AVR":
