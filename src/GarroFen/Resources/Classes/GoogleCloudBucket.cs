@@ -54,9 +54,17 @@ namespace GarroFen.Resources.Classes
         public void DownloadObject(string objectName, string localPath = null)
         {
             localPath = localPath ?? Path.GetFileName(objectName);
-            using (var f = File.OpenWrite(localPath))
+            try
             {
-                StorageClient.DownloadObject(AppResources.gGoogleCloudStorageBucketName, objectName, f);
+                using (var f = File.OpenWrite(localPath))
+                {
+                    StorageClient.DownloadObject(AppResources.gGoogleCloudStorageBucketName, objectName, f);
+                }
+            }
+            catch
+            {
+                File.Delete(localPath);
+                throw;
             }
         }
 
