@@ -35,8 +35,9 @@ namespace GarroFen.Resources.Classes
                     photoPath = lLocalImagePath;
                     Image imageFromLocalPath;
                     using (Stream stream = File.OpenRead(lLocalImagePath))
+                    using (Image loaded = Image.FromStream(stream))
                     {
-                        imageFromLocalPath = Image.FromStream(stream);
+                        imageFromLocalPath = new Bitmap(loaded);
                     }
                     return imageFromLocalPath;
                 }
@@ -52,8 +53,10 @@ namespace GarroFen.Resources.Classes
                 if (File.Exists(pLocalPath))
                 {
                     using (var stream = File.OpenRead(pLocalPath))
+                    using (var downloaded = Image.FromStream(stream))
                     {
-                        image = Image.FromStream(stream);
+                        image.Dispose();
+                        image = new Bitmap(downloaded);
                     }
                     photoPath = pLocalPath;
                 }
