@@ -71,8 +71,11 @@ namespace GarroFen.Resources.Classes
          /// </summary>
          public IDisposable EnregistreObservateur(IObservateur observateur)
          {
-            if (!_observateurs.Contains(observateur))
-                 _observateurs.Add(observateur);
+            lock (_observateurs)
+            {
+                if (!_observateurs.Contains(observateur))
+                     _observateurs.Add(observateur);
+            }
             return new Unsubscriber(_observateurs, observateur);
         }
 
@@ -81,17 +84,25 @@ namespace GarroFen.Resources.Classes
         /// </summary>
         public void SupprimeObservateur(IObservateur observateur)
         {
-            _observateurs.Remove(observateur);
+            lock (_observateurs)
+            {
+                _observateurs.Remove(observateur);
+            }
         }
 
         /// <summary>
-        /// Observers are called in registration order and receive this scanner; none may register
-        /// or unregister during Update, because changing the list while the foreach runs makes it
-        /// throw.
+        /// Observers are called in registration order and receive this scanner; the loop runs over
+        /// a copy of the list, so registering or unregistering during Update does not change the
+        /// current notification.
         /// </summary>
         public void NotifieObservateurs()
         {
-            foreach (IObservateur observateur in _observateurs)
+            List<IObservateur> copie;
+            lock (_observateurs)
+            {
+                copie = new List<IObservateur>(_observateurs);
+            }
+            foreach (IObservateur observateur in copie)
             {
                 observateur.Update(this);
             }
@@ -115,8 +126,11 @@ namespace GarroFen.Resources.Classes
             public void Dispose()
             {
                 // The check makes a second Dispose, or one after SupprimeObservateur, do nothing.
-                if (_observer != null && _observers.Contains(_observer))
-                    _observers.Remove(_observer);
+                lock (_observers)
+                {
+                    if (_observer != null && _observers.Contains(_observer))
+                        _observers.Remove(_observer);
+                }
             }
         }
 
