@@ -48,7 +48,13 @@ namespace GarroFen.Utils
             Stream fileStream = new MemoryStream(afileByte);
 
             Mp3FileReader reader = new Mp3FileReader(fileStream);
-            WaveOut og = new WaveOut();
+            WaveOutEvent og = new WaveOutEvent();
+            og.PlaybackStopped += (s, e) =>
+            {
+                og.Dispose();
+                reader.Dispose();
+                fileStream.Dispose();
+            };
             og.Init(reader);
             og.Play();
         }
