@@ -270,6 +270,7 @@ namespace GarroFen
                     // lever le flag parceque dans ce formulaire on a modifié des enregistrements de tables exterieures
                     m_needAnUpdate = true;
                 }
+                _courseTitleEditForm.Dispose();
             }
             catch (Exception err)
             {
@@ -329,6 +330,7 @@ namespace GarroFen
                     // lever le flag parceque dans ce formulaire on a modifié des enregistrements de tables exterieures
                     m_needAnUpdate = true;
                 }
+                _courseTitleEditForm.Dispose();
 
             }
             catch (Exception err)
