@@ -488,7 +488,8 @@ internal class frmFilterComposer : Form
             e.DrawBackground();
             var itemView = cbCourseFiltreCompo.Items[e.Index] as DataRowView;
             var text = itemView[m_Course.DisplayFieldName()].ToString();
-            e.Graphics.DrawString(text, e.Font, new SolidBrush(e.ForeColor), e.Bounds);
+            using var textBrush = new SolidBrush(e.ForeColor);
+            e.Graphics.DrawString(text, e.Font, textBrush, e.Bounds);
         }
     }
 
@@ -503,7 +504,8 @@ internal class frmFilterComposer : Form
             e.DrawBackground();
             var itemView = cbRankFiltresCompo.Items[e.Index] as DataRowView;
             var text = itemView[m_Rank.DisplayFieldName()].ToString();
-            e.Graphics.DrawString(text, e.Font, new SolidBrush(e.ForeColor), e.Bounds);
+            using var textBrush = new SolidBrush(e.ForeColor);
+            e.Graphics.DrawString(text, e.Font, textBrush, e.Bounds);
         }
     }
 
