@@ -173,8 +173,8 @@ namespace GarroFen {
                     // Id is read only after insert() has run.
                     this.m_InsuranceIdToSelect = lNewInsurance.Id.ToString();
                 } else if (m_OpenMode == Mode.Edit) {
-                    m_InsuranceUpdate.StartDate = dtpStartDate.Value;
-                    m_InsuranceUpdate.EndDate = dtpEndDate.Value;
+                    m_InsuranceUpdate.StartDate = dtpStartDate.Format == DateTimePickerFormat.Custom ? m_InsuranceUpdate.StartDate : dtpStartDate.Value;
+                    m_InsuranceUpdate.EndDate = dtpEndDate.Format == DateTimePickerFormat.Custom ? m_InsuranceUpdate.EndDate : dtpEndDate.Value;
                     m_InsuranceUpdate.PersonId = new Guid(m_PersonId);
                     m_InsuranceUpdate.update();
                     this.m_InsuranceIdToSelect = m_InsuranceUpdate.Id.ToString();
@@ -192,6 +192,10 @@ namespace GarroFen {
 
         private void btnClose_Click(object sender, EventArgs e) {
             Close();
+        }
+
+        private void dtpDate_ValueChanged(object sender, EventArgs e) {
+            ((DateTimePicker)sender).Format = DateTimePickerFormat.Short;
         }
 
         /// <summary>
@@ -323,6 +327,7 @@ namespace GarroFen {
             this.dtpEndDate.Name = "dtpEndDate";
             this.dtpEndDate.Size = new Size(116, 20);
             this.dtpEndDate.TabIndex = 1;
+            this.dtpEndDate.ValueChanged += new EventHandler(this.dtpDate_ValueChanged);
             //
             // dtpStartDate
             //
@@ -331,6 +336,7 @@ namespace GarroFen {
             this.dtpStartDate.Name = "dtpStartDate";
             this.dtpStartDate.Size = new Size(116, 20);
             this.dtpStartDate.TabIndex = 0;
+            this.dtpStartDate.ValueChanged += new EventHandler(this.dtpDate_ValueChanged);
             //
             // btnCancel
             //
