@@ -244,6 +244,7 @@ namespace GarroFen
                     LoadPrerequisites();
                 }
             }
+            frmPassword.Dispose();
 
             
         }
