@@ -350,7 +350,6 @@ namespace GarroFen
             this.bgwStartProxy.DoWork += new DoWorkEventHandler(this.bgwLoadPrerequisites_DoWork);
             this.bgwStartProxy.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.bgwLoadPrerequisites_RunWorkerCompleted);
             this.bgwStartProxy.ProgressChanged += new ProgressChangedEventHandler(this.bgwLoadPrerequisites_ProgressChanged);
-            this.bgwStartProxy.RunWorkerAsync();
 
             // The delete worker is only wired up here; bgwLoadPrerequisites_DoWork starts it once
             // the proxy process is running.
@@ -362,6 +361,8 @@ namespace GarroFen
             this.bgwDeleteFile.DoWork += new DoWorkEventHandler(this.bgwDeleteFile_DoWork);
             this.bgwDeleteFile.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.bgwLDeleteFile_RunWorkerCompleted);
             this.bgwDeleteFile.ProgressChanged += new ProgressChangedEventHandler(this.bgwDeleteFile_ProgressChanged);
+
+            this.bgwStartProxy.RunWorkerAsync();
             
         }
 
@@ -483,6 +484,8 @@ namespace GarroFen
                 gProxyProces.StartInfo.RedirectStandardInput = true;
                 gProxyProces.StartInfo.CreateNoWindow = true;
                 gProxyProces.Start();
+                gProxyProces.BeginOutputReadLine();
+                gProxyProces.BeginErrorReadLine();
                 DoLog(LogType.aInfo, "Frm Main : Proxy started");
 
                 // 4) delete json file 
