@@ -395,6 +395,7 @@ namespace GarroFen
             {
                 getAndShowMembers(null);
             }
+            frmAddAddress.Dispose();
         }
 
         /// <summary>
