@@ -271,16 +271,16 @@ namespace GarroFen
 
                 // Confirm the deletion 
                 Message = "Êtes-vous sûr de vouloir supprimer le mémo : " + Environment.NewLine + Environment.NewLine;
-                // The quoted text is the CreationDate cell cut to 20 characters. A 25-character
+                // The quoted text is the Memo cell cut to 20 characters. A 25-character
                 // value shows its first 20 characters followed by "...", while a value of 20
                 // characters or fewer is shown whole.
-                if (dgvMemo.Rows[dgvMemo.CurrentCell.RowIndex].Cells[TableFields_Memo.CreationDate.ToString()].Value.ToString().Length > 20)
+                if (dgvMemo.Rows[dgvMemo.CurrentCell.RowIndex].Cells[TableFields_Memo.Memo.ToString()].Value.ToString().Length > 20)
                 {
-                    Message += dgvMemo.Rows[dgvMemo.CurrentCell.RowIndex].Cells[TableFields_Memo.CreationDate.ToString()].Value.ToString().Substring(0, 20) + "...";
+                    Message += dgvMemo.Rows[dgvMemo.CurrentCell.RowIndex].Cells[TableFields_Memo.Memo.ToString()].Value.ToString().Substring(0, 20) + "...";
                 }
                 else
                 {
-                    Message += dgvMemo.Rows[dgvMemo.CurrentCell.RowIndex].Cells[TableFields_Memo.CreationDate.ToString()].Value.ToString();
+                    Message += dgvMemo.Rows[dgvMemo.CurrentCell.RowIndex].Cells[TableFields_Memo.Memo.ToString()].Value.ToString();
                 }
                 Message += Environment.NewLine + Environment.NewLine + "Du membre : " + g_Person.Prenom + " " + g_Person.Nom + " ?" + Environment.NewLine + Environment.NewLine + "La suppression du mémo sera définitive!";
                 DialogResult Response = MessageBox.Show(Message, Assembly.GetExecutingAssembly().GetName().Name, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
@@ -838,6 +838,7 @@ namespace GarroFen
             catch (Exception ex)
             {
                 DataBindingComplete = false;
+                SetLoading(false);
                 MessageBox.Show(ex.Message, Assembly.GetExecutingAssembly().GetName().Name, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
