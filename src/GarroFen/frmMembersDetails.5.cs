@@ -320,21 +320,23 @@ namespace GarroFen
             try
             {
                 FilterElement filterElement = FilterElement.Course;
-                frmFilterChoice frmFilterChoice = new frmFilterChoice(filterElement);
-                frmFilterChoice.ShowDialog();
-                // An empty FilterId means nothing was chosen. In that case the method returns
-                // before the subtitle or the current filter is touched, and the list stays as it
-                // was.
-                if (!(frmFilterChoice.FilterId != ""))
-                    return;
-                this.clearFrmSubtitle();
-                this.m_Filter = new Resources.Classes.Filter();
-                this.m_Filter.FilterElement = filterElement;
-                this.m_Filter.FilterType = FilterType.Null;
-                // AId holds the chosen course id and Divers holds its display name.
-                this.m_Filter.AId = frmFilterChoice.FilterId;
-                this.m_Filter.Divers = frmFilterChoice.FilterName;
-                this.loadFilteredMembers();
+                using (frmFilterChoice frmFilterChoice = new frmFilterChoice(filterElement))
+                {
+                    frmFilterChoice.ShowDialog();
+                    // An empty FilterId means nothing was chosen. In that case the method returns
+                    // before the subtitle or the current filter is touched, and the list stays as it
+                    // was.
+                    if (!(frmFilterChoice.FilterId != ""))
+                        return;
+                    this.clearFrmSubtitle();
+                    this.m_Filter = new Resources.Classes.Filter();
+                    this.m_Filter.FilterElement = filterElement;
+                    this.m_Filter.FilterType = FilterType.Null;
+                    // AId holds the chosen course id and Divers holds its display name.
+                    this.m_Filter.AId = frmFilterChoice.FilterId;
+                    this.m_Filter.Divers = frmFilterChoice.FilterName;
+                    this.loadFilteredMembers();
+                }
             }
             catch (Exception ex) {
                 MessageBox.Show("Erreur : " + Environment.NewLine + ex.Message, Assembly.GetExecutingAssembly().GetName().Name, MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -590,13 +592,15 @@ namespace GarroFen
         private void tsmiRankManage_Click(object sender, EventArgs e) {
             try
             {
-                frmRankListViewer frmRankListViewer = new frmRankListViewer();
-                frmRankListViewer.ShowDialog();
-                if (!frmRankListViewer.NeedAnUpdate)
-                    return;
-                // loadRank receives the row index of resultDGW's current cell, so the reload
-                // targets the member currently shown in the list.
-                this.loadRank(this.resultDGW.CurrentCell.RowIndex);
+                using (frmRankListViewer frmRankListViewer = new frmRankListViewer())
+                {
+                    frmRankListViewer.ShowDialog();
+                    if (!frmRankListViewer.NeedAnUpdate)
+                        return;
+                    // loadRank receives the row index of resultDGW's current cell, so the reload
+                    // targets the member currently shown in the list.
+                    this.loadRank(this.resultDGW.CurrentCell.RowIndex);
+                }
             }
             catch (Exception ex) {
                 MessageBox.Show("Erreur : " + Environment.NewLine + ex.Message, Assembly.GetExecutingAssembly().GetName().Name, MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -681,17 +685,19 @@ namespace GarroFen
             try
             {
                 FilterElement filterElement = FilterElement.Rank;
-                frmFilterChoice frmFilterChoice = new frmFilterChoice(filterElement);
-                frmFilterChoice.ShowDialog();
-                if (!(frmFilterChoice.FilterId != ""))
-                    return;
-                this.clearFrmSubtitle();
-                this.m_Filter = new Resources.Classes.Filter();
-                this.m_Filter.FilterElement = filterElement;
-                this.m_Filter.FilterType = FilterType.Null;
-                this.m_Filter.AId = frmFilterChoice.FilterId;
-                this.m_Filter.Divers = frmFilterChoice.FilterName;
-                this.loadFilteredMembers();
+                using (frmFilterChoice frmFilterChoice = new frmFilterChoice(filterElement))
+                {
+                    frmFilterChoice.ShowDialog();
+                    if (!(frmFilterChoice.FilterId != ""))
+                        return;
+                    this.clearFrmSubtitle();
+                    this.m_Filter = new Resources.Classes.Filter();
+                    this.m_Filter.FilterElement = filterElement;
+                    this.m_Filter.FilterType = FilterType.Null;
+                    this.m_Filter.AId = frmFilterChoice.FilterId;
+                    this.m_Filter.Divers = frmFilterChoice.FilterName;
+                    this.loadFilteredMembers();
+                }
             }
             catch (Exception ex) {
                 MessageBox.Show("Erreur : " + Environment.NewLine + ex.Message, Assembly.GetExecutingAssembly().GetName().Name, MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -757,11 +763,13 @@ namespace GarroFen
         private void filtresComposésToolStripMenuItem_Click(object sender, EventArgs e) {
             try
             {
-                frmFilterComposer frmFilterComposer = new frmFilterComposer(this.m_Filters);
-                frmFilterComposer.ShowDialog();
-                if (!frmFilterComposer.NeedUpdate)
-                    return;
-                this.m_Filters = frmFilterComposer.Filters;
+                using (frmFilterComposer frmFilterComposer = new frmFilterComposer(this.m_Filters))
+                {
+                    frmFilterComposer.ShowDialog();
+                    if (!frmFilterComposer.NeedUpdate)
+                        return;
+                    this.m_Filters = frmFilterComposer.Filters;
+                }
                 if (this.m_Filters == null)
                     return;
                 this.clearFrmSubtitle();
