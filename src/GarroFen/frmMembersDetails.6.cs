@@ -260,7 +260,7 @@ namespace GarroFen {
 
                         // The photo is copied into memory as PNG, so the preview gets a stream
                         // rather than a file path.
-                        MemoryStream _MSPhoto = new MemoryStream();
+                        using (MemoryStream _MSPhoto = new MemoryStream()) {
 
                         if (g_Person.PhotoName != "") {
                             string fullPath = Path.Combine(AppResources.gNewLocalSubDirectoryPhotoPath, g_Person.PhotoName);
@@ -282,7 +282,7 @@ namespace GarroFen {
                             _TmpBitmap.Dispose();
                         }
 
-                        GarroFen.Forms.frmMemberCardPreview _FMCP = new Forms.frmMemberCardPreview(g_MemberCard, g_Person.Prenom, g_Person.Nom, _MSPhoto);
+                        using (GarroFen.Forms.frmMemberCardPreview _FMCP = new Forms.frmMemberCardPreview(g_MemberCard, g_Person.Prenom, g_Person.Nom, _MSPhoto)) {
                         // Modal preview; IsPrinted is read only after it closes.
                         _FMCP.ShowDialog();
 
@@ -290,8 +290,10 @@ namespace GarroFen {
                         // its separator are hidden. When nothing is printed they are shown again.
                         btnPrintMemberCard.Visible = !_FMCP.IsPrinted;
                         pnblTmpSeparator.Visible = !_FMCP.IsPrinted;
+                        }
 
                         _MSPhoto.Dispose();
+                        }
                     }
                     catch (Exception ex) {
                         MessageBox.Show(ex.Message, Assembly.GetExecutingAssembly().GetName().Name, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -382,8 +384,9 @@ namespace GarroFen {
         /// </summary>
         private void addPresence() {
             try {
-                GarroFen.Forms.frmPresence _FormP = new Forms.frmPresence(g_Person.Id.ToString());
-                _FormP.ShowDialog();
+                using (GarroFen.Forms.frmPresence _FormP = new Forms.frmPresence(g_Person.Id.ToString())) {
+                    _FormP.ShowDialog();
+                }
             }
             catch (Exception ex) {
                 MessageBox.Show("Erreur : " + Environment.NewLine + ex.Message, Assembly.GetExecutingAssembly().GetName().Name, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -596,8 +599,9 @@ namespace GarroFen {
                 if((AppResources.FrmMain != null) && AppResources.FrmMain is frmMain)
                     (AppResources.FrmMain as frmMain).Opacity = AppResources.gMySemiOpacity;
 
-                Forms.frmProductListViewer _FPD = new Forms.frmProductListViewer(this, g_Person);
-                _FPD.ShowDialog();
+                using (Forms.frmProductListViewer _FPD = new Forms.frmProductListViewer(this, g_Person)) {
+                    _FPD.ShowDialog();
+                }
             }
             catch(Exception ex) {
                 MessageBox.Show("Erreur : " + Environment.NewLine + ex.Message, System.Reflection.Assembly.GetExecutingAssembly().GetName().Name, MessageBoxButtons.OK, MessageBoxIcon.Error);
