@@ -370,6 +370,10 @@ namespace GarroFen
 		{
 			// Raised after initUiPersonDatas returns; marks binding as finished before the loading
 			// state is cleared.
+			if (e.Error != null)
+			{
+				MessageBox.Show("Erreur : " + Environment.NewLine + e.Error.Message, Assembly.GetExecutingAssembly().GetName().Name, MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}
 			DataBindingComplete = true;
 			SetLoading(false);
 		}
@@ -416,10 +420,10 @@ namespace GarroFen
 					// Points the pending selection at the first row of the new list.
 					MemberRowSelectedNew = 0;
 
-					// The grid belongs to the UI thread, so the binding is queued there with
-					// BeginInvoke. This method does not wait for it and goes on to the menu, count
+					// The grid belongs to the UI thread, so the binding runs there with
+					// Invoke. This method waits for it before going on to the menu, count
 					// and subtitle steps.
-					resultDGW.BeginInvoke((MethodInvoker)delegate ()
+					resultDGW.Invoke((MethodInvoker)delegate ()
 					{
 						resultDGW.DataSource = bindingSource;
 
@@ -453,11 +457,11 @@ namespace GarroFen
 
 					// At least one member came back, so the member-dependent menu items become
 					// available; with none they are disabled.
-					tsmi_Enable();
+					resultDGW.Invoke((MethodInvoker)delegate () { tsmi_Enable(); });
 				}
 				else
 				{
-					tsmi_Disable();
+					resultDGW.Invoke((MethodInvoker)delegate () { tsmi_Disable(); });
 				}
 
 				// Count is stored before setFrmSubtitle so the header is built after the new total
@@ -465,7 +469,7 @@ namespace GarroFen
 				m_MembersCout = bindingSource.Count;
 
 				//Update Header
-				setFrmSubtitle();
+				resultDGW.Invoke((MethodInvoker)delegate () { setFrmSubtitle(); });
 
 				DataBindingComplete = true;
 			}
@@ -657,7 +661,7 @@ namespace GarroFen
 		/// <param name="e"></param>
 		private void bgwLoadMembers_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
-			// Only clears the loading state. Grid binding happens in DoWork through BeginInvoke.
+			// Only clears the loading state. Grid binding happens in DoWork through Invoke.
 			SetLoading(false);
 		}
 
