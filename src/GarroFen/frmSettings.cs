@@ -123,6 +123,7 @@ namespace GarroFen
                     // stored it, shows the one-month option and then writes the settings out.
                     default:
                         rbExpLess1m.Checked = true;
+                        AppResources.SettingsMgr.ExpLessXm = 1;
                         AppResources.SettingsMgr.saveToXml();
                         break;
                 }
@@ -262,6 +263,7 @@ namespace GarroFen
             {
                 // A failure at any loading step is shown once, with the assembly name as caption,
                 // and the form still opens with the controls filled so far.
+                m_loadSettings = false;
                 MessageBox.Show("Erreur : " + Environment.NewLine + ex.Message, System.Reflection.Assembly.GetExecutingAssembly().GetName().Name, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
