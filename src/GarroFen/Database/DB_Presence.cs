@@ -209,8 +209,8 @@ namespace GarroFen.Database
                 if (tDT.Rows.Count == 1)
                 {
                     // MySQL COUNT returns a 64-bit value, which is read as Int64 and then narrowed
-                    // with Convert.ToInt16; that call throws OverflowException above 32767.
-                    rCount = Convert.ToInt16(tDT.Rows[0].Field<Int64>(tFieldName));
+                    // to the int result with Convert.ToInt32.
+                    rCount = Convert.ToInt32(tDT.Rows[0].Field<Int64>(tFieldName));
                 }
             }
             catch (Exception exc)
@@ -249,7 +249,7 @@ namespace GarroFen.Database
                 var tDT = AppResources.gDB_DataProvider.sql_select_DT(tCMD);
                 if (tDT.Rows.Count == 1)
                 {
-                    rCount = Convert.ToInt16(tDT.Rows[0].Field<Int64>(tFieldName));
+                    rCount = Convert.ToInt32(tDT.Rows[0].Field<Int64>(tFieldName));
                 }
             }
             catch (Exception exc)
