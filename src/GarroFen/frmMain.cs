@@ -736,7 +736,7 @@ namespace GarroFen
                         // The cell is found by column name, so the grid's date column must be
                         // named exactly like the BirthDate field. The value read back is the
                         // dd/MM/yyyy text written above.
-                        DateTime dt = Convert.ToDateTime(dr.Cells[Database._DDLDB.TableFields_Person.BirthDate.ToString()].Value);
+                        DateTime dt = DateTime.ParseExact(dr.Cells[Database._DDLDB.TableFields_Person.BirthDate.ToString()].Value.ToString(), "dd/MM/yyyy", null);
                         // The birthday is put in the year of the list's window (two weeks back, three
                         // months ahead). With today on the 18th of December, a birthday on the 10th of
                         // December is shaded, and one on the 5th of January (next year's) is not.

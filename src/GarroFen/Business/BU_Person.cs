@@ -261,10 +261,8 @@ namespace GarroFen.Business
                     aPerson.Prenom = row["FamillyName"].ToString();
                     aPerson.PersonTypeId = new Guid(row["PersonTypeId"].ToString());
                     // BirthDate must be non-null in the row, since casting DBNull to DateTime
-                    // throws. The value is written out day-first and parsed back by
-                    // Convert.ToDateTime under the current culture: 3 March 2001 becomes
-                    // 03/03/2001 00:00:00 plus the culture's AM/PM designator before parsing.
-                    aPerson.BirthDate = Convert.ToDateTime(((DateTime)row["BirthDate"]).ToString("dd/MM/yyyy HH:mm:ss tt"));
+                    // throws. The value is taken as it is stored.
+                    aPerson.BirthDate = (DateTime)row["BirthDate"];
                     aPerson.SexId = new Guid(row["SexId"].ToString());
                     aPerson.Phone = row["Phone"].ToString();
                     aPerson.Gsm = row["Gsm"].ToString();
@@ -280,9 +278,8 @@ namespace GarroFen.Business
                     // The stored flag is compared with 1, so 0 or any other integer means not
                     // absent; an empty or non-numeric value makes int.Parse throw.
                     aPerson.IsLongAbsence = int.Parse(row["IsLongAbsence"].ToString()) == 1;
-                    // An empty value gives a null start date; otherwise the same day-first format
-                    // and reparse used for BirthDate applies.
-                    aPerson.IsLongAbsenceDateStart = row["IsLongAbsenceDateStart"].ToString() == "" ? new Nullable<DateTime>() : Convert.ToDateTime(((DateTime)row["IsLongAbsenceDateStart"]).ToString("dd/MM/yyyy HH:mm:ss tt"));
+                    // An empty value gives a null start date; otherwise the stored date is taken.
+                    aPerson.IsLongAbsenceDateStart = row["IsLongAbsenceDateStart"].ToString() == "" ? new Nullable<DateTime>() : (DateTime)row["IsLongAbsenceDateStart"];
                     vResult = true;
                 }
             }
@@ -312,7 +309,7 @@ namespace GarroFen.Business
                     aPerson.Nom = row["Name"].ToString();
                     aPerson.Prenom = row["FamillyName"].ToString();
                     aPerson.PersonTypeId = new Guid(row["PersonTypeId"].ToString());
-                    aPerson.BirthDate = Convert.ToDateTime(((DateTime)row["BirthDate"]).ToString("dd/MM/yyyy HH:mm:ss tt"));
+                    aPerson.BirthDate = (DateTime)row["BirthDate"];
                     aPerson.SexId = new Guid(row["SexId"].ToString());
                     aPerson.Phone = row["Phone"].ToString();
                     aPerson.Gsm = row["Gsm"].ToString();
@@ -324,7 +321,7 @@ namespace GarroFen.Business
                     aPerson.Nationality = row["Nationality"].ToString();
                     aPerson.MemberCardId = row["MemberCardId"].ToString() == "" ? Guid.Empty : new Guid(row["MemberCardId"].ToString());
                     aPerson.IsLongAbsence = int.Parse(row["IsLongAbsence"].ToString()) == 1;
-                    aPerson.IsLongAbsenceDateStart = row["IsLongAbsenceDateStart"].ToString() == "" ? new Nullable<DateTime>() : Convert.ToDateTime(((DateTime)row["IsLongAbsenceDateStart"]).ToString("dd/MM/yyyy HH:mm:ss tt"));
+                    aPerson.IsLongAbsenceDateStart = row["IsLongAbsenceDateStart"].ToString() == "" ? new Nullable<DateTime>() : (DateTime)row["IsLongAbsenceDateStart"];
                     vResult = true;
                 }
             }
@@ -364,7 +361,7 @@ namespace GarroFen.Business
                     aPerson.Nom = row["Name"].ToString();
                     aPerson.Prenom = row["FamillyName"].ToString();
                     aPerson.PersonTypeId = new Guid(row["PersonTypeId"].ToString());
-                    aPerson.BirthDate = Convert.ToDateTime(((DateTime)row["BirthDate"]).ToString("dd/MM/yyyy HH:mm:ss tt"));
+                    aPerson.BirthDate = (DateTime)row["BirthDate"];
                     aPerson.SexId = new Guid(row["SexId"].ToString());
                     aPerson.Phone = row["Phone"].ToString();
                     aPerson.Gsm = row["Gsm"].ToString();
@@ -376,7 +373,7 @@ namespace GarroFen.Business
                     aPerson.Nationality = row["Nationality"].ToString();
                     aPerson.MemberCardId = row["MemberCardId"].ToString() == "" ? Guid.Empty : new Guid(row["MemberCardId"].ToString());
                     aPerson.IsLongAbsence = int.Parse(row["IsLongAbsence"].ToString()) == 1;
-                    aPerson.IsLongAbsenceDateStart = row["IsLongAbsenceDateStart"].ToString() == "" ? new Nullable<DateTime>() : Convert.ToDateTime(((DateTime)row["IsLongAbsenceDateStart"]).ToString("dd/MM/yyyy HH:mm:ss tt"));
+                    aPerson.IsLongAbsenceDateStart = row["IsLongAbsenceDateStart"].ToString() == "" ? new Nullable<DateTime>() : (DateTime)row["IsLongAbsenceDateStart"];
                     vResult = true;
                 }
             }
@@ -411,7 +408,7 @@ namespace GarroFen.Business
                     aPerson.Nom = row["Name"].ToString();
                     aPerson.Prenom = row["FamillyName"].ToString();
                     aPerson.PersonTypeId = new Guid(row["PersonTypeId"].ToString());
-                    aPerson.BirthDate = Convert.ToDateTime(((DateTime)row["BirthDate"]).ToString("dd/MM/yyyy HH:mm:ss tt"));
+                    aPerson.BirthDate = (DateTime)row["BirthDate"];
                     aPerson.SexId = new Guid(row["SexId"].ToString());
                     aPerson.Phone = row["Phone"].ToString();
                     aPerson.Gsm = row["Gsm"].ToString();
@@ -423,7 +420,7 @@ namespace GarroFen.Business
                     aPerson.Nationality = row["Nationality"].ToString();
                     aPerson.MemberCardId = row["MemberCardId"].ToString() == "" ? Guid.Empty : new Guid(row["MemberCardId"].ToString());
                     aPerson.IsLongAbsence = int.Parse(row["IsLongAbsence"].ToString()) == 1;
-                    aPerson.IsLongAbsenceDateStart = row["IsLongAbsenceDateStart"].ToString() == "" ? new Nullable<DateTime>() : Convert.ToDateTime(((DateTime)row["IsLongAbsenceDateStart"]).ToString("dd/MM/yyyy HH:mm:ss tt"));
+                    aPerson.IsLongAbsenceDateStart = row["IsLongAbsenceDateStart"].ToString() == "" ? new Nullable<DateTime>() : (DateTime)row["IsLongAbsenceDateStart"];
                     vResult = true;
                 }
             }

@@ -245,10 +245,8 @@ namespace GarroFen.Business
                 if (dr != null)
                 {
                     aPresence.Id = new Guid(dr["ID"].ToString());
-                    // Empty column text maps to null. Otherwise the stored DateTime is formatted
-                    // with a fixed pattern and parsed back with Convert.ToDateTime under the
-                    // current culture, which drops fractional seconds.
-                    aPresence.PresenceDateTime = dr["PresenceDateTime"].ToString() == "" ? (DateTime?)null : Convert.ToDateTime(((DateTime)dr["PresenceDateTime"]).ToString("dd/MM/yyyy HH:mm:ss tt"));
+                    // Empty column text maps to null. Otherwise the stored DateTime is taken as it is.
+                    aPresence.PresenceDateTime = dr["PresenceDateTime"].ToString() == "" ? (DateTime?)null : (DateTime)dr["PresenceDateTime"];
                     aPresence.PersonId = new Guid(dr["PersonId"].ToString());
                     // A blank CourseId becomes Guid.Empty, whereas ID and PersonId above must hold
                     // parseable GUIDs or the Guid constructor throws.
@@ -257,8 +255,8 @@ namespace GarroFen.Business
                     // empty or not numeric.
                     aPresence.IsSubscriptionValid = (int.Parse(dr["IsSubscriptionValid"].ToString()) == 1 ? true : false);
                     aPresence.IsInsuranceValid = (int.Parse(dr["IsInsuranceValid"].ToString()) == 1 ? true : false);
-                    aPresence.SubscriptionEndDate = dr["SubscriptionEndDate"].ToString() == "" ? (DateTime?)null : Convert.ToDateTime(((DateTime)dr["SubscriptionEndDate"]).ToString("dd/MM/yyyy HH:mm:ss tt"));
-                    aPresence.InsuranceEndDate = dr["InsuranceEndDate"].ToString() == "" ? (DateTime?)null : Convert.ToDateTime(((DateTime)dr["InsuranceEndDate"]).ToString("dd/MM/yyyy HH:mm:ss tt"));
+                    aPresence.SubscriptionEndDate = dr["SubscriptionEndDate"].ToString() == "" ? (DateTime?)null : (DateTime)dr["SubscriptionEndDate"];
+                    aPresence.InsuranceEndDate = dr["InsuranceEndDate"].ToString() == "" ? (DateTime?)null : (DateTime)dr["InsuranceEndDate"];
                     aPresence.Memo = dr["Memo"].ToString();
                     // Convert.ToInt32 on the column text throws FormatException when the column is
                     // empty, so these three columns must always be filled.
@@ -867,15 +865,15 @@ namespace GarroFen.Business
                 {
                     BU_Presence aPres = new BU_Presence();
                     aPres.Id = new Guid(dr["Id"].ToString());
-                    // Unlike select_where, this reads PresenceDateTime directly without the string
-                    // round trip, so the updated row keeps its full stored time.
+                    // As select_where, this reads PresenceDateTime directly, so the updated row keeps
+                    // its full stored time.
                     aPres.PresenceDateTime = Convert.ToDateTime(dr["PresenceDateTime"]);
                     aPres.PersonId = new Guid(dr["PersonId"].ToString());
                     aPres.CourseId = dr["CourseId"].ToString() == "" ? Guid.Empty : new Guid(dr["CourseId"].ToString());
                     aPres.IsSubscriptionValid = (dr["IsSubscriptionValid"].ToString() == "0" ? false : true);
-                    aPres.SubscriptionEndDate = dr["SubscriptionEndDate"].ToString() == "" ? (DateTime?)null : Convert.ToDateTime(((DateTime)dr["SubscriptionEndDate"]).ToString("dd/MM/yyyy HH:mm:ss tt"));
+                    aPres.SubscriptionEndDate = dr["SubscriptionEndDate"].ToString() == "" ? (DateTime?)null : (DateTime)dr["SubscriptionEndDate"];
                     aPres.IsInsuranceValid = (dr["IsInsuranceValid"].ToString() == "0" ? false : true);
-                    aPres.InsuranceEndDate = dr["InsuranceEndDate"].ToString() == "" ? (DateTime?)null : Convert.ToDateTime(((DateTime)dr["InsuranceEndDate"]).ToString("dd/MM/yyyy HH:mm:ss tt"));
+                    aPres.InsuranceEndDate = dr["InsuranceEndDate"].ToString() == "" ? (DateTime?)null : (DateTime)dr["InsuranceEndDate"];
                     aPres.Memo = dr["Memo"].ToString();
                     // Convert.ToInt16 limits these two values to the Int16 range before they are
                     // widened back into the int properties.

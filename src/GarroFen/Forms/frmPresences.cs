@@ -956,7 +956,7 @@ namespace GarroFen.Forms
                 DateTime dt = DateTime.Parse(DatetoShow);
 
                 // getting the selected date
-                DateTime dstart = Convert.ToDateTime(dt.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture));
+                DateTime dstart = DateTime.ParseExact(dt.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture), "dd/MM/yyyy", CultureInfo.InvariantCulture);
                 DateTime dend = dstart;
                 dend = dend.AddHours(23); // add time to be in the day
                 dend = dend.AddMinutes(59);// add time to be in the day
