@@ -72,8 +72,11 @@ namespace GarroFen.Utils
                     string output = File.ReadAllText(fullfilePath);
 
                     List<InfoLogMessage> newList = JsonConvert.DeserializeObject<List<InfoLogMessage>>(output);
-                    this.Clear();
-                    this.AddRange(newList);
+                    if (newList != null)
+                    {
+                        this.Clear();
+                        this.AddRange(newList);
+                    }
                 }
             }
             catch (Exception ex)

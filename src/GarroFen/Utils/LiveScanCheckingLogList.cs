@@ -71,8 +71,11 @@ namespace GarroFen.Utils
                     string output = File.ReadAllText(fullfilePath);
 
                     List<LiveScanCheckingLog> newList = JsonConvert.DeserializeObject<List<LiveScanCheckingLog>>(output);
-                    this.Clear();
-                    this.AddRange(newList);
+                    if (newList != null)
+                    {
+                        this.Clear();
+                        this.AddRange(newList);
+                    }
                 }
             }
             catch (Exception ex)
