@@ -386,8 +386,20 @@ namespace GarroFen
                     else
                     {
                         // Without a card Id the label shows just "Membre ", and the separator is
-                        // realigned to that shorter text.
+                        // realigned to that shorter text. The card and its menu items are cleared, so
+                        // that nothing acts on the card of the member shown before.
                         lblMembre.Text = "Membre ";
+                        g_MemberCard = null;
+                        imprimerCarteToolStripMenuItem.Enabled = false;
+                        imprimerCarteToolStripMenuItemLite.Enabled = false;
+                        absentsDeLongueDuréeToolStripMenuItemLite.Enabled = false;
+                        absentsDeLongueDuréeToolStripMenuItem.Enabled = false;
+                        présencesToolStripMenuItem.Enabled = false;
+                        présencesToolStripMenuItemLite.Enabled = false;
+                        ajouterUnePrésenceToolStripMenuItem.Enabled = false;
+                        ajouterUnePrésenceRapideToolStripMenuItem.Enabled = false;
+                        ajouterUnePrésenceToolStripMenuItem1.Enabled = false;
+                        ajouterUnePrésenceRapideToolStripMenuItem1.Enabled = false;
                         lblSeparator2.Left = lblMembre.Location.X + lblMembre.Width + 6;
                         lblSeparator2.Width = pbMorMember.Left - lblSeparator2.Left;
                     }

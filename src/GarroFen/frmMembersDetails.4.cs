@@ -670,7 +670,7 @@ namespace GarroFen
                         {
                             g_Address.delete();
                         }
-                        if (memberCardId != "")
+                        if (memberCardId != "" && g_MemberCard != null)
                         {
                             g_MemberCard.delete();
                         }
