@@ -36,11 +36,28 @@ namespace GarroFen.Resources.Classes
 
             string path = Guid.NewGuid().ToString();
             string tempPath = Path.Combine(Path.GetTempPath(), path);
-            Directory.CreateDirectory(tempPath);
+            try
+            {
+                try
+                {
+                    Directory.CreateDirectory(tempPath);
 
-            AppResources.Download_From_FTP(AppResources.urlGCloudStorApp_DependPkcs11Dll, Path.Combine(tempPath, fileName));
+                    AppResources.Download_From_FTP(AppResources.urlGCloudStorApp_DependPkcs11Dll, Path.Combine(tempPath, fileName));
 
-            UnzipInstallAndDeleteUnzipedFile(tempPath, fileName, ToFileName);
+                    UnzipInstallAndDeleteUnzipedFile(tempPath, fileName, ToFileName);
+                }
+                finally
+                {
+                    if (Directory.Exists(tempPath))
+                    {
+                        Directory.Delete(tempPath, true);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                AppResources.DoLog(LogType.aError, "Check Depends : " + ex.Message);
+            }
         }
 
         private void UnzipInstallAndDeleteUnzipedFile(string aDownloadDirectoryPath, string aDownloadedFileName, string ToFileName)
@@ -68,7 +85,7 @@ namespace GarroFen.Resources.Classes
             }
             catch (Exception ex)
             {
-                throw new Exception(ex.Message);
+                throw;
             }
         }
 
