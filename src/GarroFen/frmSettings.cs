@@ -529,14 +529,18 @@ namespace GarroFen
 
         private void button1_Click(object sender, EventArgs e)
         {
-            frmCourseListViewer lFrmCourseListViewer = new frmCourseListViewer();
-            lFrmCourseListViewer.ShowDialog();
+            using (frmCourseListViewer lFrmCourseListViewer = new frmCourseListViewer())
+            {
+                lFrmCourseListViewer.ShowDialog();
+            }
         }
 
         private void button2_Click(object sender, EventArgs e)
         {
-            frmCourseTitleListViewer lFrmCourseTitleListViewer = new frmCourseTitleListViewer();
-            lFrmCourseTitleListViewer.ShowDialog();
+            using (frmCourseTitleListViewer lFrmCourseTitleListViewer = new frmCourseTitleListViewer())
+            {
+                lFrmCourseTitleListViewer.ShowDialog();
+            }
         }
 
         /// <summary>
@@ -544,14 +548,18 @@ namespace GarroFen
         /// </summary>
         private void btnCoursesTitleManager_Click(object sender, EventArgs e)
         {
-            frmCourseTitleListViewer lFrmCourseTitleListViewer = new frmCourseTitleListViewer();
-            lFrmCourseTitleListViewer.ShowDialog();
+            using (frmCourseTitleListViewer lFrmCourseTitleListViewer = new frmCourseTitleListViewer())
+            {
+                lFrmCourseTitleListViewer.ShowDialog();
+            }
         }
 
         private void btnCoursesManager_Click(object sender, EventArgs e)
         {
-            frmCourseListViewer lFrmCourseListViewer = new frmCourseListViewer();
-            lFrmCourseListViewer.ShowDialog();
+            using (frmCourseListViewer lFrmCourseListViewer = new frmCourseListViewer())
+            {
+                lFrmCourseListViewer.ShowDialog();
+            }
         }
 
         /// <summary>
@@ -649,8 +657,10 @@ namespace GarroFen
 
         private void btnRanksManager_Click(object sender, EventArgs e)
         {
-            frmRankListViewer lFrmRankListViewer = new frmRankListViewer();
-            lFrmRankListViewer.ShowDialog();
+            using (frmRankListViewer lFrmRankListViewer = new frmRankListViewer())
+            {
+                lFrmRankListViewer.ShowDialog();
+            }
         }
 
         /// <summary>
