@@ -191,7 +191,7 @@ namespace GarroFen
             }
             DataRowView dataRowView = (DataRowView)this.cbocursus.Items[e.Index];
             String text = dataRowView[this.subject.DisplayFieldName()].ToString();
-            e.Graphics.DrawString(text, e.Font, new SolidBrush(e.ForeColor), e.Bounds);
+            using (SolidBrush brush = new SolidBrush(e.ForeColor)) e.Graphics.DrawString(text, e.Font, brush, e.Bounds);
         }
         private void ComboBox_DrawItem2(object sender, DrawItemEventArgs e)
         {
@@ -202,7 +202,7 @@ namespace GarroFen
             }
             DataRowView dataRowView = (DataRowView)this.cboEvents.Items[e.Index];
             String text = dataRowView[this.rank.DisplayFieldName()].ToString();
-            e.Graphics.DrawString(text, e.Font, new SolidBrush(e.ForeColor), e.Bounds);
+            using (SolidBrush brush = new SolidBrush(e.ForeColor)) e.Graphics.DrawString(text, e.Font, brush, e.Bounds);
         }
 
         private void SelectCourse(String courseId)

@@ -469,7 +469,7 @@ namespace GarroFen
                 // DisplayMember in initCourses; a brush in the item's fore colour keeps selected
                 // items readable on the highlight background.
                 string itemText = drv[m_Course.DisplayFieldName()].ToString()!;
-                e.Graphics.DrawString(itemText, e.Font!, new SolidBrush(e.ForeColor), e.Bounds);
+                using (SolidBrush brush = new SolidBrush(e.ForeColor)) e.Graphics.DrawString(itemText, e.Font!, brush, e.Bounds);
             }
         }
 
@@ -486,7 +486,7 @@ namespace GarroFen
                 e.DrawBackground();
                 DataRowView? drv = cbRank.Items[e.Index] as DataRowView;
                 string itemText = drv[m_Rank.DisplayFieldName()].ToString()!;
-                e.Graphics.DrawString(itemText, e.Font!, new SolidBrush(e.ForeColor), e.Bounds);
+                using (SolidBrush brush = new SolidBrush(e.ForeColor)) e.Graphics.DrawString(itemText, e.Font!, brush, e.Bounds);
             }
         }
 

@@ -402,7 +402,7 @@ namespace GarroFen
             e.DrawBackground();
             DataRowView oDView = cbPersonTypeOld.Items[e.Index] as DataRowView;
             string text = oDView[m_PersonTypes.DisplayMemberFieldName()].ToString();
-            e.Graphics.DrawString(text, e.Font, new SolidBrush(e.ForeColor), e.Bounds);
+            using (SolidBrush brush = new SolidBrush(e.ForeColor)) e.Graphics.DrawString(text, e.Font, brush, e.Bounds);
         }
 
         private void cbPersonNewType_DrawItem(object sender, DrawItemEventArgs e)
@@ -410,7 +410,7 @@ namespace GarroFen
             e.DrawBackground();
             DataRowView oDView = cbPersonTypeNew.Items[e.Index] as DataRowView;
             string text = oDView[m_PersonTypes.DisplayMemberFieldName()].ToString();
-            e.Graphics.DrawString(text, e.Font, new SolidBrush(e.ForeColor), e.Bounds);
+            using (SolidBrush brush = new SolidBrush(e.ForeColor)) e.Graphics.DrawString(text, e.Font, brush, e.Bounds);
         }
 
         /// <summary>
@@ -455,7 +455,7 @@ namespace GarroFen
             e.DrawBackground();
             DataRowView oDView = cbSexeOld.Items[e.Index] as DataRowView;
             string text = oDView[m_Sexs.DisplayFieldName()].ToString();
-            e.Graphics.DrawString(text, e.Font, new SolidBrush(e.ForeColor), e.Bounds);
+            using (SolidBrush brush = new SolidBrush(e.ForeColor)) e.Graphics.DrawString(text, e.Font, brush, e.Bounds);
         }
 
         private void cbNewSexe_DrawItem(object sender, DrawItemEventArgs e)
@@ -463,7 +463,7 @@ namespace GarroFen
             e.DrawBackground();
             DataRowView oDView = cbSexeNew.Items[e.Index] as DataRowView;
             string text = oDView[m_Sexs.DisplayFieldName()].ToString();
-            e.Graphics.DrawString(text, e.Font, new SolidBrush(e.ForeColor), e.Bounds);
+            using (SolidBrush brush = new SolidBrush(e.ForeColor)) e.Graphics.DrawString(text, e.Font, brush, e.Bounds);
         }
 
         #endregion initializations

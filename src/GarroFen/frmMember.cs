@@ -256,7 +256,7 @@ private void CivilityDrawItem(object sender, DrawItemEventArgs e)
     if (e.Index < 0) return;
     DataRowView row = cboCivility.Items[e.Index] as DataRowView;
     string text = row[brand.DisplayFieldName()].ToString();
-    e.Graphics.DrawString(text, e.Font, new SolidBrush(e.ForeColor), e.Bounds);
+    using (SolidBrush brush = new SolidBrush(e.ForeColor)) e.Graphics.DrawString(text, e.Font, brush, e.Bounds);
 }
 /// <summary>
 /// Same drawing as CivilityDrawItem, reading the text from the group table's primary column.
@@ -267,7 +267,7 @@ private void GroupDrawItem(object sender, DrawItemEventArgs e)
     if (e.Index < 0) return;
     DataRowView row = cboGroup.Items[e.Index] as DataRowView;
     string text = row[groupRecord.DisplayMemberFieldName()].ToString();
-    e.Graphics.DrawString(text, e.Font, new SolidBrush(e.ForeColor), e.Bounds);
+    using (SolidBrush brush = new SolidBrush(e.ForeColor)) e.Graphics.DrawString(text, e.Font, brush, e.Bounds);
 }
 /// <summary>
 /// Copies record, address and account into the controls. Last name comes from Nom and first name

@@ -342,7 +342,7 @@ namespace GarroFen.Forms
             if (e.Index < 0) return;
             DataRowView v = cmbType.Items[e.Index] as DataRowView;
             string s = v[payment.DisplayFieldName()].ToString();
-            e.Graphics.DrawString(s, e.Font, new SolidBrush(e.ForeColor), e.Bounds);
+            using (SolidBrush brush = new SolidBrush(e.ForeColor)) e.Graphics.DrawString(s, e.Font, brush, e.Bounds);
         }
 
         /// <summary>
@@ -354,7 +354,7 @@ namespace GarroFen.Forms
             if (e.Index < 0) return;
             DataRowView v = cmbDuration.Items[e.Index] as DataRowView;
             string s = v[category.DisplayFieldName()].ToString();
-            e.Graphics.DrawString(s, e.Font, new SolidBrush(e.ForeColor), e.Bounds);
+            using (SolidBrush brush = new SolidBrush(e.ForeColor)) e.Graphics.DrawString(s, e.Font, brush, e.Bounds);
         }
 
         /// <summary>
@@ -366,7 +366,7 @@ namespace GarroFen.Forms
             if (e.Index < 0) return;
             DataRowView v = cmbVatCode.Items[e.Index] as DataRowView;
             string s = v[productList.DisplayFieldName()].ToString();
-            e.Graphics.DrawString(s, e.Font, new SolidBrush(e.ForeColor), e.Bounds);
+            using (SolidBrush brush = new SolidBrush(e.ForeColor)) e.Graphics.DrawString(s, e.Font, brush, e.Bounds);
         }
 
         /// <summary>
