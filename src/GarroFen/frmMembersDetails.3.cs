@@ -417,6 +417,7 @@ namespace GarroFen
                     loadSubscriptions(resultDGW.CurrentCell.RowIndex);
                     SelectSubscription(frmAddsubscription.SubscriptionIdToSelect);
                 }
+                frmAddsubscription.Dispose();
             }
             catch (Exception ex)
             {
@@ -464,6 +465,7 @@ namespace GarroFen
                     loadSubscriptions(resultDGW.CurrentCell.RowIndex);
                     SelectSubscription(frmEditSubscription.SubscriptionIdToSelect);
                 }
+                frmEditSubscription.Dispose();
             }
             catch (Exception ex)
             {
@@ -496,6 +498,7 @@ namespace GarroFen
                     loadInsurances(resultDGW.CurrentCell.RowIndex);
                     SelectInsurance(frmAddInsurance.InsuranceIdToSelect);
                 }
+                frmAddInsurance.Dispose();
             }
             catch (Exception ex)
             {
@@ -519,6 +522,7 @@ namespace GarroFen
                     loadPlacesCards(resultDGW.CurrentCell.RowIndex);
                     SelectPlacesCards(frmAddPlacesCards.CardXAccessIdToSelect);
                 }
+                frmAddPlacesCards.Dispose();
             }
             catch (Exception ex)
             {
@@ -557,6 +561,7 @@ namespace GarroFen
                     loadInsurances(resultDGW.CurrentCell.RowIndex);
                     SelectInsurance(frmEditInsurance.InsuranceIdToSelect);
                 }
+                frmEditInsurance.Dispose();
             }
             catch (Exception ex)
             {
@@ -595,6 +600,7 @@ namespace GarroFen
                     loadPlacesCards(resultDGW.CurrentCell.RowIndex);
                     SelectPlacesCards(frmEditPlacesCards.CardXAccessIdToSelect);
                 }
+                frmEditPlacesCards.Dispose();
             }
             catch (Exception ex)
             {

@@ -619,15 +619,17 @@ namespace GarroFen
             try
             {
                 string str = this.g_Person.Prenom + " " + this.g_Person.Nom;
-                frmRankAddToMember frmRankAddToMember = new frmRankAddToMember(str, this.g_Person.Id);
-                // The dialog can set ForceClose during construction. In that case it is never
-                // shown and nothing is reloaded.
-                if (frmRankAddToMember.ForceClose)
-                    return;
-                frmRankAddToMember.ShowDialog();
-                if (!frmRankAddToMember.NeedAnUpdate)
-                    return;
-                this.loadRank(this.resultDGW.CurrentCell.RowIndex);
+                using (frmRankAddToMember frmRankAddToMember = new frmRankAddToMember(str, this.g_Person.Id))
+                {
+                    // The dialog can set ForceClose during construction. In that case it is never
+                    // shown and nothing is reloaded.
+                    if (frmRankAddToMember.ForceClose)
+                        return;
+                    frmRankAddToMember.ShowDialog();
+                    if (!frmRankAddToMember.NeedAnUpdate)
+                        return;
+                    this.loadRank(this.resultDGW.CurrentCell.RowIndex);
+                }
             }
             catch (Exception ex) {
                 MessageBox.Show("Erreur : " + Environment.NewLine + ex.Message, Assembly.GetExecutingAssembly().GetName().Name, MessageBoxButtons.OK, MessageBoxIcon.Hand);

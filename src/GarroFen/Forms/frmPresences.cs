@@ -1158,6 +1158,7 @@ namespace GarroFen.Forms
 
                     getAndShowPersonPresences(m_PersonId, DT.Month, DT.Year);
                 }
+                fp.Dispose();
             }
             catch (Exception err)
             {
@@ -1241,6 +1242,7 @@ namespace GarroFen.Forms
 
                     getAndShowPersonPresences(m_PersonId, DT.Month, DT.Year);
                 }
+                fp.Dispose();
             }
             catch (Exception err)
             {

@@ -370,6 +370,7 @@ namespace GarroFen.Forms
                     SelectProduct(aFrm.ProductIdToSelect);
                     m_needAnUpdate = true;
                 }
+                aFrm.Dispose();
             }
             catch (Exception ex)
             {
@@ -423,6 +424,7 @@ namespace GarroFen.Forms
                     SelectProduct(aFrm.ProductIdToSelect);
                     m_needAnUpdate = true;
                 }
+                aFrm.Dispose();
             }
             catch (Exception ex)
             {
@@ -536,7 +538,9 @@ namespace GarroFen.Forms
                     text += "<br><br> Souhaitez-vous continuer les achats ou aller dans le panier ?";
                     frmMyMessageBox aFrmBox = new frmMyMessageBox("Ajout au panier", text, MyMessageBoxType.ContinueShopping, MyMessageBoxButtons.OK);
                     aFrmBox.ShowDialog();
+                    aFrmBox.Dispose();
                 }
+                aFrm.Dispose();
             }
             catch (Exception ex)
             {
