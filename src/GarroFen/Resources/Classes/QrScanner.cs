@@ -50,6 +50,11 @@ namespace GarroFen.Resources.Classes
         /// CreateNewBackgroundWorker.
         /// </summary>
         private BackgroundWorker bgwDataReceive;
+        /// <summary>
+        /// Text read so far that no line end has closed yet; the workers take it under m_ReadLock.
+        /// </summary>
+        private readonly object m_ReadLock = new object();
+        private string m_Pending = "";
 
 
 
@@ -177,6 +182,7 @@ namespace GarroFen.Resources.Classes
                     // Drops bytes buffered before this start so old data is not taken for a scan.
                     m_SerialPort.DiscardOutBuffer();
                     m_SerialPort.DiscardInBuffer();
+                    lock (m_ReadLock) m_Pending = "";
                 }
                 else
                 {
@@ -203,8 +209,9 @@ namespace GarroFen.Resources.Classes
         #region
         /// <summary>
         /// The argument is the SerialPort passed by DataReceivedHandler_V2. ReadExisting returns
-        /// whatever is buffered at that moment, and TrimEnd strips trailing CR and LF, so "ABC\r\n"
-        /// becomes "ABC".
+        /// whatever is buffered at that moment; it is added to earlier chunks and a code is taken
+        /// only up to the last line end, with CR and LF trimmed, so "AB" then "C\r\n" becomes
+        /// "ABC". Without a complete code the worker is cancelled.
         /// </summary>
         void bgwDataReceive_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -218,7 +225,24 @@ namespace GarroFen.Resources.Classes
                 // before this runs ends in the catch below.
                 AppResources.DoLog(LogType.aInfo, "Qr Scanner : SerialPort Base Stream: "+ sp.BaseStream.ToString());
 
-                string read = sp.ReadExisting().TrimEnd('\r', '\n');
+                string read;
+                lock (m_ReadLock)
+                {
+                    m_Pending += sp.ReadExisting();
+                    int end = m_Pending.LastIndexOfAny(new[] { '\r', '\n' });
+                    if (end < 0)
+                    {
+                        e.Cancel = true;
+                        return;
+                    }
+                    read = m_Pending.Substring(0, end + 1).Trim('\r', '\n');
+                    m_Pending = m_Pending.Substring(end + 1);
+                }
+                if (read.Length == 0)
+                {
+                    e.Cancel = true;
+                    return;
+                }
                 AppResources.DoLog(LogType.aInfo, "Qr Scanner : Data Received read existing : " + read);
 
                 BU_Presence pres = new BU_Presence();
@@ -245,15 +269,15 @@ namespace GarroFen.Resources.Classes
         }
 
         /// <summary>
-        /// Runs after every scan worker, whether or not the presence was added, so observers can
-        /// refresh their view.
+        /// Runs after every scan worker that had a complete code, whether or not the presence was
+        /// added, so observers can refresh their view.
         /// </summary>
         void bgwDataReceive_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             try
             {
                 AppResources.DoLog(LogType.aInfo, "Qr Scanner : Data Received worker completed Start");
-                NotifieObservateurs();
+                if (!e.Cancelled) NotifieObservateurs();
                 AppResources.DoLog(LogType.aInfo, "Qr Scanner : Data Received worker completed Observers notified");
                 AppResources.DoLog(LogType.aInfo, "Qr Scanner : Data Received worker completed End");
             }
