@@ -170,6 +170,12 @@ namespace GarroFen.Tests
                 Properties.Settings.Default.IsLocked = "Tak";
                 var m = new frmMain();
                 m.Show();
+                // The start first replays the stored log; one left empty by a broken write is skipped.
+                var log = Path.Combine(AppResources.gAppLogsPath, "InfosMessages.json");
+                Directory.CreateDirectory(AppResources.gAppLogsPath);
+                File.WriteAllText(log, "");
+                try { Ui.Get<Utils.InfoLogMessageList>(m, "logMessagesList").LoadLogs(); }
+                finally { File.Delete(log); }
                 var checkedOk = true;
                 var boxes = Ui.Answering(DialogResult.No, () => checkedOk = (bool)Ui.Call(m, "CheckLicenceAndConnectToClientDB"));
                 Assert.False(checkedOk);
@@ -520,7 +526,7 @@ namespace GarroFen.Tests
                 Assert.Equal(new[] { "Genou guéri" }, Column(f, "dgvMemo", "Memo"));
                 Assert.Equal("Not", ClientDb.Scalar($"select ImportanceLevel from uMemo where Id = '{id}'"));
 
-                Assert.Contains("supprimer le mémo", Assert.Single(Ui.Answering(DialogResult.Yes, () => Menu(f, "tsmiDelMemo"))));
+                Assert.Contains("supprimer le mémo : " + Environment.NewLine + Environment.NewLine + "Genou guéri", Assert.Single(Ui.Answering(DialogResult.Yes, () => Menu(f, "tsmiDelMemo"))));
                 Assert.Equal(0, Grid(f, "dgvMemo").RowCount);
                 Assert.Equal(0L, Count("select count(*) from uMemo"));
                 m.Close();
@@ -628,6 +634,9 @@ namespace GarroFen.Tests
         {
             var ann = Member("Ann");
             Subscription(ann, 30);
+            var cid = Member("Cid");
+            cid.MemberCardId = Guid.Empty;
+            cid.update();
             var bob = Member("Bob");
             Subscription(bob, 30); Insurance(bob, 30);
             new BU_CardXAccess { PersonId = bob.Id, NbAccessMax = 10, CreationDate = DateTime.Today, ExpirationDate = DateTime.Today.AddMonths(6), Memo = "" }.insert();
@@ -645,8 +654,15 @@ namespace GarroFen.Tests
                 Settle(f);
                 var boxes = Ui.Answering(DialogResult.Yes, () => { Menu(f, "supprimerToolStripMenuItem1"); Settle(f); });
                 Assert.Contains("Test Bob", Assert.Single(boxes));
-                Assert.Equal(new[] { "Ann" }, Listed(f));
+                Assert.Equal(new[] { "Ann", "Cid" }, Listed(f));
                 Assert.Equal("Ann", Text(f, "tbNom"));
+                // A member without a card, shown after Ann, takes nothing of Ann's card with him.
+                Select(f, "resultDGW", "Name", "Cid");
+                Settle(f);
+                Assert.False(Ui.Get<ToolStripItem>(f, "ajouterUnePrésenceRapideToolStripMenuItem").Enabled);
+                Ui.Answering(DialogResult.Yes, () => { Menu(f, "supprimerToolStripMenuItem1"); Settle(f); });
+                Assert.Equal(new[] { "Ann" }, Listed(f));
+                Assert.Equal(1L, Count($"select count(*) from MemberCard where Id = '{ann.MemberCardId}'"));
                 Assert.True(f.NeedUpdateSubscriptionCount);
                 Assert.Equal("Valides : 1", Text(m, "lblValidInsurance"));
                 Ui.Get<Button>(m, "btnCloseChildForm").PerformClick();

@@ -90,7 +90,11 @@ namespace GarroFen.Tests
         // The main window as the program builds it, with its scanner started by initQrScanner on
         // one end of the pseudo-terminal pair; scan writes a card code to the other end as the
         // scanner does, then waits until the scanner's worker has notified its observers.
-        static void WithScanner(Action<frmMain, Action<string>> body)
+        static void WithScanner(Action<frmMain, Action<string>> body) => WithScanner((main, scan, part) => body(main, scan));
+
+        // part writes text without a line end, as a scanner's first chunk, and raises DataReceived
+        // for it without waiting for the observers.
+        static void WithScanner(Action<frmMain, Action<string>, Action<string>> body)
         {
             var dir = Path.Combine(TestSetup.Home, "scanner-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
@@ -120,19 +124,23 @@ namespace GarroFen.Tests
                         var done = new Done();
                         AppResources.QrScanner.EnregistreObservateur(done);
                         var serial = Ui.Get<SerialPort>(AppResources.QrScanner, "m_SerialPort");
+                        void Send(string text)
+                        {
+                            var bytes = Encoding.ASCII.GetBytes(text);
+                            using (var s = new FileStream(device, FileMode.Open, FileAccess.Write)) s.Write(bytes, 0, bytes.Length);
+                            Ui.PumpUntil(() => serial.BytesToRead >= bytes.Length);
+                            var args = Activator.CreateInstance(typeof(SerialDataReceivedEventArgs), BindingFlags.NonPublic | BindingFlags.Instance, null, new object[] { SerialData.Chars }, null);
+                            ThreadPool.QueueUserWorkItem(_ => OnDataReceived.Invoke(serial, new[] { args }));
+                        }
                         try
                         {
                             body(main, code =>
                             {
                                 int before = done.Count;
-                                var bytes = Encoding.ASCII.GetBytes(code + "\r\n");
-                                using (var s = new FileStream(device, FileMode.Open, FileAccess.Write)) s.Write(bytes, 0, bytes.Length);
-                                Ui.PumpUntil(() => serial.BytesToRead >= bytes.Length);
-                                var args = Activator.CreateInstance(typeof(SerialDataReceivedEventArgs), BindingFlags.NonPublic | BindingFlags.Instance, null, new object[] { SerialData.Chars }, null);
-                                ThreadPool.QueueUserWorkItem(_ => OnDataReceived.Invoke(serial, new[] { args }));
+                                Send(code + "\r\n");
                                 Ui.PumpUntil(() => done.Count > before);
                                 Ui.Pump(200);
-                            });
+                            }, text => { Send(text); Ui.Pump(500); });
                         }
                         finally { main.Close(); }
                     });
@@ -154,9 +162,11 @@ namespace GarroFen.Tests
         {
             var valid = Member("Valide", NoBirthday, 60);
             var expired = Member("Expire", NoBirthday, -10);
-            WithScanner((main, scan) =>
+            WithScanner((main, scan, part) =>
             {
-                scan(valid.code);
+                // The code comes in two chunks; only the whole code is checked in.
+                part(valid.code.Substring(0, 8));
+                scan(valid.code.Substring(8));
                 Assert.Equal(1L, ClientDb.Scalar($"select count(*) from Presence where PersonId = '{valid.person.Id}' and PresenceValidator = 1 and IsSubscriptionValid = 1 and NbParticipationsCount = 1"));
                 Assert.Equal(ColorTranslator.ToHtml(Color.DarkGreen), ColorOf(main, "- Abonnement : Valide (Fin : " + DateTime.Today.AddDays(60).ToString("dd/MM/yyyy") + ")"));
                 Assert.Contains("Membre n° 1 : Valide Test", Logs(main));
@@ -223,10 +233,16 @@ namespace GarroFen.Tests
         public void APresenceRecordedByHandIsAddedAndItsWeekRenumbered()
         {
             var m = Member("Manuel", NoBirthday, 60, perWeek: 2);
+            var last = Member("Dernier", NoBirthday, 0);
             DateTime evening = DateTime.Today.AddHours(20), earlier = DateTime.Today.AddHours(18);
             Presence(m.person, evening, 1);
             Ui.Run(() =>
             {
+                // A subscription stored as ending at midnight today is still valid during the day.
+                var onLastDay = new frmPresence(last.person.Id.ToString());
+                onLastDay.Show();
+                Assert.Equal(Validity.Valid, Ui.Get<Validity>(onLastDay, "m_SubValidity"));
+                onLastDay.Close();
                 var f = new frmPresence(m.person.Id.ToString());
                 f.Show();
                 Ui.Get<DateTimePicker>(f, "dtpPresenceDate").Value = earlier;

@@ -67,6 +67,8 @@ namespace GarroFen.Tests
 
                 var grid = Ui.Get<DataGridView>(list, "resultDGW");
                 Select(grid, "Boissons");
+                // The arrows follow the row picked after the add selected the last one.
+                Assert.True(Ui.Get<Control>(list, "btnDown").Enabled && !Ui.Get<Control>(list, "btnUp").Enabled);
                 Ui.Driving<frmProductTypeTitle>(f =>
                 {
                     Assert.Equal("Boissons", Ui.Get<TextBox>(f, "txtName").Text);
