@@ -435,7 +435,7 @@ namespace Dialogs
             }
             // Clearing ImageLocation as well keeps the PictureBox from loading the photo again
             // from a path set earlier.
-            photoBox.ImageLocation = (string)null;
+            photoBox.ImageLocation = null;
             // Every detail text box receives the same StringTable.GetString1() text.
             detailTextBox5.Text = StringTable.GetString1();
             detailTextBox4.Text = StringTable.GetString1();

@@ -603,7 +603,7 @@ namespace Dialogs
             this.footerMenuItem.Text = StringTable.GetString129() + CommonHelpers.GetSeverityLabel(CommonHelpers.LogSettings.GetLogLevel()) + StringTable.GetString130();
             // As a child of photoBox, the spinner's (0,0) location is photoBox's top-left corner,
             // and its transparent background lets the photo show through.
-            this.photoBox.Controls.Add((Control)this.loadingSpinner);
+            this.photoBox.Controls.Add(this.loadingSpinner);
             this.loadingSpinner.Location = new Point(0, 0);
             this.loadingSpinner.BackColor = Color.Transparent;
             // Progress and cancellation are both enabled, although the progress handler does
@@ -715,13 +715,13 @@ namespace Dialogs
         }));
                     // Marshaled to the UI thread right after queuing the grid setup. Binding
                     // completion enables the same items again on the UI thread.
-                    Invoke((Delegate)new MethodInvoker(this.EnableMenuItems));
+                    Invoke(new MethodInvoker(this.EnableMenuItems));
                 }
                 else
                 {
                     // With no matching person, the per-person actions in every menu are switched
                     // off.
-                    Invoke((Delegate)new MethodInvoker(this.DisableMenuItems));
+                    Invoke(new MethodInvoker(this.DisableMenuItems));
                 }
 
                 this.personCount = bindings.Count;
@@ -1216,7 +1216,7 @@ namespace Dialogs
         private void RefreshOnUiThread()
         {
             // Runs ClearStatus on the UI thread and waits for it to finish.
-            Invoke((Delegate)new MethodInvoker(this.ClearStatus));
+            Invoke(new MethodInvoker(this.ClearStatus));
         }
 
         /// <summary>

@@ -73,7 +73,7 @@ namespace GarroFen
                 this.cmsSubscription.Items[1].Enabled = false;
                 this.cmsSubscription.Items[2].Enabled = false;
             }
-            this.cmsSubscription.Show((Control)this.pbMoreSub, new Point(0, this.pbMoreSub.Height));
+            this.cmsSubscription.Show(this.pbMoreSub, new Point(0, this.pbMoreSub.Height));
         }
 
         /// <summary>
@@ -91,7 +91,7 @@ namespace GarroFen
                 this.cmsInsurance.Items[1].Enabled = false;
                 this.cmsInsurance.Items[2].Enabled = false;
             }
-            this.cmsInsurance.Show((Control)this.pbMoreInsu, new Point(0, this.pbMoreInsu.Height));
+            this.cmsInsurance.Show(this.pbMoreInsu, new Point(0, this.pbMoreInsu.Height));
         }
 
         /// <summary>
@@ -108,7 +108,7 @@ namespace GarroFen
                 this.cmsMemo.Items[1].Enabled = false;
                 this.cmsMemo.Items[2].Enabled = false;
             }
-            this.cmsMemo.Show((Control)this.pbMorMemo, new Point(0, this.pbMorMemo.Height));
+            this.cmsMemo.Show(this.pbMorMemo, new Point(0, this.pbMorMemo.Height));
         }
 
         /// <summary>
@@ -120,7 +120,7 @@ namespace GarroFen
             if (this.dgvCourses.RowCount > 0)
                 this.cmsCourse.Items[1].Enabled = true;
             else this.cmsCourse.Items[1].Enabled = false;
-            this.cmsCourse.Show((Control)this.pbMoreCours, new Point(0, this.pbMoreCours.Height));
+            this.cmsCourse.Show(this.pbMoreCours, new Point(0, this.pbMoreCours.Height));
         }
 
         /// <summary>
@@ -137,15 +137,15 @@ namespace GarroFen
                 this.cmsPersonContact.Items[1].Enabled = false;
                 this.cmsPersonContact.Items[2].Enabled = false;
             }
-            this.cmsPersonContact.Show((Control)this.pbMoreContactPers, new Point(0, this.pbMoreContactPers.Height));
+            this.cmsPersonContact.Show(this.pbMoreContactPers, new Point(0, this.pbMoreContactPers.Height));
         }
 
         private void pbMorMember_Click(object sender, EventArgs e) {
-            this.cmsMemberLite.Show((Control)this.pbMorMember, new Point(0, this.pbMorMember.Height));
+            this.cmsMemberLite.Show(this.pbMorMember, new Point(0, this.pbMorMember.Height));
         }
 
         private void btnFilter_Click(object sender, EventArgs e) {
-            this.cmsFilters.Show((Control)this.btnFilter, new Point(0, this.btnFilter.Height));
+            this.cmsFilters.Show(this.btnFilter, new Point(0, this.btnFilter.Height));
         }
 
         /// <summary>
@@ -647,7 +647,7 @@ namespace GarroFen
                 this.cmsRank.Items[1].Enabled = false;
                 this.cmsRank.Items[2].Enabled = false;
             }
-            this.cmsRank.Show((Control)this.pbMoreRank, new Point(0, this.pbMoreRank.Height));
+            this.cmsRank.Show(this.pbMoreRank, new Point(0, this.pbMoreRank.Height));
         }
 
         private void pbMoreRank_MouseHover(object sender, EventArgs e) {
@@ -671,9 +671,9 @@ namespace GarroFen
             try
             {
                 if (e.ColumnIndex == 5)
-                    this.toolTip.SetToolTip((Control)this.dgvRank, this.dgvRank[e.ColumnIndex, e.RowIndex].Value.ToString());
+                    this.toolTip.SetToolTip(this.dgvRank, this.dgvRank[e.ColumnIndex, e.RowIndex].Value.ToString());
                 else
-                    this.toolTip.SetToolTip((Control)this.dgvRank, "");
+                    this.toolTip.SetToolTip(this.dgvRank, "");
             }
             catch {
             }
@@ -707,7 +707,7 @@ namespace GarroFen
         }
 
         private void btnRank_Click(object sender, EventArgs e) {
-            this.cmsRank.Show((Control)this.btnRank, new Point(0, this.btnRank.Height));
+            this.cmsRank.Show(this.btnRank, new Point(0, this.btnRank.Height));
         }
 
         /// <summary>
@@ -725,7 +725,7 @@ namespace GarroFen
                 {
                     // The DataSource must be detached before Items.Clear, because a bound ComboBox
                     // does not allow changing Items directly.
-                    this.cbMembersName.DataSource = (object)null;
+                    this.cbMembersName.DataSource = null;
                     this.cbMembersName.Items.Clear();
                     Dictionary<string, string> dictionary = new Dictionary<string, string>();
                     // The first entry is a placeholder with key "-404" and empty text.
@@ -743,7 +743,7 @@ namespace GarroFen
                     }
                     // BindingSource over the dictionary exposes KeyValuePair items. Value is what
                     // is displayed and Key is the member Id.
-                    this.cbMembersName.DataSource = (object)new BindingSource((object)dictionary, (string)null);
+                    this.cbMembersName.DataSource = new BindingSource(dictionary, null);
                     this.cbMembersName.DisplayMember = "Value";
                     this.cbMembersName.ValueMember = "Key";
                     // Rebinding resets the selection and text, so nothing is selected, the typed
@@ -895,7 +895,7 @@ namespace GarroFen
                 this.cmsPlacesCards.Items[4].Enabled = false;
                 this.cmsPlacesCards.Items[5].Enabled = false;
             }
-            this.cmsPlacesCards.Show((Control)this.pbMorePlaceCards, new Point(0, this.pbMorePlaceCards.Height));
+            this.cmsPlacesCards.Show(this.pbMorePlaceCards, new Point(0, this.pbMorePlaceCards.Height));
         }
 
         private void pbMorePlaceCards_MouseHover(object sender, EventArgs e) {
