@@ -132,7 +132,7 @@ namespace Dialogs
 
                         //person
                         ccSubscriptions = new PresenceRecord();
-                        ccSubscriptions.LookupIdByMember(card.Id());
+                        ccSubscriptions.DeleteByMember(card.Id());
                         // TypeId and OwnerId are read into strings before card.Delete(). The two
                         // checks below therefore use the card's values from before the deletion.
                         string origchoir = card.TypeId().ToString();

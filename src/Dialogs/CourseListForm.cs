@@ -232,8 +232,8 @@ internal class CourseListForm : Form
                     courseDAL.Id(new Guid(this.courseGridView.Rows[this.courseGridView.CurrentCell.RowIndex].Cells[DatabaseSchema.TableFields_Course.Id.ToString()].Value.ToString()));
                     PersonCourse courseTeacherBLL = new PersonCourse();
                     CourseSchedule2 courseStudentBLL = new CourseSchedule2();
-                    courseTeacherBLL.CountForCourse(courseDAL.Id());
-                    courseStudentBLL.CountByCourse(courseDAL.Id());
+                    courseTeacherBLL.DeleteForCourse(courseDAL.Id());
+                    courseStudentBLL.DeleteByCourse(courseDAL.Id());
                     courseDAL.Delete();
                     this.LoadCourses();
                     this.dataChanged = true;

@@ -392,19 +392,19 @@ namespace App.Sales
         }
 
         /// <summary>
-        /// Get number of Presences without considering Entered time and Exited time
+        /// Delete all Presences of the member, without considering Entered time and Exited time
         /// </summary>
         /// <param name="personId"></param>
         /// <returns></returns>
-        public int LookupIdByMember(Guid personId)
+        public int DeleteByMember(Guid personId)
         {
-            // Returns whatever the gateway's UpdateColumn gives for the person-id column and
+            // Returns whatever the gateway's DeleteByColumn gives for the person-id column and
             // value. The -1 start value is never returned from a failure, because failures are
             // rethrown.
             int count = -1;
             try
             {
-                count = gateway.UpdateColumn(DatabaseSchema.TableFields_Presence.PersonId.ToString(), personId.ToString());
+                count = gateway.DeleteByColumn(DatabaseSchema.TableFields_Presence.PersonId.ToString(), personId.ToString());
             }
             catch (Exception e)
             { // If any occures while load from database

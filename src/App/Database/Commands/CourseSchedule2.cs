@@ -51,20 +51,20 @@ namespace App.Database.Commands
         }
 
         /// <summary>
-        /// Haal het aantal roosterregels op van de cursus.
+        /// Verwijder de roosterregels van de cursus.
         /// </summary>
         /// <param name="courseID"></param>
         /// <returns></returns>
-        public int CountByCourse(Guid courseID)
+        public int DeleteByCourse(Guid courseID)
         {
             int x = -1;
 
             try
             {
-                // The result is whatever UpdateColumn returns for the CourseId column and the
+                // The result is whatever DeleteByColumn returns for the CourseId column and the
                 // course GUID as text; exceptions are rethrown, so the initial -1 is always
                 // replaced by that result.
-                x = gateway.UpdateColumn(DatabaseSchema.TableFields_CourseWeekdays.CourseId.ToString(), courseID.ToString());
+                x = gateway.DeleteByColumn(DatabaseSchema.TableFields_CourseWeekdays.CourseId.ToString(), courseID.ToString());
             }
             catch (Exception ex)
             {

@@ -147,7 +147,7 @@ namespace App.Database.Commands {
         private string EscapeLiteral(string text) {
             return (text ?? string.Empty).Replace("'", "''");
         }
-        public int UpdateField(string column, string value) {
+        public int DeleteByColumn(string column, string value) {
             int result = -1;
             if (Array.IndexOf(Enum.GetNames(this.GetKeyEnumType()), column) < 0) {
                 throw new ArgumentException(column, "column");

@@ -264,7 +264,7 @@ namespace App.Database.Commands
 		/// bound as a string under a name built from the column: column X gives
 		/// GetString1631+X+GetString1615.
 		/// </summary>
-		public int UpdateColumn(string column, string value)
+		public int DeleteByColumn(string column, string value)
 		{
 			int rtnCode = -1;
 			if (Array.IndexOf(Enum.GetNames(FieldsType), column) < 0)

@@ -125,23 +125,22 @@ namespace App.Database.Commands
         }
 
         /// <summary>
-        /// Gaat het totale aantal personen in de gegeven cursus ophalen
+        /// Verwijdert alle personen uit de gegeven cursus
         /// </summary>
         /// <param name="courseId">Id van de cursus</param>
         /// <returns>
-        /// -1  = wordt niet gevonden
-        /// Anders is het aantal
+        /// Het aantal verwijderde regels
         /// </returns>
-        public int CountForCourse(Guid courseId)
+        public int DeleteForCourse(Guid courseId)
         {
             int x = -1;
 
             try
             {
-                // The count comes from UpdateColumn on the CourseId column with the course GUID as
-                // text; the initial -1 is replaced by that value, and exceptions are rethrown
+                // The rows go through DeleteByColumn on the CourseId column with the course GUID
+                // as text; the initial -1 is replaced by its result, and exceptions are rethrown
                 // rather than turned into -1.
-                x = gateway.UpdateColumn(DatabaseSchema.TableFields_lPersonCourse.CourseId.ToString(), courseId.ToString());
+                x = gateway.DeleteByColumn(DatabaseSchema.TableFields_lPersonCourse.CourseId.ToString(), courseId.ToString());
             }
             catch (Exception ex)
             {
