@@ -4,7 +4,8 @@
  * from the member's profile, account, subscription and policy through LoadMember, while the record
  * constructor sets Descending, keeps the record in presence and fills the form through LoadRecord.
  * The picker ValueChanged handlers keep checkInState, checkOutState and the status icons in step
- * with the chosen dates, and the date handler recounts the day's visit number. SaveButton_Click
+ * with the chosen dates, and the date handler recounts the day's visit number and re-runs them
+ * for the pickers that show a date. SaveButton_Click
  * either checks the member in through a new PresenceRecord or writes the form back into presence,
  * then sets saved and savedOn for the caller and always closes.
  */
@@ -526,7 +527,7 @@ namespace Dialogs
 
         /// <summary>
         /// Recounts the member's records on the newly chosen date and shows the count plus one,
-        /// matching LoadMember.
+        /// matching LoadMember, and the states against each picker that shows a date.
         /// </summary>
         private void DatePicker_ValueChanged(object sender, EventArgs e)
         {
@@ -534,6 +535,8 @@ namespace Dialogs
             {
                 PresenceRecord counter = new PresenceRecord();
                 quotaValueLabel.Text = (counter.CountByMemberOnDate(new System.Guid(personId), datePicker.Value) + 1).ToString();
+                if (checkInPicker.Format != DateTimePickerFormat.Custom) CheckInPicker_ValueChanged(sender, e);
+                if (checkOutPicker.Format != DateTimePickerFormat.Custom) CheckOutPicker_ValueChanged(sender, e);
 
             }
             catch (Exception ex)

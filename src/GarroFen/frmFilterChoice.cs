@@ -151,7 +151,9 @@ internal class frmFilterChoice : Form
     {
         e.DrawBackground();
         // Draws the display-column text of the row at e.Index over the standard background, using
-        // e.ForeColor so selected and normal items keep the system colours.
+        // e.ForeColor so selected and normal items keep the system colours. Index -1, the edit
+        // area with no item, gets no text.
+        if (e.Index < 0) return;
         System.Data.DataRowView row = this.valueComboBox.Items[e.Index] as System.Data.DataRowView;
         string text = row[this.subject.DisplayFieldName()].ToString();
         e.Graphics.DrawString(text, e.Font, new System.Drawing.SolidBrush(e.ForeColor), e.Bounds);
@@ -160,6 +162,7 @@ internal class frmFilterChoice : Form
     private void TaxComboBox_DrawItem(object sender, DrawItemEventArgs e)
     {
         e.DrawBackground();
+        if (e.Index < 0) return;
         System.Data.DataRowView row = this.valueComboBox.Items[e.Index] as System.Data.DataRowView;
         string text = row[this.tax.DisplayFieldName()].ToString();
         e.Graphics.DrawString(text, e.Font, new System.Drawing.SolidBrush(e.ForeColor), e.Bounds);

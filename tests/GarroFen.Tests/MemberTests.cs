@@ -269,6 +269,12 @@ namespace GarroFen.Tests
                 Assert.Equal(name, ClientDb.Scalar($"select FotoPath from uPerson where Id = '{id}'"));
                 Assert.Single(Directory.GetFiles(Path.GetDirectoryName(stored)));
 
+                // A new photo that cannot be uploaded leaves the stored one.
+                person.PhotoToDelete = name;
+                person.PhotoName = Path.Combine(TestSetup.Home, "retiree.jpg");
+                Assert.ThrowsAny<IOException>(() => person.update());
+                Assert.True(File.Exists(stored));
+
                 new MemberPhotoManager().DeleteFromCloud(Path.GetFileName(shown));
                 person.delete();
                 Assert.False(File.Exists(stored));
@@ -294,6 +300,10 @@ namespace GarroFen.Tests
                     new Bitmap(Properties.Resources.BlankProfileFoto).Save(photo, ImageFormat.Png);
                     var preview = new frmMemberCardPreview(card, person.Prenom, person.Nom, photo);
                     preview.Show();
+                    AppResources.SettingsMgr.DymoPrinterName = "QL-700";
+                    Assert.Contains("Printer not found", Assert.Single(Ui.Answering(DialogResult.OK, () => Ui.Call(preview, "printButton_Click"))));
+                    Assert.False(preview.IsPrinted);
+                    AppResources.SettingsMgr.DymoPrinterName = "DYMO LabelWriter 450";
                     Ui.Call(preview, "printButton_Click");
                     Assert.True(preview.IsPrinted);
                     Assert.Equal("1|1", ClientDb.Scalar($"select concat_ws('|', IsPrinted, DtPrinted is not null) from MemberCard where Id = '{card.Id}'"));

@@ -242,6 +242,8 @@ namespace GarroFen.Tests
                 var onLastDay = new frmPresence(last.person.Id.ToString());
                 onLastDay.Show();
                 Assert.Equal(Validity.Valid, Ui.Get<Validity>(onLastDay, "m_SubValidity"));
+                Ui.Get<DateTimePicker>(onLastDay, "dtpPresenceDate").Value = DateTime.Today.AddDays(1);
+                Assert.Equal(Validity.Expired, Ui.Get<Validity>(onLastDay, "m_SubValidity"));
                 onLastDay.Close();
                 var f = new frmPresence(m.person.Id.ToString());
                 f.Show();

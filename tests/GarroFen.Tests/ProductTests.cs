@@ -123,6 +123,9 @@ namespace GarroFen.Tests
                 Ui.Driving<frmProductTitle>(f =>
                 {
                     Ui.Get<TextBox>(f, "txtName").Text = "T-shirt";
+                    Ui.Get<NumericUpDown>(f, "numPrice").Value = 0.50m;
+                    Ui.Call(f, "btnPriceDown_Click");
+                    Assert.Equal(0, Ui.Get<NumericUpDown>(f, "numPrice").Value);
                     Ui.Get<NumericUpDown>(f, "numPrice").Value = 10;
                     Ui.Get<RichTextBox>(f, "txtDescription").Text = "coton";
                     Ui.Get<NumericUpDown>(f, "numStock").Value = 5;
@@ -177,8 +180,9 @@ namespace GarroFen.Tests
                 list.Show();
                 Ui.Driving<frmProductTitle>(f =>
                 {
-                    Ui.Get<ComboBox>(f, "cmbType").SelectedValue = temporal.Id;
                     var durations = Ui.Get<ComboBox>(f, "cmbDuration");
+                    Assert.False(durations.Enabled);
+                    Ui.Get<ComboBox>(f, "cmbType").SelectedValue = temporal.Id;
                     Assert.True(durations.Enabled);
                     Ui.Driving<ProductDurationForm>(d =>
                     {
@@ -272,7 +276,14 @@ namespace GarroFen.Tests
                 Ui.Driving<EntryDialog>(f =>
                 {
                     Assert.Equal("Réduit", Ui.Get<TextBox>(f, "nameTextBox").Text);
-                    Ui.Get<NumericUpDown>(f, "priceUpDown").Value = 12;
+                    var box = Ui.Get<NumericUpDown>(f, "priceUpDown");
+                    box.Value = 99.5m;
+                    Ui.Call(f, "PlusButton_Click");
+                    Assert.Equal(100, box.Value);
+                    box.Value = 0.5m;
+                    Ui.Call(f, "MinusButton_Click");
+                    Assert.Equal(0, box.Value);
+                    box.Value = 12;
                     Ui.Call(f, "SaveButton_Click");
                 }, () => Ui.Call(list, "ButtonEdit_Click"));
                 Assert.Equal("Normal|21.00|0,Réduit|12.00|1", ClientDb.Scalar("select group_concat(concat_ws('|', Name, `Percent`, `Order`) order by `Order`) from VatCode"));

@@ -109,6 +109,16 @@ namespace GarroFen.Tests
         [Fact]
         public void FilterChoiceReturnsTheChosenCourseOrRankAndNothingOnCancel()
         {
+            // With no rank yet the list draws its empty edit area without an error.
+            var errors = new List<Exception>();
+            System.Threading.ThreadExceptionEventHandler onError = (o, e) => errors.Add(e.Exception);
+            Ui.Run(() =>
+            {
+                Application.ThreadException += onError;
+                try { new frmFilterChoice(FilterElement.Rank).Show(); Ui.Pump(); }
+                finally { Application.ThreadException -= onError; }
+            });
+            Assert.Empty(errors);
             var judo = new BU_Course { Title = "Judo" };
             judo.insert();
             new BU_Course { Title = "Aïkido" }.insert();

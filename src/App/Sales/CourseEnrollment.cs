@@ -82,7 +82,7 @@ namespace App.Sales
             {
                 BindingSource source = new BindingSource();
                 ListByFields(out source, DatabaseSchema.TableFields_lPersonCourse.PersonId.ToString(),
-                     DatabaseSchema.TableFields_lPersonRank.RankId.ToString(), person.ToString(), other.ToString());
+                     DatabaseSchema.TableFields_lPersonCourse.CourseId.ToString(), person.ToString(), other.ToString());
                 // Count is the number of rows bound to the source, so a single matching row is
                 // enough.
                 if (source.Count > 0)

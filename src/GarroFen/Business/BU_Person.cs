@@ -129,8 +129,8 @@ namespace GarroFen.Business
 
         /// <summary>
         /// Before the row is written, the photo is handled in one of three cases. A full path
-        /// outside the local photo directory is a new photo: the old cloud file named in PhotoToDelete is removed and the new one
-        /// uploaded. Any other non-empty name is kept as it is, cut down to its file name if it
+        /// outside the local photo directory is a new photo: the new one is uploaded, then the old cloud file named in PhotoToDelete
+        /// removed. Any other non-empty name is kept as it is, cut down to its file name if it
         /// lies in the local photo directory. An empty name with PhotoToDelete set only removes the
         /// old cloud photo.
         /// </summary>
@@ -145,15 +145,15 @@ namespace GarroFen.Business
                     {
                         // sauvegarde dans le cloud
                         MemberPhotoManager cs = new MemberPhotoManager();
+                        // lancer la sauvegarde 
+                        m_PhotoName = cs.UploadToCloud(m_PhotoName);
                         // Suprimer le fichier 
                         if (PhotoToDelete != "" && PhotoToDelete != null)
                         {
-                            // The old cloud file is removed before the upload starts; if
-                            // UploadToCloud then throws, the row is not updated.
+                            // The old cloud file is removed only once the new one is uploaded; if
+                            // UploadToCloud throws, the old photo and the row stay as they were.
                             cs.DeleteFromCloud(PhotoToDelete);
                         }
-                        // lancer la sauvegarde 
-                        m_PhotoName = cs.UploadToCloud(m_PhotoName);
                     }
                     else
                     {

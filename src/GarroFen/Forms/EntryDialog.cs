@@ -210,14 +210,14 @@ namespace GarroFen.Forms
         }
 
         /// <summary>
-        /// Steps by one whole unit and keeps the cents, for example 5.25 becomes 6.25. Nothing
-        /// happens once Value has reached Maximum.
+        /// Steps by one whole unit and keeps the cents, for example 5.25 becomes 6.25; 99.50 stops at
+        /// Maximum, 100, as minus stops at Minimum. Nothing happens once Value has reached Maximum.
         /// </summary>
         private void PlusButton_Click(object obj, EventArgs eventArgs)
         {
             if (this.priceUpDown.Value < this.priceUpDown.Maximum)
             {
-                this.priceUpDown.Value += decimal.One;
+                this.priceUpDown.Value = Math.Min(this.priceUpDown.Value + decimal.One, this.priceUpDown.Maximum);
             }
         }
 
@@ -225,7 +225,7 @@ namespace GarroFen.Forms
         {
             if (this.priceUpDown.Value > this.priceUpDown.Minimum)
             {
-                this.priceUpDown.Value -= decimal.One;
+                this.priceUpDown.Value = Math.Max(this.priceUpDown.Value - decimal.One, this.priceUpDown.Minimum);
             }
         }
 

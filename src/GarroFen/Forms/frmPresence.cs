@@ -478,7 +478,7 @@ namespace GarroFen.Forms
         /// <summary>
         /// Picking a date in a blank field makes it show again. Validity is presence date &lt;= end
         /// date, e.g. presence 10/03 with end 12/03 gives Valid and end 09/03 gives Expired.
-        /// Changing the presence date does not re-run this check.
+        /// Changing the presence date re-runs this check while an end date is shown.
         /// </summary>
         private void dtpSubscriptionEndDate_ValueChanged(object sender, EventArgs e)
         {
@@ -539,7 +539,8 @@ namespace GarroFen.Forms
 
         /// <summary>
         /// Recomputes the weekly count as in loadSubInsuValidity, i.e. the presences already in the
-        /// week plus one, each time the date changes, including when the constructors assign it.
+        /// week plus one, each time the date changes, including when the constructors assign it,
+        /// and the validity against each end date that is shown.
         /// </summary>
         private void dtpPresenceDate_ValueChanged(object sender, EventArgs e)
         {
@@ -547,6 +548,8 @@ namespace GarroFen.Forms
             {
                 BU_Presence buPres = new BU_Presence();
                 lblNbParticipationsCount.Text = (buPres.Count_For_A_Week(new Guid(m_PersonId), dtpPresenceDate.Value) + 1).ToString();
+                if (dtpSubscriptionEndDate.Format != DateTimePickerFormat.Custom) dtpSubscriptionEndDate_ValueChanged(sender, e);
+                if (dtpInsuranceEndDate.Format != DateTimePickerFormat.Custom) dtpInsuranceEndDate_ValueChanged(sender, e);
             }
             catch (Exception ex)
             {

@@ -280,6 +280,8 @@ namespace GarroFen.Forms
                 // for good.
                 loadingTypes = false;
             }
+            // The duration controls are then set once for the row that the binding selected.
+            cmbType_SelectedIndexChanged(cmbType, EventArgs.Empty);
         }
 
         /// <summary>
@@ -680,13 +682,13 @@ namespace GarroFen.Forms
 
         /// <summary>
         /// Price moves in whole steps whatever its two decimals are, so 12.50 becomes 13.50; the
-        /// step is taken only while the value is below Maximum.
+        /// step is taken only while the value is below Maximum, and stops there.
         /// </summary>
         private void btnPriceUp_Click(object sender, EventArgs e)
         {
             if (numPrice.Value < numPrice.Maximum)
             {
-                numPrice.Value = numPrice.Value + 1;
+                numPrice.Value = Math.Min(numPrice.Value + 1, numPrice.Maximum);
             }
             // #METFIN
         }
@@ -695,10 +697,10 @@ namespace GarroFen.Forms
         private void btnPriceDown_Click(object sender, EventArgs e)
         {
             // Steps down by 1, e.g. 12.50 to 11.50, only while above Minimum, which the designer
-            // leaves at its default of 0.
+            // leaves at its default of 0; 0.50 stops at 0.
             if (numPrice.Value > numPrice.Minimum)
             {
-                numPrice.Value = numPrice.Value - 1;
+                numPrice.Value = Math.Max(numPrice.Value - 1, numPrice.Minimum);
             }
             // #METFIN
         }

@@ -21,13 +21,13 @@ namespace GarroFen.Utils
                 int cpt = 0;
                 foreach (IPrinter printer in printers)
                 {
-                    cpt++;
-
                     // if it's a label writer - print a label
                     if (printer is ILabelWriterPrinter)
                     {
                         if (printer.ModelName == AppResources.SettingsMgr.DymoPrinterName)
                         {
+                            // Only the configured label printer counts as found.
+                            cpt++;
                             if (printer.IsConnected)
                             {
                                 aLabel.Print(printer.Name);

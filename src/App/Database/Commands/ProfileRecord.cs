@@ -209,14 +209,15 @@ namespace App.Database.Commands
                     {
                         ImageStore objTools = new ImageStore();
 
+                        this.attachmentPath = objTools.GenerateUniqueFileName(this.attachmentPath);
+
                         // Deletes the previously stored picture only when attachmentName holds a
-                        // name; both null and the unset marker skip the delete.
+                        // name, and only once the new one is stored; both null and the unset
+                        // marker skip the delete.
                         if (this.AttachmentName() != StringTable.GetString1() && null != this.AttachmentName())
                         {
                             objTools.DeleteImage(this.AttachmentName());
                         }
-
-                        this.attachmentPath = objTools.GenerateUniqueFileName(this.attachmentPath);
                     }
                     else
                     {
